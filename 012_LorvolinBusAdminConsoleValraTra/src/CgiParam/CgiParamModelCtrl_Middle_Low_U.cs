@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
+{
+    /// <summary>
+    /// CGIパラメータ（中低グレードモデル）操作クラス
+    /// </summary>
+    [KnownType(typeof(CgiParamItem))]
+    public partial class CgiParamModelCtrl_Middle_Low_U : CgiParamModelCtrlBase
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
+{
+    /// <summary>
+    /// AI Vmd left menu.
+    /// </summary>
+    public class ElementCtrl_AI_X : ElementCtrlBase
+    {
+        /// <summary>
+        /// Constractor.
+        /// </summary>
+        public ElementCtrl_AI_X() : base()
+        {
+        }
+    }
+}

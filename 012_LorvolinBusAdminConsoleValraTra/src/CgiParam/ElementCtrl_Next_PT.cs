@@ -1,0 +1,15 @@
+using Lorvolin.Bus.AdminConsole.ValraTra.ClContainer;
+using Lorvolin.Bus.AdminConsole.ValraTra.Util;
+
+namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
+{
+    public partial class ElementCtrl_Next_PT : ElementCtrlBase
+    {
+        /// <summary>
+        /// Adds nothing; all parameter handling is inherited from ElementCtrlBase.
+        /// </summary>
+        public ElementCtrl_Next_PT()
+        {
+        }
+    }
+}

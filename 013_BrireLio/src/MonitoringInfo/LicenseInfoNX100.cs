@@ -1,0 +1,229 @@
+namespace BrireLio.MonitoringInfo
+{
+    /// <summary>
+    /// Decodes this model's layout. It follows the LicenseInfoNV300 order but adds extra camera
+    /// keys after the fisheye key and a secondary channel count at the end.
+    /// </summary>
+    internal class LicenseInfoNX100 : LicenseInfo
+    {
+        /// <summary>
+        /// 解析情報
+        /// </summary>
+        /// <param name="folder">解析対象展開フォルダ</param>
+        /// <returns>解析結果</returns>
+        public LicenseValue Analyze(string folder)
+        {
+            // Always returned. Fields that were not reached stay at their defaults.
+            LicenseValue value = new LicenseValue();
+
+            // The license file sits two folders above the unpacked folder, under FtpLogs\mntSetup.
+            string licFilePath = folder + @"\..\..\FtpLogs\mntSetup\license.dat";
+            byte[] lic = null;
+
+            try
+            {
+                lic = System.IO.File.ReadAllBytes(licFilePath);
+
+                for (int i = 0; i < lic.Length; i++)
+                {
+                    // Stored bytes are bitwise inverted and are flipped back before any field is
+                    // read.
+                    lic[i] = (byte)~lic[i];
+                }
+
+                // Each field starts where the previous one ends. Widths must match the file
+                // exactly, or all later fields drift.
+                int addr = 0;
+
+                // 通常の起動に有効なライセンス
+                if (PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_TemporaryLicense, false) == 0)
+                {
+                    value.TemporaryLicense = LicenseStatus.SETUP_OFF;
+                }
+                else
+                {
+                    value.TemporaryLicense = LicenseStatus.SETUP_ON;
+                }
+
+                addr += LEN_TemporaryLicense;
+
+                // テンポラリライセンスの有効、無効
+                if (PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_UltimateLicense, false) == 0)
+                {
+                    value.UltimateLicense = LicenseStatus.SETUP_OFF;
+                }
+                else
+                {
+                    value.UltimateLicense = LicenseStatus.SETUP_ON;
+                }
+
+                addr += LEN_UltimateLicense;
+
+                // 有効なチャンネル数
+                value.ValidChCnt = PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_ValidChCnt, false);
+                addr += LEN_ValidChCnt;
+
+                // 顔認証
+                if (PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_FaceMatch, false) == 0)
+                {
+                    value.UltimateLicense = LicenseStatus.SETUP_OFF;
+                }
+                else
+                {
+                    value.UltimateLicense = LicenseStatus.SETUP_ON;
+                }
+
+                addr += LEN_FaceMatch;
+
+                // MPR環境のID(CPU)
+                value.MPR_ID = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_MPR_ID);
+                addr += LEN_MPR_ID;
+
+                // レジストリキー(メイン)
+                value.RegistryKeyMain = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_RegistryKeyMain);
+                addr += LEN_RegistryKeyMain;
+
+                // レジストリキー(カメラ1)
+                value.RegistryKeyCam1 = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_RegistryKeyCam1);
+                addr += LEN_RegistryKeyCam1;
+
+                // レジストリキー(カメラ2)
+                value.RegistryKeyCam2 = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_RegistryKeyCam2);
+                addr += LEN_RegistryKeyCam2;
+
+                // レジストリキー(カメラ3)
+                value.RegistryKeyCam3 = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_RegistryKeyCam3);
+                addr += LEN_RegistryKeyCam3;
+
+                // レジストリキー(カメラ4)
+                value.RegistryKeyCam4 = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_RegistryKeyCam4);
+                addr += LEN_RegistryKeyCam4;
+
+                // Skips 0xC0 (192) bytes not decoded here, so the extension license key is read at
+                // its offset.
+                addr += 0xC0;
+
+                // 拡張ライセンスのレジストリキー
+                value.ExtLicense.RegistryKey = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_Ext_RegistryKey);
+                addr += LEN_Ext_RegistryKey;
+
+                // 拡張ライセンスのトライアル時間(分数)
+                value.ExtLicense.TrialTimeMin = (uint)PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_Ext_TrialTimeMin);
+                addr += LEN_Ext_TrialTimeMin;
+
+                // 拡張ライセンスの使用、不使用
+                if (PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_Ext_Available) == 0)
+                {
+                    value.ExtLicense.Available = LicenseStatus.SETUP_OFF;
+                }
+                else
+                {
+                    value.ExtLicense.Available = LicenseStatus.SETUP_ON;
+                }
+
+                addr += LEN_Ext_Available;
+
+                // 拡張ライセンスの状態
+                int sts = PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_Ext_Status, false);
+
+                // Only codes 1 to 5 map to a named state. Any other value gives EXTLIC_STS_NONE.
+                switch (sts)
+                {
+                    case 1:
+                        value.ExtLicense.Status = LicenseStatus.EXTLIC_STS_TRIAL_IMPOSSIBLE;
+                        break;
+                    case 2:
+                        value.ExtLicense.Status = LicenseStatus.EXTLIC_STS_TRIAL_POSSIBLE;
+                        break;
+                    case 3:
+                        value.ExtLicense.Status = LicenseStatus.EXTLIC_STS_TRIAL_NOW;
+                        break;
+                    case 4:
+                        value.ExtLicense.Status = LicenseStatus.EXTLIC_STS_REGIST_OK;
+                        break;
+                    case 5:
+                        value.ExtLicense.Status = LicenseStatus.EXTLIC_STS_REGIST_PREOK;
+                        break;
+                    default:
+                        value.ExtLicense.Status = LicenseStatus.EXTLIC_STS_NONE;
+                        break;
+                }
+
+                addr += LEN_Ext_Status;
+
+                // フィッシュアイ補正か
+                addr += 0x4;
+
+                // レジストリキー(フィッシュアイ補正)
+                value.RegistryKeyFish = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_RegistryKeyFish);
+                addr += LEN_RegistryKeyFish;
+
+                // リジストリキー(追加長板カメラ)
+                for (int i = 0; i < CNT_RegistryKeySec; i++)
+                {
+                    string strRegSecCam = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_RegistryKeySec);
+
+                    // An empty slot is not listed. For example, if only slots 0 and 2 hold keys,
+                    // RegistryKeySec gets two entries.
+                    if(0 < strRegSecCam.Length)
+                    {
+                        value.RegistryKeySec.Add(strRegSecCam);
+                    }
+                    
+                    addr += LEN_RegistryKeySec;
+                }
+
+                // 拡張情報1
+                addr += 0xC0;
+
+                // 販社情報1
+                value.DealerInfo1 = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_DealerInfo1);
+                addr += LEN_DealerInfo1;
+
+                // 販社情報2
+                value.DealerInfo2 = PelleRa.Common.BinaryFormat.GetStringByAddr(lic, addr, LEN_DealerInfo2);
+                addr += LEN_DealerInfo2;
+
+                // 拡張情報2
+                addr += 0x100;
+
+                // マルチプレイのを有効/無効
+                if (PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_MltPlayOnOff, false) == 0)
+                {
+                    value.MltPlayOnOff = LicenseStatus.SETUP_OFF;
+                }
+                else
+                {
+                    value.MltPlayOnOff = LicenseStatus.SETUP_ON;
+                }
+
+                addr += LEN_MltPlayOnOff;
+
+                // 魚眼補正のライセンスステータス
+                switch (PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_FishCorrectSts, false))
+                {
+                    case 4:
+                        value.FishCorrectSts = LicenseStatus.EXTLIC_STS_REGIST_OK;
+                        break;
+                    case 5:
+                        value.FishCorrectSts = LicenseStatus.EXTLIC_STS_REGIST_PREOK;
+                        break;
+                    default:
+                        value.FishCorrectSts = LicenseStatus.EXTLIC_STS_NONE;
+                        break;
+                }
+
+                addr += LEN_FishCorrectSts;
+
+                // セコンダリチャンネル数
+                value.SecChCnt = PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_SecChCnt, false);
+                addr += LEN_SecChCnt;
+            }
+            catch
+            {
+            }
+
+            return value;
+        }
+    }
+}
