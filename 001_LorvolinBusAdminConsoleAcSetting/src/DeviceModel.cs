@@ -59,13 +59,13 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
         /// </summary>
         public DeviceModel()
         {
-            // The tables are static, so each new DeviceModel clears the data shared by every
-            // instance and by the static check methods.
-            m_SupportedCameraLevel = new Dictionary<int, int>();
-            m_SupportedRecorderLevel = new Dictionary<int, int>();
-            m_SupportedDecorderLevel = new Dictionary<int, int>();
-            m_FirmverupCombination_999 = new Dictionary<int, Dictionary<int, List<int>>>();
-            m_FirmverupCombination_40x = new Dictionary<int, Dictionary<int, List<int>>>();
+            // The tables are static and shared by every instance and by the static check methods,
+            // so a later DeviceModel keeps the data already set.
+            m_SupportedCameraLevel ??= new Dictionary<int, int>();
+            m_SupportedRecorderLevel ??= new Dictionary<int, int>();
+            m_SupportedDecorderLevel ??= new Dictionary<int, int>();
+            m_FirmverupCombination_999 ??= new Dictionary<int, Dictionary<int, List<int>>>();
+            m_FirmverupCombination_40x ??= new Dictionary<int, Dictionary<int, List<int>>>();
         }
 
         /// <summary>

@@ -9,19 +9,10 @@ namespace BrireLio {
     /// <summary>
     /// メインフォーム
     /// </summary>
-    [System.Security.SecuritySafeCritical]
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.InheritanceDemand, Name = "FullTrust")]
     public partial class MainForm : Form {
 
-        #region 定数
-
-        /// <summary>
-        /// 解析ステップ数
-        /// </summary>
-        private const int AnalyzeStepNum = 10;
-
-        #endregion
 
         #region privateメソッド
 

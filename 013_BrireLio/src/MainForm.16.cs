@@ -18,7 +18,7 @@ using PelleRa.Common;
 
 namespace BrireLio
 {
-    [PermissionSet(SecurityAction.LinkDemand, Name = "FullTrust"), PermissionSet(SecurityAction.InheritanceDemand, Name = "FullTrust"), SecuritySafeCritical]
+    [PermissionSet(SecurityAction.LinkDemand, Name = "FullTrust"), PermissionSet(SecurityAction.InheritanceDemand, Name = "FullTrust")]
     public partial class MainForm : Form
     {
 

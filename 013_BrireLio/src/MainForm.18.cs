@@ -18,17 +18,13 @@ namespace BrireLio
         /// Signatures used to marshal work from a worker thread back onto the UI thread, one
         /// delegate per form operation, including each export getter.
         /// </summary>
-        private delegate void AddFileListViewDelegate(ListViewItem lvItem);
         private delegate void ClearAllInformationDelegate();
-        private delegate void ClearFileListViewDelegate();
         /// <summary>
         /// Takes and returns a long, so a converted temperature stays in the same integer range as
         /// the value read in.
         /// </summary>
         public delegate long ConvertTemperatureValueDelegate(long value);
-        private delegate void DisablesFileReloadButtonDelegate();
         private delegate void DispAllLogInfoDelegate();
-        private delegate void EnableFileReloadButtonDelegate();
         private delegate ExcelAlarmCountInfo GetAnalyzeInfoAlarmCountDelegate();
         private delegate ExcelDiskInfo GetAnalyzeInfoDiskDelegate();
         private delegate ExcelLicenseInfo GetAnalyzeInfoLicenseDelegate();

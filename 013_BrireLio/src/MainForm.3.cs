@@ -628,14 +628,14 @@ namespace BrireLio
                     // returns, so they are filtered by the Critical box.
                     if (logKind == LogKind.Boot)
                     {
-                        logDBStringInfo.Level = (int)PelleRa.Common.LogLevel.Critical;
+                        logDBStringInfo.Level = (int)MonitoringInfo.LogLevel.Critical;
                     }
 
                     // A level outside these four cases passes the level filter and gets an empty
                     // level text.
                     switch (logDBStringInfo.Level)
                     {
-                        case (int)PelleRa.Common.LogLevel.Normal:
+                        case (int)MonitoringInfo.LogLevel.Normal:
                             // LOG（通知）の表示フィルタ
                             if (chkLogFilter_Level_Normal.Checked == false)
                             {
@@ -643,7 +643,7 @@ namespace BrireLio
                             }
                             level = DisplayStringInfo.Instance.DspString(DisplayStringInfoCode.IDS_Log_ID_Level_Normal);
                             break;
-                        case (int)PelleRa.Common.LogLevel.Warning:
+                        case (int)MonitoringInfo.LogLevel.Warning:
                             // LOG（警告）の表示フィルタ
                             if (chkLogFilter_Level_Warning.Checked == false)
                             {
@@ -651,7 +651,7 @@ namespace BrireLio
                             }
                             level = DisplayStringInfo.Instance.DspString(DisplayStringInfoCode.IDS_Log_ID_Level_Warning);
                             break;
-                        case (int)PelleRa.Common.LogLevel.Error:
+                        case (int)MonitoringInfo.LogLevel.Error:
                             // LOG（異常）の表示フィルタ
                             if (chkLogFilter_Level_Error.Checked == false)
                             {
@@ -659,7 +659,7 @@ namespace BrireLio
                             }
                             level = DisplayStringInfo.Instance.DspString(DisplayStringInfoCode.IDS_Log_ID_Level_Error);
                             break;
-                        case (int)PelleRa.Common.LogLevel.Critical:
+                        case (int)MonitoringInfo.LogLevel.Critical:
                             // LOG（緊急）の表示フィルタ
                             if (chkLogFilter_Level_Critical.Checked == false)
                             {

@@ -219,7 +219,7 @@ namespace BrireLio
             {
                 return;
             }
-            string maxStr = smartTextValues[points - 1].Date;
+            string maxStr = smartTextValues[points - 1].Date.ToString();
 
             bool isLastIndex = true;
             // Walks the list from its last entry to its first, so the last entry lands at x = 0

@@ -56,7 +56,7 @@ namespace BrireLio.MonitoringInfo
         /// モデル名から装置を判別し、装置別に継承したインスタンスを返す
         /// </summary>
         /// <returns></returns>
-        public Device GetInstance()
+        public Recorder GetInstance()
         {
             // The derived instance is built once and cached. An unknown model leaves it null, so
             // every later call retries the match.
@@ -112,7 +112,7 @@ namespace BrireLio.MonitoringInfo
                 catch { }
             }
 
-            return m_DeviceObj;
+            return m_DeviceObj as Recorder;
         }
 
     }

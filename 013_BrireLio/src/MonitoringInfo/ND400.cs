@@ -97,7 +97,7 @@ namespace BrireLio.MonitoringInfo
 
         public override int AnalyzeLicenseInfo(string folder)
         {
-            LicenseInfo license = new LicenseInfoND400();
+            var license = new LicenseInfoND400();
             m_LicenseValue = license.Analyze(folder);
             return 0;
         }

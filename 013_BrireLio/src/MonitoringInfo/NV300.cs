@@ -104,7 +104,7 @@ namespace BrireLio.MonitoringInfo
 
         public override int AnalyzeLicenseInfo(string folder)
         {
-            LicenseInfo license = new LicenseInfoNV300();
+            var license = new LicenseInfoNV300();
             m_LicenseValue = license.Analyze(folder);
             return 0;
         }

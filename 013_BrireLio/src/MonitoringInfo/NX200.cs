@@ -102,7 +102,7 @@ namespace BrireLio.MonitoringInfo
 
         public override int AnalyzeLicenseInfo(string folder)
         {
-            LicenseInfo license = new LicenseInfoNX200();
+            var license = new LicenseInfoNX200();
             m_LicenseValue = license.Analyze(folder);
             return 0;
         }

@@ -103,7 +103,7 @@ namespace BrireLio.MonitoringInfo
 
         public override int AnalyzeLicenseInfo(string folder)
         {
-            LicenseInfo license = new LicenseInfoNX400();
+            var license = new LicenseInfoNX400();
             m_LicenseValue = license.Analyze(folder);
             return 0;
         }
