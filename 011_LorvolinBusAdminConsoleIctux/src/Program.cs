@@ -350,10 +350,6 @@ namespace Lorvolin.Bus.AdminConsole.Ictux
         /// <param name="unitData"></param>
         private static void dataDeploymentSetdata(String fileData, IctuxJson.UnitData unitData)
         {
-            if (ExclusionKeys.Count < 1)
-            {
-                return;
-            }
             string setdataString = fileData.Replace(Utiles.CRLF, Utiles.LF);
             Regex lfReg = new Regex(Utiles.LF + "+");
             setdataString = lfReg.Replace(setdataString, Utiles.LF);
@@ -484,7 +480,7 @@ namespace Lorvolin.Bus.AdminConsole.Ictux
         private static string[] dataGetStatusSd(string fileData, string keyword)
         {
             string[] sdStatus = new string[] { string.Empty, string.Empty };
-            Regex setdataParseReg = new Regex(keyword + ".+?\"(?<sd1>.*?)\".+?\"(?<sd2>.*?)\"");
+            Regex setdataParseReg = new Regex(keyword + ".+?\"(?<sd1>.*?)\".+?" + keyword + ".+?\"(?<sd2>.*?)\"", RegexOptions.Singleline);
             Match m = setdataParseReg.Match(fileData);
             if (m.Success)
             {

@@ -177,6 +177,12 @@ namespace Lorvolin.Bus.AdminConsole.Ictux
                         }
                     }
                 }
+                catch (AggregateException ex)
+                {
+                    eMessage = ex.Message;
+                    // 送信失敗(その他システムエラー)
+                    return false;
+                }
                 catch (HttpRequestException ex)
                 {
                     eMessage = ex.Message;
