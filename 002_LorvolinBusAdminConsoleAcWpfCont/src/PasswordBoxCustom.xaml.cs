@@ -1,4 +1,4 @@
-using AcWpfControl;
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using MaterialDesignThemes.Wpf;
 using System.Security;
 using System.Text;

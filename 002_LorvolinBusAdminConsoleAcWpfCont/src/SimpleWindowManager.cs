@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;
-using AcCommon.Source.Presenter.PopupWindow;
 using MaterialDesignThemes.Wpf;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 

@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
                 this.RaisePropertyChanged("SelectTabIndex");
 
                 // 選択状態変更イベント
-                this.GenerateAdminConsoleEvent((int)AdminConsoleEvent.ControlEvents.Event0005);
+                this.GenerateAdminConsoleEvent((int)AcWpfControl.AdminConsoleEvent.ControlEvents.Event0005);
             }
         }
 

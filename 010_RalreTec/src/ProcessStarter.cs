@@ -37,9 +37,11 @@ namespace RalreTec
         public void Execute()
         {
             string filePath = RegUtils.GetiCTforMilestoneExeFile();
-            // isWaiting blocks another launch until the timer ticks.
-            if (filePath != null && !isWaiting)
+            if (filePath != null)
             {
+                // isWaiting blocks another launch until the timer ticks.
+                if (isWaiting)
+                    return;
                 isWaiting = true;
                 StringBuilder sb = new StringBuilder();
                 // login info

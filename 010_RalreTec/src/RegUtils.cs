@@ -34,8 +34,9 @@ namespace RalreTec
             {
                 iCTforMilestoneDir = DefaultInstallFile;
             }
-            // E.g. <dir>\Plugin.exe; returned whether or not the file exists.
-            return Path.Combine(iCTforMilestoneDir, iCTforMilestoneExePath);
+            // E.g. <dir>\Plugin.exe; null when the file is missing, so the caller shows the install message.
+            string exeFile = Path.Combine(iCTforMilestoneDir, iCTforMilestoneExePath);
+            return File.Exists(exeFile) ? exeFile : null;
         }
 
         /// <summary>
@@ -50,10 +51,10 @@ namespace RalreTec
             if (iCTforMilestoneDir == null)
                 return "";
             if (Path.DirectorySeparatorChar != '/')
-                iCTforMilestoneDir.Replace('/', Path.DirectorySeparatorChar);
+                iCTforMilestoneDir = iCTforMilestoneDir.Replace('/', Path.DirectorySeparatorChar);
 
             if (Path.DirectorySeparatorChar != '\\')
-                iCTforMilestoneDir.Replace('\\', Path.DirectorySeparatorChar);
+                iCTforMilestoneDir = iCTforMilestoneDir.Replace('\\', Path.DirectorySeparatorChar);
 
             return iCTforMilestoneDir;
         }

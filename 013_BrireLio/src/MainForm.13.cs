@@ -95,9 +95,6 @@ namespace BrireLio
                 chkLogFilter_Internal.TabStop = false;
                 chkLogFilter_Internal.Visible = false;
             }
-
-            // 起動時指定フォルダの自動解析
-            AutoStartProcess();
         }
 
         /// <summary>
@@ -133,6 +130,9 @@ namespace BrireLio
             m_LogInfoForm.Owner = this;
             m_SmartChartForm = new SmartChartForm();
             m_SmartChartForm.Owner = this;
+
+            // 起動時指定フォルダの自動解析
+            AutoStartProcess();
         }
 
         /// <summary>
@@ -203,8 +203,7 @@ namespace BrireLio
         /// </summary>
         public void AutoStartProcess()
         {
-            // Runs from the constructor, before Load, and scans only the first listed path that
-            // exists.
+            // Runs at the end of Load and scans only the first listed path that exists.
             if (0 < BootModeConfig.LogFilePathList.Count)
             {
                 foreach (string logFilePath in BootModeConfig.LogFilePathList)
@@ -212,6 +211,8 @@ namespace BrireLio
                     if (Directory.Exists(logFilePath))
                     {
                         // 先頭のディレクトリのみ適用
+                        DisablesFileReloadButton();
+                        FileSearchWorker.WorkerSupportsCancellation = true;
                         FileSearchWorker.RunWorkerAsync(logFilePath);
                         break;
                     }
@@ -502,6 +503,8 @@ namespace BrireLio
                     if (Directory.Exists(pathItem))
                     {
                         // 先頭のディレクトリのみ適用
+                        DisablesFileReloadButton();
+                        FileSearchWorker.WorkerSupportsCancellation = true;
                         FileSearchWorker.RunWorkerAsync(pathItem);
                         break;
                     }
@@ -621,12 +624,9 @@ namespace BrireLio
                                         // zip解凍フォルダ
                                         string thisOriginalFolderPath = this.MakeOriginalFolderPath(fileInfo.FullName);
 
+                                        // Every row of the archive keeps its path in column 3,
+                                        // so selecting any of them unpacks it again.
                                         string[] sunInfos = { strModel, fileInfo.CreationTime.ToString(), smartFileName, this.ZipFilePath, thisOriginalFolderPath };
-                                        // The archive path goes only into the first row built
-                                        // after an unpack and is then cleared. Later smartdata
-                                        // files from the same archive get an empty column 3, so
-                                        // selecting them does not unpack again.
-                                        this.ZipFilePath = string.Empty;
 
                                         AddFileListView(new ListViewItem(sunInfos));
                                     }
@@ -685,7 +685,6 @@ namespace BrireLio
                                         string thisOriginalFolderPath = this.MakeOriginalFolderPath(fileInfo.FullName);
 
                                         string[] sunInfos = { strModel, fileInfo.CreationTime.ToString(), smartFileName, this.ZipFilePath, thisOriginalFolderPath };
-                                        this.ZipFilePath = string.Empty;
 
                                         AddFileListView(new ListViewItem(sunInfos));
                                     }

@@ -569,7 +569,6 @@ namespace BrireLio
 			if (0 <= pos)
 			{
 				result = this.OriginalFolderPath + "\\" + targetPath.Substring(pos);
-				this.OriginalFolderPath = result;
 			}
 			
 			return result;

@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
     public static class SecureStringEx
     {
         /// <summary>Plain text of a SecureString; empty for null.</summary>
-        public static string ConvertToString(SecureString secureString)
+        public static string ConvertToString(this SecureString secureString)
         {
             if (secureString == null || secureString.Length == 0)
             {
@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         }
 
         /// <summary>Appends the characters of text to the SecureString.</summary>
-        public static void AppendString(SecureString secureString, string text)
+        public static void AppendString(this SecureString secureString, string text)
         {
             if (secureString == null || string.IsNullOrEmpty(text))
             {

@@ -1,5 +1,6 @@
 // Compile-only stand-in for System.Windows.Interactivity (Blend SDK): only the types and members this project's code uses. Not the real library.
 using System;
+using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
@@ -125,5 +126,53 @@ namespace System.Windows.Interactivity
     public abstract class TriggerAction<T> : TriggerAction where T : DependencyObject
     {
         protected T AssociatedObject => (T)AssociatedObjectCore;
+    }
+
+    /// <summary>The behaviors attached to an object; each is attached when added and detached when removed.</summary>
+    public sealed class BehaviorCollection : FreezableCollection<Behavior>
+    {
+        internal BehaviorCollection(DependencyObject owner)
+        {
+            ((INotifyCollectionChanged)this).CollectionChanged += (s, e) =>
+            {
+                if (e.OldItems != null)
+                {
+                    foreach (Behavior behavior in e.OldItems)
+                    {
+                        behavior.Detach();
+                    }
+                }
+                if (e.NewItems != null)
+                {
+                    foreach (Behavior behavior in e.NewItems)
+                    {
+                        behavior.Attach(owner);
+                    }
+                }
+            };
+        }
+
+        protected override Freezable CreateInstanceCore()
+        {
+            throw new NotSupportedException();
+        }
+    }
+
+    /// <summary>The attached property that holds an object's behaviors (XAML: i:Interaction.Behaviors).</summary>
+    public static class Interaction
+    {
+        private static readonly DependencyProperty ShadowBehaviorsProperty =
+            DependencyProperty.RegisterAttached("ShadowBehaviors", typeof(BehaviorCollection), typeof(Interaction), new PropertyMetadata(null));
+
+        public static BehaviorCollection GetBehaviors(DependencyObject obj)
+        {
+            var behaviors = (BehaviorCollection)obj.GetValue(ShadowBehaviorsProperty);
+            if (behaviors == null)
+            {
+                behaviors = new BehaviorCollection(obj);
+                obj.SetValue(ShadowBehaviorsProperty, behaviors);
+            }
+            return behaviors;
+        }
     }
 }

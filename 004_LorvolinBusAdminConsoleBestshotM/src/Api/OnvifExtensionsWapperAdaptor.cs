@@ -178,7 +178,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Api
                                             // Only the branch for the configured source type runs;
                                             // a source type with no branch below gets no human,
                                             // vehicle or face info.
-                                            if (_bestshotAplSourceType == BestshotAplSourceEnum.AIHumanDetection)
+                                            if (_bestshotAplSourceType == BestshotAplSourceEnum.AIPeopleDetection)
                                             {
                                                 HumanInfo humanInfo = new HumanInfo();
 
@@ -507,7 +507,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Api
                                     }
 
                                     //UpperBodyCoordinate and FaceCoordinate
-                                    if (_bestshotAplSourceType == BestshotAplSourceEnum.AIHumanDetection)
+                                    if (_bestshotAplSourceType == BestshotAplSourceEnum.AIPeopleDetection)
                                     {
                                         var bodys = appearance.Descendants(n + "UpperBodyCoordinate");
                                         if (bodys != null && bodys.Count() > 0)

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.AppLogCtrl;
+using static Lorvolin.Bus.AdminConsole.AcCommon.AppLogCtrl;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 
 namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common

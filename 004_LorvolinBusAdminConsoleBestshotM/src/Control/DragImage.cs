@@ -168,7 +168,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Control
                 if (moveUIObject != null && isMouseMove)
                 {
                     moveUIObject.Visibility = Visibility.Hidden;
-                    Point display1 = targetImage.Parent.TranslatePoint(new Point(targetImage.Margin.Left, targetImage.Margin.Top), mainWindows);
+                    Point display1 = ((UIElement)targetImage.Parent).TranslatePoint(new Point(targetImage.Margin.Left, targetImage.Margin.Top), mainWindows);
                     Point display2 = windowsMoveGrid.TranslatePoint(new Point(moveUIObject.Margin.Left, moveUIObject.Margin.Top), mainWindows);
                     dPosition.Left = Convert.ToInt32(TranslatePoint(new Point(this.Margin.Left, this.Margin.Top), windowsMoveGrid).X);
                     dPosition.Top = Convert.ToInt32(TranslatePoint(new Point(this.Margin.Left, this.Margin.Top), windowsMoveGrid).Y);

@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.View
                 {
                     moveUIObject.Visibility = Visibility.Hidden;
                     // Position of registrantFaceImage in the main window
-                    var outPosition = targetImage.Parent.TranslatePoint(new Point(targetImage.Margin.Left, targetImage.Margin.Top), mainWindows);
+                    var outPosition = ((UIElement)targetImage.Parent).TranslatePoint(new Point(targetImage.Margin.Left, targetImage.Margin.Top), mainWindows);
                     // Position of moveUIObject in the main window
                     var movePosition = windowsMoveGrid.TranslatePoint(new Point(moveUIObject.Margin.Left, moveUIObject.Margin.Top), mainWindows);
 

@@ -92,6 +92,11 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.ViewModel
         #region プロパティ
 
         /// <summary>
+        /// 受信順の番号（ドラッグ元の BestshotItemView.Index）
+        /// </summary>
+        public int ItemNo { get; set; }
+
+        /// <summary>
         /// ベストショットのモデル
         /// </summary>
         public BestshotModel BestshotModel

@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// <summary>
     /// Behavior Class for AiVmdTab control
     /// </summary>
-    public class AiVmdTabBehavior : Behavior<TabControl>
+    public class AiVmdTabBehavior : System.Windows.Interactivity.Behavior<TabControl>
     {
         /// <summary>
         /// Property attached on a control variable

@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// selection when that key survives and otherwise falls back to the first entry. Every rebuild
     /// goes through SetComBoxItemAndIndex.
     /// </summary>
-    public class ComBoxBehavior : Behavior<ComboBoxElement>
+    public class ComBoxBehavior : System.Windows.Interactivity.Behavior<ComboBoxElement>
     {
         /// <summary>
         /// ImageRotation为90度的时候Collapsed的CGI

@@ -10,7 +10,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// Passes the grid's width to the current page view model, with a fixed 17 px taken off and the
     /// result divided by the screen scaling ratio.
     /// </summary>
-    public class DataGridCustomBehavior : Behavior<DataGrid>
+    public class DataGridCustomBehavior : System.Windows.Interactivity.Behavior<DataGrid>
     {
         public static readonly DependencyProperty DataGridActualWidthProperty =
            DependencyProperty.Register(

@@ -7,11 +7,10 @@ using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using System.Security.Cryptography;
 using System.Windows.Interactivity;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Models;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
 {
-    public partial class JpegStreamChangedBehavior : Behavior<GridElement>
+    public partial class JpegStreamChangedBehavior : System.Windows.Interactivity.Behavior<GridElement>
     {
         /// <summary>
         /// Setting this back to Default only schedules work when it holds a non-Default value, so

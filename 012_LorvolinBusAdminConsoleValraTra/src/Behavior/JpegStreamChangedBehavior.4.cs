@@ -7,7 +7,7 @@ using System.Windows.Interactivity;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
 {
-    public partial class JpegStreamChangedBehavior : Behavior<GridElement>
+    public partial class JpegStreamChangedBehavior : System.Windows.Interactivity.Behavior<GridElement>
     {
         /// <summary>
         /// get the changed flag dic by jpeg stream changed enum

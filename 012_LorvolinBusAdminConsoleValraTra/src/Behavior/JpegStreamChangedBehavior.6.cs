@@ -3,7 +3,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.CgiMgr.Melody;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +12,7 @@ using System.Windows.Interactivity;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
 {
-    public partial class JpegStreamChangedBehavior : Behavior<GridElement>
+    public partial class JpegStreamChangedBehavior : System.Windows.Interactivity.Behavior<GridElement>
     {
         /// <summary>
         /// Change Band wide

@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// <summary>
     /// 選擇JPEG時，伺服器傳送類型為自動切換 of 行為
     /// </summary>
-    public partial class JpegStreamChangedBehavior : Behavior<GridElement>
+    public partial class JpegStreamChangedBehavior : System.Windows.Interactivity.Behavior<GridElement>
     {
         /// <summary>
         /// Static entry point; a null behavior is ignored.

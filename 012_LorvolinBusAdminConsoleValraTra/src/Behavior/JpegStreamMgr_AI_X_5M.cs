@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
-using Lorvolin.Bus.AdminConsole.ValraTra.Base;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 

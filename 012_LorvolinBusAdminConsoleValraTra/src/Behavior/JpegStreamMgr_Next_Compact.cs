@@ -1,11 +1,8 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Interface;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
-using Lorvolin.Bus.AdminConsole.ValraTra.Services.CommonUse;
-using Lorvolin.Bus.AdminConsole.ValraTra.Statistics;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
 {

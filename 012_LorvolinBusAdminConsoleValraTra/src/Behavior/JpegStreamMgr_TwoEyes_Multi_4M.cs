@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Conf;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
-using Lorvolin.Bus.AdminConsole.ValraTra.Protocol;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using System.Windows;
 

@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// After a scene change, sets each tagged combo box in the panel back to the value stored in
     /// its Tag, or to a fallback key if that value is no longer offered.
     /// </summary>
-    public class SceneFileBehavior : Behavior<StackPanel>
+    public class SceneFileBehavior : System.Windows.Interactivity.Behavior<StackPanel>
     {
         public static readonly DependencyProperty SceneChangedProperty =
     DependencyProperty.Register(nameof(SceneChanged), typeof(SceneChangedT), typeof(SceneFileBehavior), new PropertyMetadata(SceneChangedT.Default, SceneChangedCallBack));

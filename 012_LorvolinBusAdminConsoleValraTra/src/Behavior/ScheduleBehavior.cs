@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// Enables the attached grid and updates the time-period and weekday controls from the Function
     /// combo box on the selected schedule tab.
     /// </summary>
-    public class ScheduleBehavior : Behavior<Grid>
+    public class ScheduleBehavior : System.Windows.Interactivity.Behavior<Grid>
     {
         public static readonly DependencyProperty SelectedTabItemProperty =
             DependencyProperty.Register(
@@ -64,7 +64,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                                 var iSelectedMode = (ScheFuncT)selectedItem.Value.Key;
                                 // The grid is editable for every function except none and
                                 // all_alarm.
-                                m_DeleteGrid.IsEnabled = (iSelectedMode != ScheFuncT.none && iSelectedMode != ScheFuncT.all_alarm) ? true : false;
+                                m_DeleteGrid.IsEnabled = (iSelectedMode != ScheFuncT.ScheFunc_0 && iSelectedMode != ScheFuncT.all_alarm) ? true : false;
 
                                 if (m_TimePeriodElement != null)
                                 {
@@ -107,7 +107,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                             return;
 
                         var selectedMode = (ScheFuncT)selectedItem.Value.Key;
-                        m_DeleteGrid.IsEnabled = (selectedMode != ScheFuncT.none && selectedMode != ScheFuncT.all_alarm) ? true : false;
+                        m_DeleteGrid.IsEnabled = (selectedMode != ScheFuncT.ScheFunc_0 && selectedMode != ScheFuncT.all_alarm) ? true : false;
 
                         if (m_TimePeriodElement != null)
                         {

@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// <summary>
     /// Passes the graph grid's width, less 2 px, to the current page view model.
     /// </summary>
-    public class ScheduleGraphBehavior : Behavior<Grid>
+    public class ScheduleGraphBehavior : System.Windows.Interactivity.Behavior<Grid>
     {
         public static readonly DependencyProperty GraphGridActualWidthProperty =
            DependencyProperty.Register(

@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// Sets up an editable, searchable combo box: widens the edit box, hides the drop-down arrow
     /// and keeps the caret at the end of typed text.
     /// </summary>
-    public class SearchComBoxBehavior : Behavior<ComboBox>
+    public class SearchComBoxBehavior : System.Windows.Interactivity.Behavior<ComboBox>
     {
         public static readonly DependencyProperty PageTypeProperty =
             DependencyProperty.Register(nameof(UpdateFlg), typeof(Visibility), typeof(SearchComBoxBehavior), new PropertyMetadata(Visibility.Collapsed));

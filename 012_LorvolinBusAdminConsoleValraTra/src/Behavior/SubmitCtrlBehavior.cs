@@ -9,7 +9,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// Turns submission on for the ElementBase controls inside while the element is visible, and
     /// off while it is hidden.
     /// </summary>
-    public class SubmitCtrlBehavior : Behavior<UIElement>
+    public class SubmitCtrlBehavior : System.Windows.Interactivity.Behavior<UIElement>
     {
         protected override void OnAttached()
         {

@@ -14,7 +14,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// After a submit, marks each setting control whose request failed with its error grid, on one
     /// tab or on all tabs.
     /// </summary>
-    public class TabControlBehavior : Behavior<TabControl>
+    public class TabControlBehavior : System.Windows.Interactivity.Behavior<TabControl>
     {
         public static readonly DependencyProperty ResultValueProperty =
             DependencyProperty.Register(

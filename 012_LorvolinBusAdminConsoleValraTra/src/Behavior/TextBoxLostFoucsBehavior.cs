@@ -9,7 +9,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// Moves focus to the button when IsFoucsed becomes true, which makes an edited text box lose
     /// focus and commit its binding.
     /// </summary>
-    public class TextBoxLostFoucsBehavior : Behavior<Button>
+    public class TextBoxLostFoucsBehavior : System.Windows.Interactivity.Behavior<Button>
     {
         public static readonly DependencyProperty PageTypeProperty =
             DependencyProperty.Register(nameof(IsFoucsed), typeof(bool), typeof(TextBoxLostFoucsBehavior), new PropertyMetadata(false, PropertyChangedCallback));

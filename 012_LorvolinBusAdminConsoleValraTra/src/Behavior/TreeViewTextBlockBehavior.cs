@@ -10,7 +10,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
     /// Attached to the TextBlock in a TreeViewItem template; pushes its Visible, IsSelected and
     /// IsExpanded values onto the TreeViewItem that owns it.
     /// </summary>
-    public class TreeViewTextBlockBehavior : Behavior<TextBlock>
+    public class TreeViewTextBlockBehavior : System.Windows.Interactivity.Behavior<TextBlock>
     {
         public static readonly DependencyProperty VisibleProperty =
             DependencyProperty.Register("Visible", typeof(Visibility), typeof(TreeViewTextBlockBehavior), new PropertyMetadata(Visibility.Visible, IsVisibilityPropertyCallback));

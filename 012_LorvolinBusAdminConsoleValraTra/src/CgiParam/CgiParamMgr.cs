@@ -9,7 +9,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
-using Lorvolin.Bus.AdminConsole.ValraTra.ViewModels;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
 {

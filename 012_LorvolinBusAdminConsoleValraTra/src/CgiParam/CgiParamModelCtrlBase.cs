@@ -33,12 +33,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
             string setParamStr,
             string setParam,
             string getParam,
-            List<string> capabilityParam,
-            int? minLength,
-            int? maxLength,
-            int? min,
-            int? max,
-            InputLimitModel inputLimitModel
+            List<string> capabilityParam = null,
+            int? minLength = null,
+            int? maxLength = null,
+            int? min = null,
+            int? max = null,
+            InputLimitModel inputLimitModel = null
         )
         {
             CgiReq = cgiReq;

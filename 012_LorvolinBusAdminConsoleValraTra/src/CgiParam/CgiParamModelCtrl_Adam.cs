@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.Libs.Logs;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.ValraTra.Helper;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
 {

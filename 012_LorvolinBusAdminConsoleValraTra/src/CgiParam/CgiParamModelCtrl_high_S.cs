@@ -1,4 +1,3 @@
-using Lorvolin.AdminConsole.IProAdapter.CgiClient.Objects;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
 {

@@ -1,7 +1,5 @@
 using System.Windows.Controls;
 
-using Lorvolin.Bus.Common;
-using Lorvolin.Bus.Common.CgiInfo;
 using System.Windows;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam

@@ -1,5 +1,3 @@
-using Lorvolin.Bus.AdminConsole.ValraTra.ClContainer;
-using Lorvolin.Bus.AdminConsole.ValraTra.Util;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
 {

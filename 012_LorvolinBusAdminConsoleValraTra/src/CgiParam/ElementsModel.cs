@@ -124,7 +124,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
             {
                 // On failure the error is logged and null is returned, so callers must check for
                 // null.
-                LogHelper.WriteLog(ex, LogLevelT.ERROR.ToString());
+                LogHelper.WriteLog(ex, AcCommon.AppLogCtrl.LogLevel.ERROR.ToString());
             }
 
             return modelTmp;

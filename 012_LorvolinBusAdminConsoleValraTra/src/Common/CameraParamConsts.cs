@@ -1,6 +1,4 @@
-using Lorvolin.Bus.AdminConsole.ValraTra.Common.Language;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Events;
 using Lorvolin.Bus.AdminConsole.ValraTra.View;
 using System;
 using System.Collections.Generic;

@@ -1712,9 +1712,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             try
             {
                 //NOT_DRAWING_OR_VMD_FIGURE_TYPE ( 4 )描画処理しない - CV-fit 機能
-                if (IsDrawGrapics() && Axipropsapi.FigureDrawType != (int)DrawLineTypeT.NOT_DRAWING_OR_VMD_FIGURE_TYPE)
+                if (IsDrawGrapics() && Axipropsapi.FigureDrawType != (int)DrawLineTypeT.FigureDrawType_NoGraphics)
                 {
-                    Axipropsapi.FigureDrawType = (int)DrawLineTypeT.NOT_DRAWING_OR_VMD_FIGURE_TYPE;
+                    Axipropsapi.FigureDrawType = (int)DrawLineTypeT.FigureDrawType_NoGraphics;
                 }
             }
             catch (Exception ex)

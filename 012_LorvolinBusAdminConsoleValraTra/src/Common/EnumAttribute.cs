@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// Stores the enum field this attribute describes plus the camera type and device requests
         /// it applies to.
         /// </summary>
-        public EnumAttribute(object enumField, string value, int lanId, CameraTypeT cameraType, params CgiReqT[] cgiReqArray) : base(value, lanId)
+        public EnumAttribute(object enumField, string displayText, int valueCgi, CameraTypeT cameraType, params CgiReqT[] cgiReqArray) : base(displayText, valueCgi)
         {
             EnumField = enumField;
             CameraType = cameraType;
@@ -30,6 +30,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 CgiReqList = cgiReqArray.ToList();
             }
         }
+
+        /// <summary>
+        /// The form the enums write with every argument named (value, ExtendvalueDictionaryString,
+        /// resourceid, cameraTypeT, reqs); the order of the parameters only keeps it apart from the one above.
+        /// </summary>
+        public EnumAttribute(string ExtendvalueDictionaryString, object value, int resourceid, CameraTypeT cameraTypeT, CgiReqT[] reqs)
+            : this(value, ExtendvalueDictionaryString, resourceid, cameraTypeT, reqs) { }
 
         /// <summary>
         /// EnumField stays null with this overload.

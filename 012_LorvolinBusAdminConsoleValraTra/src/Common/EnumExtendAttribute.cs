@@ -1,5 +1,4 @@
 using System;
-using Lorvolin.Bus.AdminConsole.ValraTra.Localization;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 {

@@ -593,7 +593,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                         var isBestShotQ = valueByCGI_viqs.ToBool();
                         var valueByCGI_face = CgiParamMgr.GetStrValue(CgiReqT.SMART_FACE);
                         var isFace = valueByCGI_face.ToBool();
-                        var enumField = isBestShotQ && isFace ? (int)SmartFaceCodingT.ForensicFace : (isBestShotQ ? (int)SmartFaceCodingT.ForensicViewQ : (int)SmartFaceCodingT.NONE);
+                        var enumField = isBestShotQ && isFace ? (int)SmartFaceCodingT.SmartFaceCoding_2 : (isBestShotQ ? (int)SmartFaceCodingT.SmartFaceCoding_1 : (int)SmartFaceCodingT.SmartFaceCoding_0);
                         resultEnumT = (typeof(T) == typeof(int)) ? (T)Convert.ChangeType(enumField, typeof(T)) : (T)Enum.ToObject(enumType, enumField);
                     }
                     //VALRATRA-2664 - Start
@@ -1112,8 +1112,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             bool isBestshot;
             // The id is compared after mapping through ToRelayCameraNo1.
             var mainFuncId = funcId.ToRelayCameraNo1();
-            if (mainFuncId == FunctionIDT.VehicleBestShotApp_XAE205
-                     || mainFuncId == FunctionIDT.VehicleBestShotApp_XAE207
+            if (mainFuncId == FunctionIDT.HumanBestshotApp_XAE205
+                     || mainFuncId == FunctionIDT.FaceBestshotApp_XAE204
                      || mainFuncId == FunctionIDT.VehicleBestshotApp_XAE206
                      || mainFuncId == FunctionIDT.FaceBestShotOptionApp_SAEASF)
             {

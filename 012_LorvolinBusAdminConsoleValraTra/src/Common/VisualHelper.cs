@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using MaterialDesignThemes.Wpf;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ConstantsComm;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 {

@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         {
             // Elements with no camera request keep whatever state they have and only get their
             // label text refreshed.
-            if (CgiReq != Enums.CgiReqT.None)
+            if (CgiReq != Enums.CgiReqT.NONE)
             {
                 SetCheckedBoxValue();
             }

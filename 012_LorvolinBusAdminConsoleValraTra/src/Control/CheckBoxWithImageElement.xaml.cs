@@ -35,7 +35,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         /// LabelNameCgiProperty
         /// </summary>
         public static readonly DependencyProperty LabelNameCgiProperty =
-            DependencyProperty.Register("LabelNameCgi", typeof(CgiReqT), typeof(CheckBoxWithImageElement), new PropertyMetadata(CgiReqT.NONE_CGI, new PropertyChangedCallback(SetLabelNameCgi)));
+            DependencyProperty.Register("LabelNameCgi", typeof(CgiReqT), typeof(CheckBoxWithImageElement), new PropertyMetadata(CgiReqT.NONE, new PropertyChangedCallback(SetLabelNameCgi)));
 
         /// <summary>
         /// CheckBoxWithImageElement
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         {
             // Elements with no CGI request assigned keep their layout defaults and show no camera
             // value.
-            if (CgiReq != CgiReqT.NONE_CGI)
+            if (CgiReq != CgiReqT.NONE)
             {
                 CheckBoxWithImageDisplayProcess();
             }
@@ -176,7 +176,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 
             this.txtToolTip.Text = GetHintLanguageStr(CgiParamModel);
             // TextBlockにText設定
-            if (LabelNameCgi != CgiReqT.NONE_CGI)
+            if (LabelNameCgi != CgiReqT.NONE)
             {
                 // cgi値を参照して表示内容決定、メル子機能用
                 this.txtCheckBox.Text = CgiParamMgr.GetStrValue(LabelNameCgi, true);

@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 
         public override void Display(bool isLanguage, bool isItemSource, bool isContent)
         {
-            if (CgiReq != CgiReqT.CGI_NONE)
+            if (CgiReq != CgiReqT.NONE)
             {
                 ComBoxScheduleElementDisplayProcess();
             }

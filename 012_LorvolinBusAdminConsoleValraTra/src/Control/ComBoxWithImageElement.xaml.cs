@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             }
             else
             {
-                if (CgiReq != CgiReqT.Undef)
+                if (CgiReq != CgiReqT.NONE)
                 {
                     ComboBoxWithImageDisplayProcess();
                 }

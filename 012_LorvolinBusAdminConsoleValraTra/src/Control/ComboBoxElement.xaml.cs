@@ -9,7 +9,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
-using HttpHelper = Lorvolin.Bus.AdminConsole.ValraTra.Common.HttpHelper;
     
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 {

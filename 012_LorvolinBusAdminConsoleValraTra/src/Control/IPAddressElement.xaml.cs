@@ -8,7 +8,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.CommonFunc;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 {

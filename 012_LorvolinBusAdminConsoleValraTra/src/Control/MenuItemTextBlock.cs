@@ -1,13 +1,9 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
-using Lorvolin.Bus.AdminConsole.ValraTra.Constant;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion;
-using Lorvolin.Bus.AdminConsole.ValraTra.Interface.Control;
-using Lorvolin.Bus.AdminConsole.ValraTra.Interface.ViewModel;
-using Lorvolin.Bus.AdminConsole.ValraTra.ActionHistory;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using System.Windows;
 using System.Windows.Controls;

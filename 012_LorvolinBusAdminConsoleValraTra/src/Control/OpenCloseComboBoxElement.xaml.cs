@@ -5,7 +5,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.CommonFunc;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 {

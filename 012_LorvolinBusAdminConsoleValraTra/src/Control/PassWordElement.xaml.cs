@@ -188,7 +188,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         {
             // With a request set, the hint, value and tip come from the camera settings; with
             // none, only the hint text is refreshed, and only when the language changes.
-            if (CgiReq != CgiReqT.None) // SPI mode
+            if (CgiReq != CgiReqT.NONE) // SPI mode
             {
                 PassWordElementDisplayProcess();
             }

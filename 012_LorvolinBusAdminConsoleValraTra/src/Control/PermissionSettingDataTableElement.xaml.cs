@@ -178,7 +178,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         #endregion
         public override void Display(Boolean isLanguage, Boolean isItemSource, Boolean isContent)
         {
-            if (CgiReq == CgiReqT.None)
+            if (CgiReq == CgiReqT.NONE)
                 return;
             // The camera returns the mask as hexadecimal text, e.g. "1A" gives 26, which is bits
             // 2, 8 and 16. A null or non-hex value throws here, outside the try below.

@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             control.imageLabel.Content = CommonFunc.GetLanguageStr(control.NumberTextLanId);
         }
 
-        public static readonly DependencyProperty LabelNameCgiProperty = DependencyProperty.Register("LabelNameCgi", typeof(CgiReqT), typeof(RadioButtonWithImageElement), new PropertyMetadata(CgiReqT.CGI_NONE, new PropertyChangedCallback(SetLabelNameCgi)));
+        public static readonly DependencyProperty LabelNameCgiProperty = DependencyProperty.Register("LabelNameCgi", typeof(CgiReqT), typeof(RadioButtonWithImageElement), new PropertyMetadata(CgiReqT.NONE, new PropertyChangedCallback(SetLabelNameCgi)));
 
         private static void SetLabelNameCgi(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             {
                 return;
             }
-            if (CgiReq != CgiReqT.CGI_NONE)
+            if (CgiReq != CgiReqT.NONE)
             {
                 CheckBoxWithImageDisplayProcess();
             }
@@ -136,7 +136,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             txtToolTip.Text = GetHintLanguageStr(CgiParamModel);
             // When a label CGI is set, its text replaces the display string and the method returns
             // early, so imageLabel is not overwritten by Image in that case.
-            if (LabelNameCgi != CgiReqT.CGI_NONE)
+            if (LabelNameCgi != CgiReqT.NONE)
             {
                 txtCheckBox.Text = CgiParamMgr.GetStrValue(LabelNameCgi, true);
                 return;

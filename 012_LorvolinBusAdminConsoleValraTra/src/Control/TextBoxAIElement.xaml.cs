@@ -211,7 +211,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             try
             {
                 // A control with no request has no camera parameter to show, so nothing is drawn.
-                if (CgiReq == CgiReqT.NULL)
+                if (CgiReq == CgiReqT.NONE)
                 {
                     return;
                 }
@@ -340,9 +340,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 
         private object GetIvmd3dObjectSizeValue(CgiReqT objectSize)
         {
-            CgiReqT use_inch_as_unitReq = CgiReqT.NULL;
-            CgiReqT ivmd3dObject1Req = CgiReqT.NULL;
-            CgiReqT ivmd3dObject2Req = CgiReqT.NULL;
+            CgiReqT use_inch_as_unitReq = CgiReqT.NONE;
+            CgiReqT ivmd3dObject1Req = CgiReqT.NONE;
+            CgiReqT ivmd3dObject2Req = CgiReqT.NONE;
             // Index 0 picks object 1 and index 1 picks object 2 from the pair returned by
             // DepthMarkerCmInch.
             int objectSizeIndex = CgiParamMgr.IsAIVMDobject1Size(objectSize) ? 0 : 1;

@@ -391,7 +391,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         {
             try
             {
-                if (CgiReq != Enums.CgiReqT.none)
+                if (CgiReq != Enums.CgiReqT.NONE)
                 {
                     this.TipText = this.GetHintLanguageStr(this.CgiParamModel);
 

@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         {
             try
             {
-                if (CgiReq != CgiReqT.None)
+                if (CgiReq != CgiReqT.NONE)
                 {
                     MakeWeekControlCgiReqDic();
                     this.WeekControlDisplayProcess();
@@ -273,7 +273,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         public override void ProcessByScheFunc(ScheFuncT scheFunc)
         {
             // The picker is enabled for every schedule function except none and all_alarm.
-            this.IsEnabled = scheFunc != ScheFuncT.none && scheFunc != ScheFuncT.all_alarm;
+            this.IsEnabled = scheFunc != ScheFuncT.ScheFunc_0 && scheFunc != ScheFuncT.all_alarm;
             if (this.IsEnabled)
             {
                 this.Visibility = Visibility.Visible;

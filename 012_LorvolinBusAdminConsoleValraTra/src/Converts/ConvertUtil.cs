@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Converts
                 {
                     // For the AI video motion detection item, the result depends only on whether
                     // the on-site learning application is installed.
-                    if (HttpPrepareDataHelper.EnlargeThumbnailViewModel.MenuViewModel.MenuSelectSubItem.FunctionID == FunctionIDT.AIVideoMotionDetection_XAE300 )
+                    if (HttpPrepareDataHelper.EnlargeThumbnailViewModel.MenuViewModel.MenuSelectSubItem.FunctionID == FunctionIDT.AI360DegreeApp_XAE300 )
                     {
                         return Common.MyExtensions.IsInstall(FunctionIDT.AiOnsiteLearn_XAE500);
                     }

@@ -22,8 +22,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Converts
             {
                 // A missing, non-string or unparsable parameter maps to Unknown and leaves the
                 // control Collapsed.
-                var reqType = paramStr.ToEnumDef(CgiReqT.Unknown);
-                if (reqType != CgiReqT.Unknown)
+                var reqType = paramStr.ToEnumDef(CgiReqT.NONE);
+                if (reqType != CgiReqT.NONE)
                 {
                     if (CgiParamMgr.IsSupportByCgiReqWhenAppStart(reqType))
                     {

@@ -494,7 +494,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
                     {
                         // An IR camera with an IR LED fitted reports LightIRSwitch; without one it
                         // is plain IR.
-                        value = CameraParamDatas.IsIRLedExists() ? BlackWhiteTypeT.LightIRSwitch : BlackWhiteTypeT.IR;
+                        value = CameraParamDatas.IsIRLedExists() ? BlackWhiteTypeT.IRLED : BlackWhiteTypeT.NotIRLED;
                     }
                     else
                     {

@@ -536,7 +536,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
         private string GetSelectedSceneFileNamePrivate(SceneFileT? selectedSceneFile)
         {
             var sceneFileCgiReq = CgiParamMgr.GetSceneFileCgiReq(selectedSceneFile);
-            if (sceneFileCgiReq != CgiReqT.Invalid)
+            if (sceneFileCgiReq != CgiReqT.NONE)
             {
                 return GetDataStr(sceneFileCgiReq);
             }
@@ -582,7 +582,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             // All of these must hold: a NextX camera at Resolution_5 or higher, 50 or 60 fps, and
             // encode type 1. Then the current H.264 width must equal the widest width offered for
             // stream 1. A missing H264SIZE is treated as H264Size_10.
-            if (CameraParamDatas.IsNextXCamera() && CameraParamDatas.GetResolution() >= ResolutionT.Resolution_5)
+            if (CameraParamDatas.IsNextXCamera() && CameraParamDatas.GetResolution() >= CameraModel7_ResolutionT.Resolution5M)
             {
                 var imageModeInfo = ImageModeInfoMgrBase.Instance.GetCurrentImageModeInfo();
                 if (imageModeInfo.IsFps50Or60())
@@ -590,7 +590,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
                     if (CgiParamMgr.GetValueByType<EncodeTypeT>(CgiReqT.ENCODE_TYPE).Equals(EncodeTypeT.EncodeType_1))
                     {
                         // Max throws when the width list is empty, and nothing here catches it.
-                        var imageSize = new ImageSizeData(CgiParamMgr.GetValueByType<H264SizeT>(CgiReqT.H264SIZE) ?? H264SizeT.H264Size_10);
+                        var imageSize = new ImageSizeData(CgiParamMgr.GetValueByType<H264SizeT>(CgiReqT.H264SIZE) ?? H264SizeT.H264Size_1920x1080);
                         var h264MaxSize = CameraCapabilityInfo.Instance.GetImageSizeWidthList(StreamFlagT.Stream1, EncodeTypeT.EncodeType_1, imageModeInfo)
                             .Max(v => v.ToInt());
                         if (h264MaxSize == imageSize.RealWidth.ToInt())

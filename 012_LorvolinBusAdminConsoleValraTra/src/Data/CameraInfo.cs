@@ -5,14 +5,12 @@ using System.Windows;
 
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Dialog;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
+using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel.ImageMode;
-using Lorvolin.Bus.AdminConsole.ValraTra.CustomMatrix;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
 {
@@ -989,15 +987,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
         public bool IsPrivacyCardEnable(string mac)
         {
             bool result = false;
-            if (CameraInfoModelMgr.Instance.GetCameraModelInfoByMac(mac).IsInstallByFuncId(FunctionIDT.AiPrivacyGuard))
+            if (CameraInfoModelMgr.Instance.GetCameraModelInfoByMac(mac).IsInstallByFuncId(FunctionIDT.AiPrivacyGuard_XAE201))
             {
                 PrvTargetT? prvgrdTarget = GetCameraDataByCgiReq<PrvTargetT>(mac, CgiReqT.prvgrd_target);
                 //０：マスキング無し
-                if (prvgrdTarget != PrvTargetT.None || prvgrdTarget==null)
+                if (prvgrdTarget != PrvTargetT.off || prvgrdTarget==null)
                 {
                     PrvTargetStreamT? privacyCstreamT = GetCameraDataByCgiReq<PrvTargetStreamT>(mac, CgiReqT.prvgrd_targetStream);
                     //０：マスキング無し
-                    if (privacyCstreamT != PrvTargetStreamT.NoneSelected || privacyCstreamT == null)
+                    if (privacyCstreamT != PrvTargetStreamT.PrvTargetStream_0 || privacyCstreamT == null)
                     {
                         result = true;
                     }
@@ -1012,8 +1010,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             // A missing card setting counts as unused and a missing ext mode as disabled, so both
             // must be read and set for a true result.
             UseT sdcard = GetCameraDataByCgiReq<UseT>(mac, CgiReqT.Sdcard) ?? UseT.Use_0;
-            EnableT extmode = GetCameraDataByCgiReq<EnableT>(mac, CgiReqT.SDREC_EXTMODE) ?? EnableT.Disable;
-            if(sdcard == UseT.Use_1 && extmode == EnableT.Disable)
+            EnableT extmode = GetCameraDataByCgiReq<EnableT>(mac, CgiReqT.SDREC_EXTMODE) ?? EnableT.Off;
+            if(sdcard == UseT.Use_1 && extmode == EnableT.Off)
             {
                 SdReccodecT? sdRecT = GetCameraDataByCgiReq<SdReccodecT>(mac, CgiReqT.Sdrec_target);
                 // A null codec is still converted; the result depends on how ConventToStreamFlag
@@ -1103,7 +1101,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
         {
             // Compares the raw cached string with the value attribute of the enum field; a missing
             // entry gives an empty string and false.
-            return this.GetCameraDataByIndex(mac, CgiReqT.ImagePattern) == CommonResource.GetEnumAttributeByField(ImagePatternT.CeilingAndWall_FishEye).Value;
+            return this.GetCameraDataByIndex(mac, CgiReqT.ImagePattern) == CommonResource.GetEnumAttributeByField(ImagePatternT.DesktopAndWall_FishEye).Value;
         }
 
         public bool IsImageModeEqualsWall(string mac)

@@ -1,6 +1,5 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Properties;
 using System;
 using System.IO;
 using System.IO.MemoryMappedFiles;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Controls;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Common.Design;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel;

@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
         {
             // Each string is looked up in its enum table. Unknown text falls back to Disable,
             // Trigger or None, as set below.
-            this.ShowPositionName = s_EnableValueEnumDic.ContainsKey(showPositionName) ? (EnableT)s_EnableValueEnumDic[showPositionName] : EnableT.Disable;
+            this.ShowPositionName = s_EnableValueEnumDic.ContainsKey(showPositionName) ? (EnableT)s_EnableValueEnumDic[showPositionName] : EnableT.Off;
             // The raw name is kept even when the preset is unregistered; only the display text
             // uses the unregistered word.
             this.PositionName = name;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Devices;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
@@ -220,7 +219,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             foreach (var item in CgiReqPropertyInfoDic)
             {
                 var val = (CgiReqT)item.Value.propertyInfo.GetValue(this);
-                if (val != CgiReqT.UNKNOWN)
+                if (val != CgiReqT.NONE)
                 {
                     cgiReqTs.Add(val);
                 }
@@ -245,7 +244,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             {
                 var val = (CgiReqT)item.Value.propertyInfo.GetValue(this);
                 var valAdam = (CgiReqT)item.Value.propertyInfo.GetValue(adamData);
-                if (val != CgiReqT.UNKNOWN && valAdam != CgiReqT.UNKNOWN)
+                if (val != CgiReqT.NONE && valAdam != CgiReqT.NONE)
                 {
                     // Forward map: this request to its add-on counterpart. A later pair with the
                     // same key replaces the earlier one.

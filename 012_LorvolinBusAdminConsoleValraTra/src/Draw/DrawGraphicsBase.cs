@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Threading;
-using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Const;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Enum;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;

@@ -1,5 +1,4 @@
 using System;
-using Enum = Lorvolin.Bus.AdminConsole.ValraTra.Common.Enum;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
 {
@@ -26,6 +25,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         AreaGroup13 = 4096,
         AreaGroup14 = 8192,
         AreaGroup15 = 16384,
-        AreaGroup16 = 32768
+        AreaGroup16 = 32768,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Unused,
     }
 }

@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Types;
 using System;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums

@@ -1,4 +1,3 @@
-using AcCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums

@@ -1,4 +1,3 @@
-using CgiReqT = Lorvolin.Bus.AdminConsole.ValraTra.Common.IProCGI.CgiReqT;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using System;
 

@@ -72,5 +72,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// new area IDs below it.
         /// </summary>
         DelDrawingGraphics = 100,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        All,
+        AreaAll,
+        AreaId0,
+        MaskingArea1,
     }
 }

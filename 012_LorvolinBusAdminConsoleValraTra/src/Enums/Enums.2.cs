@@ -76,6 +76,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// </summary>
         JPEG2,
         All = 999,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        JpegMjpegH264,
+        Streaming,
     }
     /// <summary>
     /// Underlying numbers are set explicitly and do not match the camera strings. For example,
@@ -114,6 +119,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         StreamQual_8 = 11,
         [Enum(StreamQualT.StreamQual_9, "9", 61891, CameraTypeT.All_Camera, CgiReqT.LIVEQUAL1280, CgiReqT.LIVEQUAL640, CgiReqT.STREAM_QUAL, CgiReqT.STREAM_QUAL_2, CgiReqT.STREAM_QUAL_3, CgiReqT.STREAM_QUAL_4)]
         StreamQual_9 = 12,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Qmin,
+        Q20,
     }
     /// <summary>
     /// TabIndex1 is 0, so the member for tab page n is n - 1. For example, TabIndex48 is 47.
@@ -171,6 +181,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         TabIndex47,
         TabIndex48,
         TabIndexAll = 999,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Con3_Tab1,
+        Con3_Tab48,
+        Direction1,
+        Direction2,
     }
     /// <summary>
     /// The underlying values run 0 to 5 in member order. The threshold itself is only in the camera

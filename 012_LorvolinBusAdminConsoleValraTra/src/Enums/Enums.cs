@@ -288,6 +288,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
     InputtIng = 1,
 
     LostFocus = 2,
+      /// <summary>
+      /// Names the code uses that the list above lacked (appended: no value above moves).
+      /// </summary>
+      OnKeyDown,
   }
 
   /// <summary>
@@ -627,6 +631,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
     /// 6K(24M).
     /// </summary>
     Resolution6K_24M = 8,
+      /// <summary>
+      /// Names the code uses that the list above lacked (appended: no value above moves).
+      /// </summary>
+      Resolution1M,
+      Resolution8M,
   }
 
   /// <summary>

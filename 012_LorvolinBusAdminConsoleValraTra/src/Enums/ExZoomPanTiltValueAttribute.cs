@@ -26,6 +26,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         }
 
         /// <summary>
+        /// The form the enum writes with named arguments (IsCenter:, panValue:, tiltValue:).
+        /// </summary>
+        public ExZoomPanTiltValueAttribute(int panValue, int tiltValue, bool IsCenter) : this(IsCenter, panValue, tiltValue) { }
+
+        /// <summary>
         ///     PanValue: -1/1
         /// </summary>
         public int PanValue { get; set; }

@@ -14,6 +14,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         [Common.Enum(FocusT.manual, "manual", 60503, CameraTypeT.Next_PTZ_Camera | CameraTypeT.MultiPTZ_PTZ_Camera | CameraTypeT.Next_PT_Camera, CgiReqT.afmode)]
         manual,
         [Common.Enum(FocusT.auto, "auto", 61202, CameraTypeT.Next_PTZ_Camera | CameraTypeT.MultiPTZ_PTZ_Camera | CameraTypeT.Next_PT_Camera, CgiReqT.afmode)]
-        auto
+        auto,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Trigger,
     }
 }

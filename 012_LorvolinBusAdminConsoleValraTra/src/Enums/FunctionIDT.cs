@@ -109,5 +109,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         AiStatusChangeDetApp_XAE400_Cam3,
         [Enum(FunctionIDT.AiStatusChangeDetApp_XAE400_Cam4, "1059", 85900, CameraTypeT.Next_X_Camera, CgiReqT.installid)]
         AiStatusChangeDetApp_XAE400_Cam4,
+        /// <summary>
+        /// No app selected (no attribute: it is no installable app).
+        /// </summary>
+        NoApp,
     }
 }

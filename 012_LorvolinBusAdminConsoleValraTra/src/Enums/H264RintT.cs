@@ -34,6 +34,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// it with a comma.
         /// </summary>
         [Enum(H264RintT.H264Rint_5, "5", 61914, CameraTypeT.All_Camera, CgiReqT.H264RINT, CgiReqT.H264RINT_2, CgiReqT.H264RINT_3, CgiReqT.H264RINT_4)]
-        H264Rint_5
+        H264Rint_5,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        H264Rint_8point0,
     }
 }

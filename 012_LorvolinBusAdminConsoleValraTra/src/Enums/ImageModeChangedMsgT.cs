@@ -203,6 +203,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// Next Xカメラ 4：3から30fps 16：9
         /// </summary>
         [ImageModeChangedMsg(ImageModeChangedMsgT.NextX_4x3_To_16x9_30Fps)]
-        NextX_4x3_To_16x9_30Fps
+        NextX_4x3_To_16x9_30Fps,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Common_4M_16x9_To_4x3,
+        Common_4M_4x3_30Fps_To_16x9_30Fps,
     }
 }

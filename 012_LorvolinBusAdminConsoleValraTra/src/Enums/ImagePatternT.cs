@@ -135,6 +135,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
             resourceid: 61769,
             cameraTypeT: CameraTypeT.AI_360Degree_Camera,
             reqs: new[] { CgiReqT.ImagePattern }
-            )] Wall_FishEye_Panorama
+            )] Wall_FishEye_Panorama,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        DesktopAndWall_Desktop,
+        ImagePattern_1,
+        ImagePattern_2,
+        WallMain_Desktop,
+        WallMain_DesktopAndWall,
     }
 }

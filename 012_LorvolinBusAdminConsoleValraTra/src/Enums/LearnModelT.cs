@@ -24,6 +24,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// 学習 モデル
         /// </summary>
         [Common.Enum(LearnModelT.LearnModel_3, "3", 85923, CameraTypeT.All_Camera, CgiReqT.StatusChangeDet_Learn_Model, CgiReqT.AI_OnsiteLearn_Learn_Model)]
-        LearnModel_3
+        LearnModel_3,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        LearnModel_0,
     }
 }

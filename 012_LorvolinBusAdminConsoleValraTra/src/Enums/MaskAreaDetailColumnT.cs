@@ -166,5 +166,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// </summary>
         [MaskAreaDetail(CameraTypeT.AI_360Degree_Camera)]
         Column24 = 1 << 23,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        ColumnNone,
     }
 }

@@ -24,5 +24,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// Hiển thị messsage: "設定値を変更しました。保存しないで移動してよろしいですか？"
         /// </summary>
         EditingNoSaveNoMove,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Cancel,
+        Normal,
+        MenuTypeMain,
+        MenuTypeHistory,
     }
 }

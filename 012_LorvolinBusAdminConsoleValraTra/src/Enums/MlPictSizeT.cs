@@ -34,5 +34,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
             CameraTypeT.Next_Compact_Camera | CameraTypeT.Next_X_Camera, CgiReqT.Resolution, CgiReqT.SFTP_Resolution,
             CgiReqT.SFTP_TC_Resolution)]
         jpeg_2 = 1,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        L1920x1080,
+        MlPictSize_320x180,
     }
 }

@@ -23,5 +23,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// </summary>
         [Enum(ModeSwitchT.ModeSwitch_2, "2", WindowsInfoT.T_85503, CameraTypeT.All_Camera, CgiReqT.mode_switch)]
         ModeSwitch_2 = 1,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Off,
     }
 }

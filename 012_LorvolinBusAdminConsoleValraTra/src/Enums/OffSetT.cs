@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Language.Messages;
 
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums

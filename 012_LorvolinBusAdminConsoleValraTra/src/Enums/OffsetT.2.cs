@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.ValraTra.Language.Messages;
 
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums

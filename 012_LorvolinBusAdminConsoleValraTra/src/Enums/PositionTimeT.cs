@@ -25,5 +25,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         PositionTime_25,
         [Enum(PositionTimeT.PositionTime_30, "30", 61504, (CameraTypeT.Next_PTZ_Camera | CameraTypeT.MultiPTZ_PTZ_Camera | CameraTypeT.Next_PT_Camera), new CgiReqT[] { CgiReqT.stoptime })]
         PositionTime_30,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        None,
     }
 }

@@ -31,5 +31,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// </summary>
         [Enum(PrvTargetStreamT.PrvTargetStream_2_4, "2_4", 81007, (CameraTypeT.Next_S_Camera | CameraTypeT.AI_X_Camera | CameraTypeT.Next_PTZ_Camera | CameraTypeT.CalvoVel_Camera | CameraTypeT.High_S_Camera | CameraTypeT.MultiPTZ_PTZ_Camera | CameraTypeT.MultiPTZ_Multi_Camera | CameraTypeT.Next_PT_Camera | CameraTypeT.Next_Compact_Camera | CameraTypeT.Next_X_Camera), new CgiReqT[] { CgiReqT.prvgrd_targetStream })]
         PrvTargetStream_2_4,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        PrvTargetStream_5,
     }
 }

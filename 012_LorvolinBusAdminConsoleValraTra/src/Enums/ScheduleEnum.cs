@@ -110,5 +110,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         FridayCgiReqIndex,
         SaturdayCgiReqIndex,
         SundayCgiReqIndex,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Time1_1CgiReqIndex,
+        Time1_6CgiReqIndex,
     }
 }

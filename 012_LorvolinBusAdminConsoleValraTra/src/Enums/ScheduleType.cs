@@ -124,5 +124,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// </summary>
         [Enum(ScheFuncT.scene_auto, "scene_auto", 0xF07A, CameraTypeT.All_Camera, CgiReqT.SCHEFUNC1, CgiReqT.SCHEFUNC2, CgiReqT.SCHEFUNC3, CgiReqT.SCHEFUNC4, CgiReqT.SCHEFUNC5, CgiReqT.SCHEFUNC6, CgiReqT.SCHEFUNC7, CgiReqT.SCHEFUNC8)]
         scene_auto,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        ScheFunc_5,
+        ScheFunc_6,
     }
 }

@@ -149,5 +149,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// </summary>
         [Enum(SelH264BwcT.Free, "Free", 0xF1B2, CameraTypeT.All_Camera, new[] { CgiReqT.SelH264BWC, CgiReqT.SelH264BWC_2, CgiReqT.SelH264BWC_3, CgiReqT.SelH264BWC_4 })]
         Free = 0x001F,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        OptimizedForQualityH264,
     }
 }

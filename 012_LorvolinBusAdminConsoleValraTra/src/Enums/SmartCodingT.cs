@@ -47,5 +47,19 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
 
         [Enum(SmartCodingT.SmartCoding_5_AI, "5", ConstMessages.ID_61951, CameraTypeT.AI_X_Camera | CameraTypeT.AI_360Degree_Camera | CameraTypeT.Middle_Low_U_Camera | CameraTypeT.Next_Compact_Camera, CgiReqT.SMARTCODING, CgiReqT.SMARTCODING_2, CgiReqT.SMARTCODING_3, CgiReqT.SMARTCODING_4)]
         SmartCoding_5_AI,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        SmartCodingRegular,
+        SmartCodingBasic,
+        SmartCodingUse3D,
+        SmartCodingUseScene,
+        SmartCodingGeneric,
+        SmartCodingAdhibition3d,
+        SmartCodingBasicMobile,
+        SmartCodingSwitchingMobile,
+        SmartCodingAsync3dMobile,
+        SmartCoding_3_AI,
+        SmartCoding_7_AI,
     }
 }

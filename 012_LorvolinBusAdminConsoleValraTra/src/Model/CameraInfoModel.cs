@@ -7,7 +7,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
-using Lorvolin.Bus.AdminConsole.ValraTra.Common.Previewer;
 using Lorvolin.Bus.AdminConsole.ValraTra.Xml;
 using Lorvolin.Bus.AdminConsole.ValraTra.View;
 
@@ -41,44 +40,44 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
             {CameraTypeT.Next_S_Camera,CameraInfoIndexT.EXTAPP2},
             {CameraTypeT.AI_X_Camera,CameraInfoIndexT.EXTAPP3},
             {CameraTypeT.AI_360Degree_Camera,CameraInfoIndexT.EXTAPP3},
-            {CameraTypeT.CalvoVel_AI_Camera,CameraInfoIndexT.EXTAPP5},
+            {CameraTypeT.CalvoVel_Camera,CameraInfoIndexT.EXTAPP5},
             {CameraTypeT.Next_Multi_Camera,CameraInfoIndexT.EXTAPP4},
             {CameraTypeT.High_S_Camera,CameraInfoIndexT.EXTAPP3},
         };
 
         private readonly static Dictionary<string, FunctionIDT> FuncNameIdDic = new Dictionary<string, FunctionIDT>
         {
-            {"AI-VMD", FunctionIDT.AiVmdApp},
-            {"AI Privacy Guard", FunctionIDT.AiPrivacyGuard},
-            {"NumCatchApp", FunctionIDT.NumCatchApp},
-            {"AI Non-Mask Detection", FunctionIDT.MaskNotWornDetection},
-            {"AI Face detection", FunctionIDT.FaceBestshotApp},
-            {"Face Best-Shot option", FunctionIDT.FaceBestShotOptionApp},
-            {"AI People detection", FunctionIDT.HumanBestshotApp},
-            {"AI Vehicle detection", FunctionIDT.VehicleBestshotApp},
-            {"AI Occupancy Detection", FunctionIDT.CongestionDetection},
-            {"AI-VMD and AI People Counting", FunctionIDT.AI360DegreeApp},
+            {"AI-VMD", FunctionIDT.AiVmdApp_XAE200},
+            {"AI Privacy Guard", FunctionIDT.AiPrivacyGuard_XAE201},
+            {"NumCatchApp", FunctionIDT.NumCatchApp_XAE202},
+            {"AI Non-Mask Detection", FunctionIDT.MaskNotWornDetection_XAE203},
+            {"AI Face detection", FunctionIDT.FaceBestshotApp_XAE204},
+            {"Face Best-Shot option", FunctionIDT.FaceBestShotOptionApp_SAEASF},
+            {"AI People detection", FunctionIDT.HumanBestshotApp_XAE205},
+            {"AI Vehicle detection", FunctionIDT.VehicleBestshotApp_XAE206},
+            {"AI Occupancy Detection", FunctionIDT.CongestionDetection_XAE207},
+            {"AI-VMD and AI People Counting", FunctionIDT.AI360DegreeApp_XAE300},
         };
 
         private readonly static Dictionary<FunctionIDT, string> DefaultFocusPageDic = new Dictionary<FunctionIDT, string>
         {
-            {FunctionIDT.AiVmdApp,"XAE200"},
-            {FunctionIDT.AiPrivacyGuard,"XAE201"},
-            {FunctionIDT.MaskNotWornDetection,"XAE203"},
-            {FunctionIDT.FaceBestshotApp,"XAE204"},
-            {FunctionIDT.FaceBestShotOptionApp,"SAEASF"},
-            {FunctionIDT.HumanBestshotApp,"XAE205"},
-            {FunctionIDT.VehicleBestshotApp,"XAE206"},
-            {FunctionIDT.CongestionDetection,"XAE207"},
-            {FunctionIDT.AI360DegreeApp,"XAE300"},
+            {FunctionIDT.AiVmdApp_XAE200,"XAE200"},
+            {FunctionIDT.AiPrivacyGuard_XAE201,"XAE201"},
+            {FunctionIDT.MaskNotWornDetection_XAE203,"XAE203"},
+            {FunctionIDT.FaceBestshotApp_XAE204,"XAE204"},
+            {FunctionIDT.FaceBestShotOptionApp_SAEASF,"SAEASF"},
+            {FunctionIDT.HumanBestshotApp_XAE205,"XAE205"},
+            {FunctionIDT.VehicleBestshotApp_XAE206,"XAE206"},
+            {FunctionIDT.CongestionDetection_XAE207,"XAE207"},
+            {FunctionIDT.AI360DegreeApp_XAE300,"XAE300"},
         };
 
         private readonly static List<FunctionIDT> BestshotAppFuncIdList = new List<FunctionIDT>
         {
-            FunctionIDT.FaceBestshotApp,
-            FunctionIDT.FaceBestShotOptionApp,
-            FunctionIDT.HumanBestshotApp,
-            FunctionIDT.VehicleBestshotApp,
+            FunctionIDT.FaceBestshotApp_XAE204,
+            FunctionIDT.FaceBestShotOptionApp_SAEASF,
+            FunctionIDT.HumanBestshotApp_XAE205,
+            FunctionIDT.VehicleBestshotApp_XAE206,
         };
 
         private readonly static Dictionary<CameraInfoIndexT, string> SetExtScheduleDic = new Dictionary<CameraInfoIndexT, string>
@@ -493,7 +492,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
         public bool IsXAE200MoreThanV3Point0()
         {
             bool rtn = false;
-            var xae200Version = GetExtAppVersionByFuncId(FunctionIDT.AiVmdApp);
+            var xae200Version = GetExtAppVersionByFuncId(FunctionIDT.AiVmdApp_XAE200);
             if (!string.IsNullOrEmpty(xae200Version))
             {
                 var versionNo = xae200Version.ToDoubleValue();
@@ -507,7 +506,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
         public bool IsXAE300MoreThanV1Point3()
         {
             bool rtn = false;
-            var xae300Version = GetExtAppVersionByFuncId(FunctionIDT.AI360DegreeApp);
+            var xae300Version = GetExtAppVersionByFuncId(FunctionIDT.AI360DegreeApp_XAE300);
             if (!string.IsNullOrEmpty(xae300Version))
             {
                 var versionNo = xae300Version.ToDoubleValue();
@@ -737,7 +736,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
                     m_CameraType = CameraTypeT.AI_X_Camera;
                     break;
                 case "IRPOMINI_AI_CAMERA":
-                    m_CameraType = CameraTypeT.CalvoVel_AI_Camera;
+                    m_CameraType = CameraTypeT.CalvoVel_Camera;
                     break;
                 case "NEXT_MULTI_CAMERA":
                     m_CameraType = CameraTypeT.Next_Multi_Camera;
@@ -843,7 +842,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
                 // For an action schedule, the 360 app and the Best-Shot apps always map to slot 1,
                 // whatever slot they are actually installed in. The 360 app gets slot 1 even when
                 // it is not installed.
-                if (id == FunctionIDT.AI360DegreeApp)
+                if (id == FunctionIDT.AI360DegreeApp_XAE300)
                 {
                     return ExtAppNoT.ExtAppNo1;
                 }
@@ -970,7 +969,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
         /// <returns></returns>
         public bool IsActionScheduleAdam(FunctionIDT funcId)
         {
-            if (funcId == FunctionIDT.AI360DegreeApp || IsBestShot(funcId))
+            if (funcId == FunctionIDT.AI360DegreeApp_XAE300 || IsBestShot(funcId))
             {
                 return true;
             }
@@ -983,7 +982,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
         /// <returns></returns>
         public bool IsCalvoVelAICamera()
         {
-            return m_CameraType == CameraTypeT.CalvoVel_AI_Camera;
+            return m_CameraType == CameraTypeT.CalvoVel_Camera;
         }
 
         /// <summary>
@@ -1002,9 +1001,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
         {
             // These look up the display names by value, so FuncNameIdDic must keep exactly one
             // name per function ID for these comparisons to match.
-            var AI360DegreeAppStr = FuncNameIdDic.FirstOrDefault(v => v.Value == FunctionIDT.AI360DegreeApp).Key;
-            var AIVmdAppStr = FuncNameIdDic.FirstOrDefault(v => v.Value == FunctionIDT.AiVmdApp).Key;
-            var PeopleBestshotAppStr = FuncNameIdDic.FirstOrDefault(v => v.Value == FunctionIDT.HumanBestshotApp).Key;
+            var AI360DegreeAppStr = FuncNameIdDic.FirstOrDefault(v => v.Value == FunctionIDT.AI360DegreeApp_XAE300).Key;
+            var AIVmdAppStr = FuncNameIdDic.FirstOrDefault(v => v.Value == FunctionIDT.AiVmdApp_XAE200).Key;
+            var PeopleBestshotAppStr = FuncNameIdDic.FirstOrDefault(v => v.Value == FunctionIDT.HumanBestshotApp_XAE205).Key;
             if (string.IsNullOrEmpty(extName)) return false;
             // An AI 360 camera accepts only the 360 app, AI-VMD and AI People detection. Every
             // other camera type rejects the 360 app and accepts the rest.

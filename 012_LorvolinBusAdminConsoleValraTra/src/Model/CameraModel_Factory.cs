@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
                 case CameraTypeT.AI_360Degree_Camera:
                     camType = new CameraModel_360Degree(strCameraModel);
                     break;
-                case CameraTypeT.CalvoVel_AI_Camera:
+                case CameraTypeT.CalvoVel_Camera:
                     camType = new CameraModel_CalvoVel_AI(strCameraModel);
                     break;
                 case CameraTypeT.Next_Multi_Camera:

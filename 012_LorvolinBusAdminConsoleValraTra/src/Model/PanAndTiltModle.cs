@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Ui;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Model {
     public class PanAndTiltModle : CommandModel {

@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
         [CameraModelDigits(SerialStartDigits, SerialEndDigits)]
         public CameraModel8_9_SerialT Serial { get; private set; }
 
-        [CameraModelDigits(suffix: true)]
+        [CameraModelDigits(true)]
         public CameraModelEnd_SuffixT Suffix { get; private set; }
 
         #endregion

@@ -593,66 +593,66 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
         /// Item 1 says whether the app can run in this mode. Item 2 says whether its tip is shown.
         /// Here any 50 or 60 fps mode is unsupported.
         /// </summary>
-        public override (bool IsSupport, bool IsTipsEnable) IsAiVmdAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsAiVmdAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsFps50Or60(), true);
         }
-        public override (bool IsSupport, bool IsTipsEnable) IsAiPrivacyGuardAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsAiPrivacyGuardAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             // This is stricter than VMD: the 4:3 modes at 12.5 and 15 fps are also excluded.
             return (!info.IsFps50Or60_or_Ratio4_3_12Point5_15Fps(), true);
         }
-        public override (bool IsSupport, bool IsTipsEnable) IsAi360DegreePrivacyGuard(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsAi360DegreePrivacyGuard(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (false, false);
         }
-        public override (bool IsSupport, bool IsTipsEnable) IsFaceBestshotAppAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsFaceBestshotAppAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsFps50Or60(), true);
         }
 
-        public override (bool IsSupport, bool IsTipsEnable) IsHumanBestshotAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsHumanBestshotAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsFps50Or60(), true);
         }
 
-        public override (bool IsSupport, bool IsTipsEnable) IsVehicleBestshotAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsVehicleBestshotAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsFps50Or60(), true);
         }
 
-        public override (bool IsSupport, bool IsTipsEnable) IsMaskNotWornDetectionAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsMaskNotWornDetectionAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             // The tip is enabled only for 0 or 180 degree rotation. Support itself does not depend
             // on rotation.
             return (!info.IsFps50Or60(), imageRotate.IsImageRotation0_Or_180());
         }
-        public override (bool IsSupport, bool IsTipsEnable) IsCongestionDetectionAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsCongestionDetectionAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             // Every 4:3 mode is unsupported, as are the 16:9 modes at 50 or 60 fps.
             return (!info.IsRatio16_9_50_60Fps_or_Ratio4_3(), imageRotate.IsImageRotation0_Or_180());
         }
-        public override (bool IsSupport, bool IsTipsEnable) IsAI360DegreeAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsAI360DegreeAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             // This uses the camera's current mode rather than the info argument, so the answer
             // does not change with a target mode.
             return (!IsPanoramaOrQuadMode(), true);
         }
-        public override (bool IsSupport, bool IsTipsEnable) IsAIStatusChangeDetAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsAIStatusChangeDetAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsFps50Or60(), true);
         }
-        public override (bool IsSupport, bool IsTipsEnable) IsAIOnsiteLearnAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsAIOnsiteLearnAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsFps50Or60(), imageRotate.IsImageRotation0_Or_180());
         }
 
-        public override (bool IsSupport, bool IsTipsEnable) IsNumberCatchAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsNumberCatchAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsRatio16_9_50_60Fps_or_Ratio4_3(), imageRotate.IsImageRotation0_Or_180());
         }
 
-        public override (bool IsSupport, bool IsTipsEnable) IsAIProcessingRelayAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
+        public override (bool, bool) IsAIProcessingRelayAppSupport(ImageModeInfoBase info, ImageRotationT? imageRotate)
         {
             return (!info.IsRatio16_9_50_60Fps_or_Ratio4_3(), imageRotate.IsImageRotation0_Or_180());
         }

@@ -7,12 +7,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerSetting;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerCommand;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerLanguage;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerCommon;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.StringMisc;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ConstValue;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.View
 {

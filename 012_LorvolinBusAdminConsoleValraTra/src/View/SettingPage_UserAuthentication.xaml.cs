@@ -5,12 +5,6 @@ using System.Windows.Threading;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerSetting;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerCommand;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerLanguage;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ManagerCommon;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.StringMisc;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.ConstValue;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.View

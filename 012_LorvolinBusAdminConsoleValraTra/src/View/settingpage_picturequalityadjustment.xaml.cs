@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Lorvolin.Bus.AdminConsole.ValraTra.Constants;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.View

@@ -140,8 +140,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             par.Add(cgiReq[0], string.Empty); // IPアドレス
             par.Add(cgiReq[1], "0");
             par.Add(cgiReq[2], "1"); // チャンネル
-            par.Add(cgiReq[3], ((int)DrawAreaShutterT.Off).ToString());
-            par.Add(cgiReq[4], ((int)DrawAreaShutterSoundT.Off).ToString());
+            par.Add(cgiReq[3], ((int)EnableT.Off).ToString());
+            par.Add(cgiReq[4], ((int)EnableT.Off).ToString());
             par.Add(cgiReq[5], "1");
         }
 

@@ -600,7 +600,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                         // This compares the underlying enum numbers, so it relies on ResolutionT
                         // being declared in ascending order. At HD_720P or above, the extra text
                         // fills the {0} slot; below that, the slot gets an empty string.
-                        if ((int)CameraParamDatas.GetResolution() >= (int)ResolutionT.HD_720P)
+                        if ((int)CameraParamDatas.GetResolution() >= (int)CameraModel7_ResolutionT.ResolutionHD)
                         {
                             nextStr = CommonFunc.GetLanguageStr(60690);
                         }

@@ -260,7 +260,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             {
                 if (ExZoomSelectedItemPT != null && DigitalZoomSelectedItemPT != null)
                 {
-                    result = ExZoomSelectedItemPT.Value.Key == (int)ExoptzoomT.Disable && DigitalZoomSelectedItemPT.Value.Key == (int)DzoomT.Disable;
+                    result = ExZoomSelectedItemPT.Value.Key == (int)PTZoomT.off && DigitalZoomSelectedItemPT.Value.Key == (int)PTDZoomT.off;
                 }
                 else
                 {
@@ -271,7 +271,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             {
                 if (ElZoomSelectedItemPTZ != null && DigitalZoomSelectedItemPTZ != null)
                 {
-                    result = ElZoomSelectedItemPTZ.Value.Key == (int)ElzoomT.Disable && DigitalZoomSelectedItemPTZ.Value.Key == (int)Elzoom_DigitalT.Disable;
+                    result = ElZoomSelectedItemPTZ.Value.Key == (int)DZoomT.off && DigitalZoomSelectedItemPTZ.Value.Key == (int)DZoomT.off;
                 }
                 else
                 {

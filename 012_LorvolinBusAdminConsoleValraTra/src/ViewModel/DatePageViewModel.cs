@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
-using AcCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Properties;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 {
@@ -91,10 +89,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 {
                     switch (timeDisplay.Value.Key)
                     {
-                        case (int)STimeDisplayT.Hour12:
+                        case (int)TimeDispT.TimeDisp_12:
                             this.TimeIs24Hour = false;
                             break;
-                        case (int)STimeDisplayT.Hour24:
+                        case (int)TimeDispT.TimeDisp_24:
                             this.TimeIs24Hour = true;
                             break;
                         default:
@@ -224,7 +222,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 timeonoffDisplay = value;
                 // Recomputed on every assignment, so the enabled state follows the selected on/off
                 // value.
-                TimeonoffDisplayEnabled = GetEnable(TimeonoffDisplay, new List<int>() { (int)STimeOnOffDisplayT.Off });
+                TimeonoffDisplayEnabled = GetEnable(TimeonoffDisplay, new List<int>() { (int)TimeDispT.off });
                 OnPropertyChanged("TimeonoffDisplay");
             }
         }
@@ -705,8 +703,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                         // Week 4 against week 5 is only a different day if the weekday occurs five
                         // times that month. Otherwise the fifth occurrence falls on the same date
                         // as the fourth.
-                        if ((startWeekKey == (int)STimeWeekT.WeekCnt4 && endWeekKey == (int)STimeWeekT.WeekCnt5) ||
-                            (startWeekKey == (int)STimeWeekT.WeekCnt5 && endWeekKey == (int)STimeWeekT.WeekCnt4))
+                        if ((startWeekKey == (int)STimeWeekT.STimeWeek_4 && endWeekKey == (int)STimeWeekT.STimeWeek_5) ||
+                            (startWeekKey == (int)STimeWeekT.STimeWeek_5 && endWeekKey == (int)STimeWeekT.STimeWeek_4))
                         {
                             // Without all six keys the 4/5 comparison cannot be worked out, so
                             // isError keeps the value set by the month and weekday pairs.

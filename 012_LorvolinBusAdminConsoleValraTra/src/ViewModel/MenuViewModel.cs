@@ -3,7 +3,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Converts;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandService;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandView;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;

@@ -631,7 +631,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             GetEnlargeThumbnailViewMode().IsSelected = false;
 
             //図形を描く
-            if (areaEvent.type == (int)DrawStatusT.FigureDrawEventOn)
+            if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_MouseDown)
             {
                 // The tab and toggle for the drawn area are selected before the preview is sent,
                 // so the area just drawn is sent as switched on.
@@ -652,7 +652,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                     }
                 }
             }
-            else if (areaEvent.type == (int)DrawStatusT.FigureDrawEventOff)
+            else if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_Selected)
             {
                 // An id of 0 means no figure is selected. Delete stays enabled only for clear-all
                 // with figures present; otherwise it is turned off.

@@ -4,7 +4,6 @@ using System.Windows;
 using AxIPROPSAPILib;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.ConfigSetting;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
@@ -748,7 +747,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             // ②－１ゾーンの選択状態を解除
             GetEnlargeThumbnailViewMode().IsSelected = false;
             // Mouse_On
-            if (areaEvent.type == (int)DrawEventTypeT.DRAW_EVENT_MOUSEON)
+            if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_MouseDown)
             {
                 SetAreaEventMouseDown(areaEvent.id);
 
@@ -768,7 +767,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 }
             }
             // Select
-            else if (areaEvent.type == (int)DrawEventTypeT.DRAW_EVENT_SELECTED)
+            else if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_Selected)
             {
                 // DeleteFigureDrawTypeAll here means that nothing is selected. The delete button
                 // then stays enabled only in delete-all mode (key 1) while figures exist.

@@ -511,7 +511,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             SFTPNumT preImageNumT = (SFTPNumT)PreImageNum.Key;
             // With no size selected, the check assumes 1920x1080 for JPEG and for H.264 alike.
             MlPictSizeT jpeg1SizeT = AlarmImageSize == null ? MlPictSizeT.L1920x1080 : (MlPictSizeT)AlarmImageSize.Value.Key;
-			H264SizeT h264SizeT = CgiParamMgr.GetValueByType<H264SizeT>(CgiReqT.LIVESIZE, null) ?? H264SizeT.H264_1920_1080;
+			H264SizeT h264SizeT = CgiParamMgr.GetValueByType<H264SizeT>(CgiReqT.LIVESIZE, null) ?? H264SizeT.H264Size_1920x1080;
 			return CheckJpeg1ResolutionBySFTP(h264SizeT, hasUseSetCmd, preImageNumT, jpeg1SizeT);
         }
 

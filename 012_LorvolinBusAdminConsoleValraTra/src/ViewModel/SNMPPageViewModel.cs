@@ -5,9 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using CommonFunc = Lorvolin.Bus.AdminConsole.ValraTra.Common.CommonFunc;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.CgiCmdIdent;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 {

@@ -334,7 +334,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             // Selecting the figure marks the area as present: its toggle is checked and Delete is
             // enabled. The collect call below runs for every event type, and its returned list is
             // discarded.
-            if (areaEvent.type == (int)DrawEventFigureAreaIdTypeT.SelectedFigureArea)
+            if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_Selected)
             {
                 this.StatusToggleModelList[0].IsChecked = true;
                 this.DeleteIsEnabled = true;
@@ -368,7 +368,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                     DrawGraphicsHelper.DrawGrapics(
                         EditBoxModelFigureDraw(
                             this.EnlargeThumbnailViewModel.CoordinateListInit,
-                            (int)PsAPIColorT.ClrRed,
+                            (int)DrawColorT.Color_Red,
                             this.GetLineStyle(state.IsChecked),
                             state.DrawArea,
                             this.EnlargeThumbnailViewModel,

@@ -1548,11 +1548,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             // looks turned off.
             bool isCheckedSmartViqs = JpegStreamMgr.Instance.IsShowViqsStatusChangedMsg(new Dictionary<CgiReqT, int>
             {
-                { CgiReqT.SMART_FACE, SmartFaceSelectedItem.HasValue ? SmartFaceSelectedItem.Value.Key : (int)ViqsEnableT.Disable },
-                { CgiReqT.SMART_VIQS, SmartViqsSelectedItem.HasValue ? SmartViqsSelectedItem.Value.Key : (int)ViqsEnableT.Disable },
-                { CgiReqT.AUTO_VIQS, AutoViqsSelectedItem.HasValue ? AutoViqsSelectedItem.Value.Key : (int)AutoViqsT.Disable },
-                { CgiReqT.AUTO_VIQS_2, AutoViqs2SelectedItem.HasValue ? AutoViqs2SelectedItem.Value.Key : (int)AutoViqs2T.Disable },
-                { CgiReqT.SMART_PSKIP, SmartPskipSelectedItem.HasValue ? SmartPskipSelectedItem.Value.Key : (int)SmartPskipT.Disable },
+                { CgiReqT.SMART_FACE, SmartFaceSelectedItem.HasValue ? SmartFaceSelectedItem.Value.Key : (int)SmartFaceCodingT.SmartFaceCoding_0 },
+                { CgiReqT.SMART_VIQS, SmartViqsSelectedItem.HasValue ? SmartViqsSelectedItem.Value.Key : (int)SmartViqsFaceT.SmartViqsFace_0 },
+                { CgiReqT.AUTO_VIQS, AutoViqsSelectedItem.HasValue ? AutoViqsSelectedItem.Value.Key : (int)EnableT.Off },
+                { CgiReqT.AUTO_VIQS_2, AutoViqs2SelectedItem.HasValue ? AutoViqs2SelectedItem.Value.Key : (int)EnableT.Off },
+                { CgiReqT.SMART_PSKIP, SmartPskipSelectedItem.HasValue ? SmartPskipSelectedItem.Value.Key : (int)EnableT.Off },
             }, ref isNeedChangeViqsEnableOff);
 
             m_IsNeedChangeViqsEnableOff = isNeedChangeViqsEnableOff;
@@ -1562,15 +1562,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         private bool CheckSmartCodingChangedMsg()
         {
-            SmartCodingT smartOriValue = CgiParamMgr.GetValueByType<SmartCodingT>(CgiReqT.SMARTCODING) ?? SmartCodingT.Disable;
-            SmartCodingT smartSetValue = SmartCodingSelectedItem.HasValue ? (SmartCodingT)SmartCodingSelectedItem.Value.Key : SmartCodingT.Disable;
-            SmartCodingT smartOriValue_2 = CgiParamMgr.GetValueByType<SmartCodingT>(CgiReqT.SMARTCODING_2) ?? SmartCodingT.Disable;
-            SmartCodingT smartSetValue_2 = SmartCoding_2SelectedItem.HasValue ? (SmartCodingT)SmartCoding_2SelectedItem.Value.Key : SmartCodingT.Disable;
+            SmartCodingT smartOriValue = CgiParamMgr.GetValueByType<SmartCodingT>(CgiReqT.SMARTCODING) ?? SmartCodingT.SmartCoding_0;
+            SmartCodingT smartSetValue = SmartCodingSelectedItem.HasValue ? (SmartCodingT)SmartCodingSelectedItem.Value.Key : SmartCodingT.SmartCoding_0;
+            SmartCodingT smartOriValue_2 = CgiParamMgr.GetValueByType<SmartCodingT>(CgiReqT.SMARTCODING_2) ?? SmartCodingT.SmartCoding_0;
+            SmartCodingT smartSetValue_2 = SmartCoding_2SelectedItem.HasValue ? (SmartCodingT)SmartCoding_2SelectedItem.Value.Key : SmartCodingT.SmartCoding_0;
 
             // True only for streams 1 and 2 when smart coding moves away from Disable. Turning it
             // off, or changing between enabled modes, does not count.
-            return (smartOriValue == SmartCodingT.Disable && smartOriValue != smartSetValue) ||
-                (smartOriValue_2 == SmartCodingT.Disable && smartOriValue_2 != smartSetValue_2);
+            return (smartOriValue == SmartCodingT.SmartCoding_0 && smartOriValue != smartSetValue) ||
+                (smartOriValue_2 == SmartCodingT.SmartCoding_0 && smartOriValue_2 != smartSetValue_2);
         }
 
 
@@ -1690,7 +1690,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
             // The blackout prompt is shown only on NextX cameras at 720p or above, when the
             // current state is not already blacked out and the new settings would cause it.
-            if (!CameraParamDatas.IsNextXCamera() || (int)CameraParamDatas.GetResolution() < (int)ResolutionT.Resolution_720p ||
+            if (!CameraParamDatas.IsNextXCamera() || (int)CameraParamDatas.GetResolution() < (int)CameraModel7_ResolutionT.ResolutionHD ||
                     CameraDataRes.IsPsApiBlackByImgMode50or60FpsH264MaxSize() || !IsPsApiBlackByImgMode50or60FpsH264MaxSize(setToCameraCgiParamModelList))
             {
                 return true;

@@ -10,7 +10,6 @@ using System.Windows.Media.Imaging;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.Layout.ImagePreview;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using Lorvolin.Bus.AdminConsole.ValraTra.View;

@@ -10,7 +10,7 @@ using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.Behavior;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Configuration;
+using DelegateCommand = Lorvolin.Bus.AdminConsole.ValraTra.Common.DelegateCommand;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
@@ -1245,9 +1245,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
             // All three input states must be reported, and each must be None. A field that has not
             // been checked yet counts as invalid.
-            if (IsUserNameInputLimitStates != null && IsUserNameInputLimitStates.Value.Value == InputLimitT.None
-                && IsPasswordInputLimitStates != null && IsPasswordInputLimitStates.Value.Value == InputLimitT.None
-                && IsRePasswordInputLimitStates != null && IsRePasswordInputLimitStates.Value.Value == InputLimitT.None)
+            if (IsUserNameInputLimitStates != null && IsUserNameInputLimitStates.Value.Value == InputLimitT.OK
+                && IsPasswordInputLimitStates != null && IsPasswordInputLimitStates.Value.Value == InputLimitT.OK
+                && IsRePasswordInputLimitStates != null && IsRePasswordInputLimitStates.Value.Value == InputLimitT.OK)
             {
                 return true;
             }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
-using Lorvolin.Bus.AdminConsole.ValraTra.Common_Head;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;

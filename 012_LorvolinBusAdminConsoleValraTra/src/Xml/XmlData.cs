@@ -1,8 +1,6 @@
-using Lorvolin.Bus.AdminConsole.CGIMessageData;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.SettingPhysics;
 using System.Collections.Generic;
 using System.Windows;
 using System.Xml.Serialization;

@@ -24,29 +24,24 @@ namespace BrireLio.MonitoringInfo
         /// <summary>
         /// 設定情報 抽出キーワード
         /// </summary>
-        public const string MainSoftInfoKeyword = @"MAIN SOFT : V(?<MainSoft>[0-9.]+) *|\r\n";
-        /// <summary>
-        /// Each pattern has an "|\r\n" alternative, so any CRLF also matches with the named group
-        /// empty. Whichever comes first in the file wins, so a CRLF before the key line can leave
-        /// the field blank.
-        /// </summary>
-        public const string SubSoftInfoKeyword = @"SUB SOFT : V.*\((?<SubSoft>[0-9.]+)\).*|\r\n";
-        public const string Ext1SoftInfoKeyword = @"EXT1 : V.*\((?<Ext1Soft>[0-9.]+)\).*|\r\n";
-        public const string Ext2SoftInfoKeyword = @"EXT2 : V.*\((?<Ext2Soft>[0-9.]+)\).*|\r\n";
-        public const string Ext3SoftInfoKeyword = @"EXT3 : V.*\((?<Ext3Soft>[0-9.]+)\).*|\r\n";
-        public const string Ext4SoftInfoKeyword = @"EXT4 : V.*\((?<Ext4Soft>[0-9.]+)\).*|\r\n";
-        public const string Ext5SoftInfoKeyword = @"EXT5 : V.*\((?<Ext5Soft>[0-9.]+)\).*|\r\n";
+        public const string MainSoftInfoKeyword = @"MAIN SOFT : V(?<MainSoft>[0-9.]+) *";
+        public const string SubSoftInfoKeyword = @"SUB SOFT : V.*\((?<SubSoft>[0-9.]+)\).*";
+        public const string Ext1SoftInfoKeyword = @"EXT1 : V.*\((?<Ext1Soft>[0-9.]+)\).*";
+        public const string Ext2SoftInfoKeyword = @"EXT2 : V.*\((?<Ext2Soft>[0-9.]+)\).*";
+        public const string Ext3SoftInfoKeyword = @"EXT3 : V.*\((?<Ext3Soft>[0-9.]+)\).*";
+        public const string Ext4SoftInfoKeyword = @"EXT4 : V.*\((?<Ext4Soft>[0-9.]+)\).*";
+        public const string Ext5SoftInfoKeyword = @"EXT5 : V.*\((?<Ext5Soft>[0-9.]+)\).*";
         /// <summary>
         /// The MAC capture stops at the first space.
         /// </summary>
-        public const string Mac1InfoKeyword = @"MAC1 : (?<Mac>[^ ]+) *|\r\n";
-        public const string Mac2InfoKeyword = @"MAC2 : (?<Mac>[^ ]+) *|\r\n";
-        public const string Mac3InfoKeyword = @"MAC3 : (?<Mac>[^ ]+) *|\r\n";
+        public const string Mac1InfoKeyword = @"MAC1 : (?<Mac>[^ ]+) *";
+        public const string Mac2InfoKeyword = @"MAC2 : (?<Mac>[^ ]+) *";
+        public const string Mac3InfoKeyword = @"MAC3 : (?<Mac>[^ ]+) *";
         /// <summary>
         /// MAC0 is the line with two spaces before the colon.
         /// </summary>
-        public const string Mac0InfoKeyword = @"MAC  : (?<Mac>[^ ]+) *|\r\n";
-        public const string ModeInfoKeyword = @"MODE : (?<Mode>[^ ]+) *|\r\n";
+        public const string Mac0InfoKeyword = @"MAC  : (?<Mac>[^ ]+) *";
+        public const string ModeInfoKeyword = @"MODE : (?<Mode>[^ ]+) *";
 
         /// <summary>
         /// DiskInfo runs from the unit and disk marker to the end of the file under Singleline, so
@@ -54,14 +49,14 @@ namespace BrireLio.MonitoringInfo
         /// </summary>
         public const string DiskInfoKeyword_Main = @"MAIN-{0}(?<DiskInfo>.+)";
         public const string DiskInfoKeyword_Ext = @"EXT{0}-{1}(?<DiskInfo>.+)";
-        public const string DiskModelInfoKeyword = @"Model (?<Model>.+) |\r\n";
-        public const string DiskSerialInfoKeyword = @"Serial (?<Serial>.+) |\r\n";
+        public const string DiskModelInfoKeyword = @"Model (?<Model>.+) ";
+        public const string DiskSerialInfoKeyword = @"Serial (?<Serial>.+) ";
         /// <summary>
         /// The Version and Disk Size keys include their exact spacing before the colon, so they
         /// must match the file's column layout.
         /// </summary>
-        public const string DiskVersionInfoKeyword = @"Version   :(?<Version>.+) |\r\n";
-        public const string DiskSizeInfoKeyword = @"Disk Size :(?<DiskSize>.+) |\r\n";
+        public const string DiskVersionInfoKeyword = @"Version   :(?<Version>.+) ";
+        public const string DiskSizeInfoKeyword = @"Disk Size :(?<DiskSize>.+) ";
         /// <summary>
         /// The text right after this marker is taken as a fixed 20-character partition field.
         /// </summary>

@@ -71,11 +71,11 @@ namespace BrireLio.MonitoringInfo
                 // 顔認証
                 if (PelleRa.Common.BinaryFormat.GetNumberByAddr(lic, addr, LEN_FaceMatch) == 0)
                 {
-                    value.UltimateLicense = LicenseStatus.SETUP_OFF;
+                    value.FaceMatch = LicenseStatus.SETUP_OFF;
                 }
                 else
                 {
-                    value.UltimateLicense = LicenseStatus.SETUP_ON;
+                    value.FaceMatch = LicenseStatus.SETUP_ON;
                 }
 
                 addr += LEN_FaceMatch;

@@ -12,6 +12,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Enum
         HEATMAP_DET_AREA = 0,
 
         HEATMAP_NORMAL = 1,
-        HEATMAP = 2
+        HEATMAP = 2,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        ALERT,
     }
 }

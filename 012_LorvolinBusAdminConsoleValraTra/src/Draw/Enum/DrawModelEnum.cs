@@ -43,5 +43,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Enum
         /// 不活性化中のシーン上で描画する場合
         /// </summary>        	
         DISABLE = 7,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        INIT,
     }
 }

@@ -18,8 +18,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandView;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
-using Lorvolin.Bus.AdminConsole.ValraTra.Uc.ViewModel;
-using Lorvolin.Bus.AdminConsole.ValraTra.Uc.ViewModel.CameraSetting;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using Lorvolin.Bus.AdminConsole.ValraTra.Xml;
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel

@@ -5,7 +5,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using System.Windows;
-using Lorvolin.Bus.AdminConsole.ValraTra.Resources.Language;
 using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 

@@ -1333,7 +1333,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             base.DrawGraphicsEvent(areaEvent);
             var nowLineType = DrawGraphicsHelper.GetFigureDrawType();
             GetEnlargeThumbnailViewMode().IsSelected = false;
-            if (areaEvent.type == (int)DrawAreaEventT.Selected)
+            if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_Selected)
             {
                 if (areaEvent.id == 0)
                 {
@@ -1363,10 +1363,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 
             // A save runs on a double click or when the selected figure's position string has
             // changed since the last event.
-            if (areaEvent.type == (int)DrawAreaEventT.MouseDbClick || (newPos.IsNotNullOrEmpty() && !savePos.Equals(newPos)))
+            if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_MouseDown || (newPos.IsNotNullOrEmpty() && !savePos.Equals(newPos)))
             {
                 //図形枠の設定がないときに確定枠を移動しても実行させない
-                if (areaEvent.type == (int)DrawAreaEventT.Selected && areaEvent.id == (int)DrawAreaT.DeleteFigureDrawTypeAll && DrawGraphicsHelper.GetFigureMaxAreaID() < (int)SelectedArea)
+                if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_Selected && areaEvent.id == (int)DrawAreaT.DeleteFigureDrawTypeAll && DrawGraphicsHelper.GetFigureMaxAreaID() < (int)SelectedArea)
                     return;
 
                 // 図形枠のサイズを変えているときの最後の設定

@@ -1,7 +1,5 @@
-using Lorvolin.Bus.AdminConsole.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using Lorvolin.Bus.AdminConsole.MInterface;
 using System;
 using System.Windows;
 

@@ -778,7 +778,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         {
             GetEnlargeThumbnailViewMode().IsSelected = false;
             var nowLineType = DrawGraphicsHelper.GetFigureDrawType();
-            if (areaEvent.type == (int)EventType.SetAreaType)
+            if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_Selected)
             {
                 // Id 0 means no figure was hit. The delete button stays enabled only when "delete
                 // all" is chosen in the list and at least one area has a drawn figure.
@@ -806,7 +806,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             // position is treated as a move and also triggers a save.
             newPos = DrawGraphicsHelper.GetFigureDrawImagePos(this.SelectedArea);
             //画像・位置info情報を比較し、変更があるかどうか
-            if (areaEvent.type == (int)EventType.SetCompleteType || (newPos.IsNotNullOrEmpty() && !savePos.Equals(newPos)))
+            if (areaEvent.type == (int)DrawMouseEventTypeT.EventType_MouseDown || (newPos.IsNotNullOrEmpty() && !savePos.Equals(newPos)))
             {
                 // On a move, the event's id is replaced with the selected area so that the save
                 // applies to the figure that was actually moved.

@@ -15,7 +15,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Enum;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.ExtService.AI;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using Lorvolin.Bus.AdminConsole.ValraTra.View;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;

@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 var areaGroupNumber = areaGroupData.AreaGroupNum + 1;
                 // The stored value for this group's area condition is read as an integer and used
                 // as an AreaGroupT flag set. Convert.ToInt32 throws if the value is not numeric.
-                var areaGroupTotal = (AreaGroupT)Convert.ToInt32(CgiParamMgr.GetStrValue(string.Format(NameCgiReqNameTpls[4], areaGroupNumber).ToEnumDef(CgiReqT.Unknown)));
+                var areaGroupTotal = (AreaGroupT)Convert.ToInt32(CgiParamMgr.GetStrValue(string.Format(NameCgiReqNameTpls[4], areaGroupNumber).ToEnumDef(CgiReqT.NONE)));
 
                 // Every group always gets sixteen checkboxes, one per area id. The exists value
                 // tells each checkbox whether that area is currently drawn.
@@ -506,7 +506,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 {
                     // Builds the request name that holds this area's own name, using the shared
                     // template with the area id.
-                    var cgiReqT = string.Format(CgiReqNameTpls[0], (int)drawGraphicsEnumId).ToEnumDef(CgiReqT.Unknown);
+                    var cgiReqT = string.Format(CgiReqNameTpls[0], (int)drawGraphicsEnumId).ToEnumDef(CgiReqT.NONE);
                     var exists = this.GetEnlargeThumbnailViewMode().DrawGraphicsExtHelper.GraphicsIsExistsById(drawGraphicsEnumId);
                     var areaGroupT = string.Format(AreaGroupEnumTpls[0], (int)drawGraphicsEnumId).ToEnumDef(AreaGroupT.Unused);
                     // The box starts checked when the area's flag bit is set in the group bitmask.

@@ -1,19 +1,11 @@
 using ITC.ProductModel.IPROPS_API_LIB;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
-using Lorvolin.Bus.AdminConsole.ValraTra.CgiParser;
-using Lorvolin.Bus.AdminConsole.ValraTra.CgiParser.CgiMenu;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Communication;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommunication;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandSubViewModels;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel.SubViewModels;
-using Lorvolin.Bus.AdminConsole.ValraTra.Views;
-using Lorvolin.Bus.AdminConsole.ValraTra.Views.SubView;
 using PsApiSamples.ProtocolHelper.Common;
 using PsApiSamples.ProtocolHelper.Common.XML;
 using System;
@@ -22,16 +14,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.CommonFunc;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.CommonLife;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.CommonResource;
 using static Lorvolin.Bus.AdminConsole.ValraTra.Common.MyExtensions;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Data.CommonData;
 using static Lorvolin.Bus.AdminConsole.ValraTra.Data.CommonResource;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Enums.D_ResourceT;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Resources.Resource_ja;
-using static Lorvolin.Bus.AdminConsole.ValraTra.ViewModel.DisplaySettingViewModel;
-using static Lorvolin.Bus.AdminConsole.ValraTra.ViewModel.SubViewModels.ListSetSubViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 {

@@ -6,8 +6,6 @@ using System.Windows;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandHelper;
-using Lorvolin.Bus.AdminConsole.ValraTra.Helper;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel {
     /// <summary>

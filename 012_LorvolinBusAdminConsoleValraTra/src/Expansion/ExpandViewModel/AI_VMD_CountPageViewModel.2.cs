@@ -1,10 +1,8 @@
 using IPROPSAPILib;
-using Lorvolin.Bus.AdminConsole.ValraTra.Adapter;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
-using Lorvolin.Bus.AdminConsole.ValraTra.Helper;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using SBCS_CGI_API;
 using System;

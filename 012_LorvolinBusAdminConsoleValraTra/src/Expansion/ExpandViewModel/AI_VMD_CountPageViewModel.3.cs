@@ -11,21 +11,11 @@ using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using Lorvolin.Bus.AdminConsole.ValraTra.Language;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
-using Lorvolin.Bus.AdminConsole.ValraTra.MainWindow;
-using Lorvolin.Bus.AdminConsole.ValraTra.SectionWindow;
 using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandModel;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCustomControl;
 using AxIPROPSAPILib;
-using Lorvolin.Bus.AdminConsole.ValraTra.IproPsApi;
-using Lorvolin.Bus.AdminConsole.ValraTra.Unit;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandUnit;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandEnums.IpcBootEnum;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandUserControl;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 {

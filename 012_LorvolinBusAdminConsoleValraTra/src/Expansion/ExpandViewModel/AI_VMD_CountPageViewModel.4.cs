@@ -8,9 +8,7 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
-using Lorvolin.Bus.AdminConsole.ValraTra.Models;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
-using Lorvolin.Bus.AdminConsole.ValraTra.UserControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using image = System.Windows.Controls.Image;
 
@@ -20,11 +18,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
     /// Page model for line-crossing counting. It works with areas AreaId1 to AreaId8 for detection
     /// lines and with masking areas from MaskingArea1 on, which use a single request each.
     /// </summary>
-    public class AI_VMD_CountPageViewModel : ExpandModelBase, ILineCount
+    public partial class AI_VMD_CountPageViewModel : ExpandModelBase, ILineCount
     {
         private DrawAreaT preTabItem;
         public bool ToggleButtonChecked { get; set; }
-        private bool IsStepProcess;
         public Visibility DetFig_Label1_Visibility { get; set; }
         public Visibility DetFig_Label2_Visibility { get; set; }
         public Visibility DetFig_Label3_Visibility { get; set; }
@@ -32,8 +29,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         public Visibility DetFig_Label5_Visibility { get; set; }
         public System.Windows.Media.Imaging.BitmapImage IconStream { get; set; }
         public KeyValuePair<int, string>? DeleteListSelectedItem { get; set; }
-        private Dictionary<DrawAreaT, CgiReqT[]> DetFigDic; 
-        private readonly Dictionary<DrawAreaT, CgiReqT> MaskAreaCgi;
         public Visibility DetailSettingOffVisibility { get; set; }
         public Visibility DetailSettingOnVisibility { get; set; }
         public Visibility ViewDetailSettingOnVisibility { get; set; }

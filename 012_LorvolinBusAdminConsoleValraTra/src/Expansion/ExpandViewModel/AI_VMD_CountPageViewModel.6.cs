@@ -23,13 +23,9 @@ using Microsoft.Win32;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using ConsoleCore.Common;
 using ConsoleCore.Network;
-using Lorvolin.Bus.AdminConsole.ValraTra.Controller;
-using Lorvolin.Bus.AdminConsole.ValraTra.Common.CgiSetting;
 using System.Web;
-using Lorvolin.Bus.AdminConsole.ValraTra.Converter;
 using System.Windows.Threading;
 using Binding = System.Windows.Data.Binding;
-using Lorvolin.Bus.AdminConsole.ValraTra.Lib.Interface;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 {

@@ -16,7 +16,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
     using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
     using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
     using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
-    using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandDataYo;
     using Lorvolin.Bus.AdminConsole.ValraTra.Services;
     using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
     using IpClasses = Lorvolin.Bus.AdminConsole.ValraTra;

@@ -4,7 +4,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using System.Linq;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
-using Lorvolin.Bus.AdminConsole.ValraTra.Resources.Language;
 using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 

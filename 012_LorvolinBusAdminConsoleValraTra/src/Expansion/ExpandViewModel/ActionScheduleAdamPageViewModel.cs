@@ -7,8 +7,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandLineGraphic.AgentMfLine;
-using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.LineGraphicViewModel;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel

@@ -2,7 +2,6 @@ using Microsoft.Win32;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
-using Lorvolin.Bus.AdminConsole.ValraTra.PopUp;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel

@@ -11,6 +11,7 @@ using System.Windows;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
+using DelegateCommand = Lorvolin.Bus.AdminConsole.ValraTra.Common.DelegateCommand;
 using Lorvolin.Bus.AdminConsole.ValraTra.Converts;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;

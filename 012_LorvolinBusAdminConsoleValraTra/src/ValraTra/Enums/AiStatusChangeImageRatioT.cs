@@ -24,5 +24,9 @@ namespace ValraTra.Enums
         /// 1:1
         /// </summary>
         Ratio1_1 = 3,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Default_Ratio,
     }
 }

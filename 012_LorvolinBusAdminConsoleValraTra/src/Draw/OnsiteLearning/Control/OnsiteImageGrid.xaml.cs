@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
-using Lorvolin.Bus.AdminConsole.ValraTra.Common.Utility;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Enum;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Data;
@@ -11,7 +10,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using static Lorvolin.Bus.AdminConsole.ValraTra.Common.GsUnInspectedImageUtility;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Control
 {

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Data

@@ -17,6 +17,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Enum
         Orange = 3,
 
         Yellow = 4,
-        AI = 5
+        AI = 5,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        NewLabel,
     }
 }

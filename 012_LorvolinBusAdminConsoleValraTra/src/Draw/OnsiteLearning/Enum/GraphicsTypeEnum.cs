@@ -53,6 +53,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Enum
         /// <summary>
         /// ユーザ定義５
         /// </summary>
-        NewLabel5 = 9
+        NewLabel5 = 9,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        Unknow,
     }
 }

@@ -17,5 +17,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Enum
 
         //外部登録した対象も含むボタン
         Addtarget_switch,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        NONE,
+        Onsite_switch,
     }
 }

@@ -1,7 +1,6 @@
 using iPRO_App;
 using Newtonsoft.Json;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
-using Lorvolin.Bus.AdminConsole.ValraTra.cgiproxy.camera.BusClass;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Data;
@@ -10,7 +9,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandView.OnsiteLearningView;
 using Lorvolin.Bus.AdminConsole.ValraTra.View;
-using Lorvolin.Bus.AdminConsole.ValraTra.View.ImageList;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using System;
 using System.Collections.Generic;

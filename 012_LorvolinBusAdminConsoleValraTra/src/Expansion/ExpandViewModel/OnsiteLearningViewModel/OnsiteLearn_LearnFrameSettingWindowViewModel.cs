@@ -10,7 +10,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Enum;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using Lorvolin.Bus.AdminConsole.ValraTra.WpfPages;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
     using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
     using Lorvolin.Bus.AdminConsole.ValraTra.Common;
     using Lorvolin.Bus.AdminConsole.ValraTra.Data;
-    using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Common;
     using Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Data;
     using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils;
     using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
@@ -299,9 +298,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             this.ReadFileTip = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_Backup_Read_Tip);
             this.SaveFileTip = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_Backup_Set_Tip);
 
-            this.CameraUsageTitle = CommonFunc.GetLanguageStr((int)StringId.StrID_SD_Camera_Usage);
-            this.CameraUsage = CommonFunc.GetLanguageStr((int)StringId.StrID_SD_Camera_Usage_contents);
-            this.CameraUsageValue = CommonFunc.GetLanguageStr((int)StringId.StrID_SD_Camera_Usage_value);
+            this.CameraUsageTitle = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_SD_Camera_Usage);
+            this.CameraUsage = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_SD_Camera_Usage_contents);
+            this.CameraUsageValue = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_SD_Camera_Usage_value);
         }
 
         #endregion Constructor & Initialize End
@@ -328,7 +327,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             // each upload so the usage line stays current.
             Dictionary<string, string> postData = HttpPrepareDataHelper.GetPostDataByAdamSendDataTypeByDic(new Dictionary<string, string> { { "appMethod", "img" }, { "mode", "image-status" } });
             string[] httpRes = HttpHelper.HttpPost("adam.cgi", postData);
-            var str = CommonFunc.GetLanguageStr((int)StringId.StrID_SD_Camera_Usage_value);
+            var str = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_SD_Camera_Usage_value);
             bool isErr = false;
             if (HttpHelper.IsResponseCode(httpRes[MyDefinition.DefInt_Zero]))
             {
@@ -395,7 +394,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 // In restore mode the start button stays disabled until a backup file has been
                 // chosen; in backup mode it is always enabled because the target folder is
                 // generated.
-                if (this.SdUploadSelectedItem.Value.Key == (int)SdBackupT.Upload)
+                if (this.SdUploadSelectedItem.Value.Key == (int)SdBackupT.SdBackup_1)
                 {
                     if (string.IsNullOrEmpty(this.BackupFileText))
                     {
@@ -444,11 +443,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
         {
             if (this.SdUploadSelectedItem.HasValue)
             {
-                if (this.SdUploadSelectedItem.Value.Key == (int)SdBackupT.Upload)
+                if (this.SdUploadSelectedItem.Value.Key == (int)SdBackupT.SdBackup_1)
                 {
                     // Restore overwrites camera data, so the user must confirm first; cancelling
                     // leaves everything untouched.
-                    if (CommonFunc.ShowMessageWindow(this.OnsiteLearn_MaintenancePopup, new List<object>() { CommonFunc.GetLanguageStr((int)StringId.StrID_SD_Upload_Caution) }, MessageBoxButton.OKCancel, MessageIconT.Info) != MessageBoxResult.OK)
+                    if (CommonFunc.ShowMessageWindow(this.OnsiteLearn_MaintenancePopup, new List<object>() { CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_SD_Upload_Caution) }, MessageBoxButton.OKCancel, MessageIconT.Info) != MessageBoxResult.OK)
                     {
                         return;
                     }
@@ -529,7 +528,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             {
                 // Any extraction failure (corrupt zip, locked folder) is reported as an invalid
                 // backup and nothing is sent to the camera.
-                CommonFunc.ShowMessageOnlyOKWindow(OnsiteLearn_MaintenancePopup, new List<object>() { string.Format(CommonFunc.GetLanguageStr((int)StringId.StrID_Local_Save_Message_PleaseChose), ReadFileFullPath) }, MessageIconT.Info);
+                CommonFunc.ShowMessageOnlyOKWindow(OnsiteLearn_MaintenancePopup, new List<object>() { string.Format(CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_Local_Save_Message_PleaseChose), ReadFileFullPath) }, MessageIconT.Info);
                 return;
             }
 
@@ -567,7 +566,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 return;
             }
 
-            string msg = CommonFunc.GetLanguageStr((int)StringId.StrID_SD_Upload_Progress);
+            string msg = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_SD_Upload_Progress);
             var files = DrawGraphicsUtils.GetFiles(path, "*.*");
             isExit = false;
             var index = 0;
@@ -747,7 +746,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 }
             });
             ProgressWindowHelper.CloseProcessWindow();
-            string msg = CommonFunc.GetLanguageStr((int)StringId.StrID_SD_Upload_Progress);
+            string msg = CommonFunc.GetLanguageStr((int)Definitions.StringId.StrID_SD_Upload_Progress);
             if (!isExit)
             {
                 if (!HttpHelper.IsResponseCode(httpRes[0]))

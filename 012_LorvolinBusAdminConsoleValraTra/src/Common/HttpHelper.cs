@@ -1,0 +1,496 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Web;
+using System.Web.Script.Serialization;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
+using Lorvolin.Bus.AdminConsole.ValraTra.Data;
+using Lorvolin.Bus.AdminConsole.ValraTra.Debug;
+using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.Services;
+
+namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
+{
+    /// <summary>
+    /// The camera link: every CGI request of the tool goes through here.
+    /// A command names a CGI under /cgi-bin/ ("getinfo", "getdata", "setdata", "get_capability",
+    /// "adam.cgi", "admin/set_setup.cgi", ...); parameters go in the query (GET) or as a form body
+    /// (POST). The camera is the one of the start-up data (CameraParamDatas.GetHttpData), or the
+    /// one of a MAC address (CameraInfoModelMgr). Results carry the HTTP status as text: "200"
+    /// (or "204") is success, "-100" a failure without an answer, "500" an unreachable camera.
+    /// </summary>
+    public static class HttpHelper
+    {
+        private const string CGI_PATH = "/cgi-bin/";
+        private const string CMD_GETDATA = "getdata";
+        private const string CMD_CAPABILITY = "get_capability";
+        private const string KEY_COLUMN = "column";
+        private const string KEY_RESPONSECODE = "responsecode";
+        private const string CMD_ADAM = "adam.cgi";
+        private const string KEY_METHOD_NAME = "methodName";
+        public const string CODE_ERROR = "-100";
+        public const string CODE_UNREACHABLE = "500";
+        private const int TIMEOUT_MS = 30000;
+
+        private static bool m_CertValid;
+        private static bool m_CertValidTime;
+
+        /// <summary>
+        /// Certificate options of the start-up data: with certValid off any server certificate is
+        /// taken; with it on the chain must be trusted, and with certValidTime also in date.
+        /// </summary>
+        public static void SetCertValidOption(bool certValid, bool certValidTime)
+        {
+            m_CertValid = certValid;
+            m_CertValidTime = certValidTime;
+        }
+
+        /// <summary>
+        /// True for the answers the camera gives on success (200, 204).
+        /// </summary>
+        public static bool IsResponseCode(string resCode)
+        {
+            return "200".Equals(resCode) || "204".Equals(resCode);
+        }
+
+        public static bool PingIpaddress(string strIP)
+        {
+            try
+            {
+                using (var ping = new Ping())
+                {
+                    return ping.Send(strIP, 1000).Status == IPStatus.Success;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        #region GET
+        /// <summary>
+        /// GET /cgi-bin/{command}?{param} of the start-up camera; the body, or "" when the camera
+        /// does not answer with success. userName/password replace the start-up credentials when
+        /// given.
+        /// </summary>
+        public static string HttpGet(string command, Dictionary<string, string> param, string postUrl = null, string userName = "", string password = "")
+        {
+            var res = Send(GetHttpData(userName, password), "GET", command, Join(param, postUrl), null, out _);
+            return IsResponseCode(res[0]) ? res[1] : string.Empty;
+        }
+
+        /// <summary>
+        /// GET of the camera with this MAC address (the start-up camera when the MAC is unknown).
+        /// </summary>
+        public static string HttpGet(string mac, string command, Dictionary<string, string> param)
+        {
+            var res = Send(GetHttpData(mac), "GET", command, Join(param, null), null, out _);
+            return IsResponseCode(res[0]) ? res[1] : string.Empty;
+        }
+
+        /// <summary>
+        /// getdata of the keys of the requests: each key the camera answers becomes a CameraData
+        /// with the HTTP status; on a failure every key carries the failing status. Answered keys
+        /// that were not asked for (the per-channel values of a multi request) also go into
+        /// multiChannelData.
+        /// </summary>
+        public static Dictionary<string, CameraData> GetDataByColumn(List<CgiReqT> cgiList, Dictionary<string, CameraData> multiChannelData = null)
+        {
+            return GetDataByColumn(GetHttpData(null, null), cgiList, multiChannelData);
+        }
+
+        public static Dictionary<string, CameraData> GetDataByColumn(List<CgiReqT> cgiList, string mac, Dictionary<string, CameraData> multiChannelData)
+        {
+            return GetDataByColumn(GetHttpData(mac), cgiList, multiChannelData);
+        }
+
+        private static Dictionary<string, CameraData> GetDataByColumn(HttpData httpData, List<CgiReqT> cgiList, Dictionary<string, CameraData> multiChannelData)
+        {
+            var result = new Dictionary<string, CameraData>();
+            var keys = (cgiList ?? new List<CgiReqT>()).Select(c => c.GetKey()).Where(k => !string.IsNullOrEmpty(k)).Distinct().ToList();
+            if (keys.Count == 0)
+            {
+                return result;
+            }
+
+            var res = Send(httpData, "GET", CMD_GETDATA, new[] { new KeyValuePair<string, string>(KEY_COLUMN, string.Join(",", keys)) }, null, out _);
+            if (!IsResponseCode(res[0]))
+            {
+                keys.ForEach(k => result[k] = new CameraData(res[0], string.Empty));
+                return result;
+            }
+
+            var lines = ToKeyValueLines(res[1]);
+            if (DebugMgr.Instance.IsDebugGetData)
+            {
+                lines = DebugMgr.Instance.GetDataValues(lines).Where(l => l != null).ToArray();
+            }
+            foreach (var pair in lines.Select(SplitPair).Where(p => p.Key.Length > 0))
+            {
+                var data = new CameraData(res[0], pair.Value);
+                if (keys.Contains(pair.Key))
+                {
+                    result[pair.Key] = data;
+                }
+                else if (multiChannelData != null)
+                {
+                    multiChannelData[pair.Key] = data;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// get_capability of one capability set (no: "" for the base set); the key/value table with
+        /// the HTTP status under "responsecode".
+        /// </summary>
+        public static Dictionary<string, string> GetCameraCapability(string no)
+        {
+            var param = string.IsNullOrEmpty(no) ? null : new[] { new KeyValuePair<string, string>("no", no) };
+            var res = Send(GetHttpData(null, null), "GET", CMD_CAPABILITY, param, null, out _);
+            var result = new Dictionary<string, string>();
+            if (IsResponseCode(res[0]))
+            {
+                foreach (var pair in ToKeyValueLines(res[1]).Select(SplitPair).Where(p => p.Key.Length > 0))
+                {
+                    result[pair.Key] = pair.Value;
+                }
+            }
+            result[KEY_RESPONSECODE] = res[0];
+            if (DebugMgr.Instance.IsDebugGetCapability)
+            {
+                result = DebugMgr.Instance.GetCapabilities(result);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The install id the camera keeps under the schedule setting of an extension app slot
+        /// (status, value).
+        /// </summary>
+        public static Tuple<string, string> GetGiExtAppInstallId(string setExtSchedule)
+        {
+            return GetSingleValue(GetHttpData(null, null), setExtSchedule);
+        }
+
+        public static Tuple<string, string> GetGiExtAppInstallId(string mac, string setExtSchedule)
+        {
+            return GetSingleValue(GetHttpData(mac), setExtSchedule);
+        }
+
+        private static Tuple<string, string> GetSingleValue(HttpData httpData, string key)
+        {
+            var res = Send(httpData, "GET", CMD_GETDATA, new[] { new KeyValuePair<string, string>(KEY_COLUMN, key) }, null, out _);
+            var value = IsResponseCode(res[0])
+                ? ToKeyValueLines(res[1]).Select(SplitPair).Where(p => p.Key == key).Select(p => p.Value).FirstOrDefault() ?? string.Empty
+                : string.Empty;
+            return Tuple.Create(res[0], value);
+        }
+        #endregion
+
+        #region POST
+        /// <summary>
+        /// POST /cgi-bin/{command} of the start-up camera with the pairs as form body; postUrl, when
+        /// given, is the query of the URL. Returns { status, body }. With checkPing the camera is
+        /// pinged first when the start-up data asks for it.
+        /// </summary>
+        public static string[] HttpPost(string command, Dictionary<string, string> param, string postUrl = null, string userName = "", string password = "", bool checkPing = true)
+        {
+            var httpData = GetHttpData(userName, password);
+            if (checkPing && httpData.PingCheck && !PingIpaddress(httpData.IpAddress))
+            {
+                return new[] { CODE_UNREACHABLE, string.Empty };
+            }
+            return Send(httpData, "POST", command + Query(postUrl), null, Encode(param), out _);
+        }
+
+        /// <summary>
+        /// POST with the pairs of several tables, in their order.
+        /// </summary>
+        public static string[] HttpPost(string command, Dictionary<string, string>[] paramList)
+        {
+            var pairs = (paramList ?? new Dictionary<string, string>[0]).Where(p => p != null).SelectMany(p => p);
+            return Send(GetHttpData(null, null), "POST", command, null, Encode(pairs), out _);
+        }
+
+        /// <summary>
+        /// POST whose answer is binary: the bytes go to buffer; returns { status, body as text }.
+        /// </summary>
+        public static string[] HttpPostByBinary(string command, Dictionary<string, string> param, ref byte[] buffer)
+        {
+            byte[] raw;
+            var res = Send(GetHttpData(null, null), "POST", command, null, Encode(param), out raw);
+            buffer = raw ?? new byte[0];
+            return res;
+        }
+
+        /// <summary>
+        /// The extension apps installed on the camera (adam.cgi getApplicationList): (status, JSON).
+        /// </summary>
+        public static Tuple<string, string> GetApplicationInfo()
+        {
+            var res = HttpPost(CMD_ADAM, new Dictionary<string, string> { { KEY_METHOD_NAME, "getApplicationList" } });
+            return Tuple.Create(res[0], res[1]);
+        }
+
+        /// <summary>
+        /// POST whose answer is an image kept by an extension app on the SD card; the picture goes
+        /// to bitmap (unchanged when the answer is no image). Returns { status, body as text }.
+        /// </summary>
+        public static object[] GetCameraSDCardImage(string command, Dictionary<string, string> param, ref Bitmap bitmap)
+        {
+            byte[] raw;
+            var res = Send(GetHttpData(null, null), "POST", command, null, Encode(param), out raw);
+            if (IsResponseCode(res[0]) && raw != null && raw.Length > 0)
+            {
+                try
+                {
+                    using (var stream = new MemoryStream(raw))
+                    using (var image = Image.FromStream(stream))
+                    {
+                        bitmap = new Bitmap(image);
+                    }
+                }
+                catch (ArgumentException ex)
+                {
+                    LogHelper.WriteLog(ex, command);
+                }
+            }
+            return new object[] { res[0], res[1] };
+        }
+
+        /// <summary>
+        /// Sets values (command "setdata" or a set CGI); returns the status.
+        /// </summary>
+        public static string SendCgiCommand(Dictionary<string, string> pairs, string command)
+        {
+            return HttpPost(command, pairs)[0];
+        }
+
+        /// <summary>
+        /// POST whose answer is JSON: (status, the JSON of the member jsonKey, or the whole answer
+        /// when it has no such member).
+        /// </summary>
+        public static Tuple<string, string> PostDataForJson(string command, Dictionary<string, string> postData, string jsonKey)
+        {
+            var res = HttpPost(command, postData);
+            if (!IsResponseCode(res[0]) || string.IsNullOrEmpty(jsonKey))
+            {
+                return Tuple.Create(res[0], res[1]);
+            }
+            try
+            {
+                var serializer = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
+                if (serializer.DeserializeObject(res[1]) is Dictionary<string, object> obj && obj.TryGetValue(jsonKey, out var member))
+                {
+                    return Tuple.Create(res[0], member as string ?? serializer.Serialize(member));
+                }
+            }
+            catch (ArgumentException ex)
+            {
+                LogHelper.WriteLog(ex, res[1]);
+            }
+            return Tuple.Create(res[0], res[1]);
+        }
+
+        /// <summary>
+        /// Reads JSON into obj; false (obj unchanged) when the text is no JSON of that shape.
+        /// </summary>
+        public static bool IsInitJson<T>(string json, ref T obj)
+        {
+            if (string.IsNullOrEmpty(json))
+            {
+                return false;
+            }
+            try
+            {
+                obj = new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Deserialize<T>(json);
+                return true;
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException)
+            {
+                LogHelper.WriteLog(ex, json);
+                return false;
+            }
+        }
+        #endregion
+
+        #region transport
+        private static HttpData GetHttpData(string userName, string password)
+        {
+            var httpData = CameraParamDatas.GetHttpData();
+            if (string.IsNullOrEmpty(userName))
+            {
+                return httpData;
+            }
+            var secure = new System.Security.SecureString();
+            secure.AppendString(password ?? string.Empty);
+            return new HttpData(httpData.PingCheck, httpData.HttpsState, httpData.IpAddress, httpData.HttpPort, userName, secure, httpData.SubCameraIsBlackImage);
+        }
+
+        private static HttpData GetHttpData(string mac)
+        {
+            var model = string.IsNullOrEmpty(mac) ? null : CameraInfoModelMgr.Instance.GetCameraModelInfoByMac(mac);
+            if (model == null)
+            {
+                return CameraParamDatas.GetHttpData();
+            }
+            return new HttpData(CameraParamDatas.GetHttpData().PingCheck, model.HttpsState, model.IpAddress, model.HttpPort, model.UserName, model.Password);
+        }
+
+        /// <summary>
+        /// One request; returns { status, body as text } and the body bytes.
+        /// </summary>
+        private static string[] Send(HttpData httpData, string method, string command, IEnumerable<KeyValuePair<string, string>> query, byte[] body, out byte[] raw)
+        {
+            raw = null;
+            var url = httpData.NetworkTP + httpData.IpAddress + ":" + httpData.HttpPort + Path(command);
+            var queryText = query == null ? string.Empty : Encoding.ASCII.GetString(Encode(query));
+            if (queryText.Length > 0)
+            {
+                url += (url.Contains("?") ? "&" : "?") + queryText;
+            }
+
+            HttpWebRequest request = null;
+            try
+            {
+                ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                request = (HttpWebRequest)WebRequest.Create(url);
+                request.Method = method;
+                request.Timeout = TIMEOUT_MS;
+                request.Credentials = new NetworkCredential(httpData.UserName, httpData.Password);
+                request.ServerCertificateValidationCallback = OnRemoteCertificateValidation;
+                if (body != null)
+                {
+                    request.ContentType = "application/x-www-form-urlencoded";
+                    request.ContentLength = body.Length;
+                    using (var stream = request.GetRequestStream())
+                    {
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
+                using (var response = (HttpWebResponse)request.GetResponse())
+                {
+                    raw = ReadAll(response);
+                    return new[] { ToCode(response.StatusCode), Encoding.UTF8.GetString(raw) };
+                }
+            }
+            catch (WebException ex)
+            {
+                LogHelper.WriteLog(ex, url);
+                if (ex.Response is HttpWebResponse response)
+                {
+                    using (response)
+                    {
+                        raw = ReadAll(response);
+                        return new[] { ToCode(response.StatusCode), Encoding.UTF8.GetString(raw) };
+                    }
+                }
+                return new[] { ex.Status == WebExceptionStatus.ConnectFailure || ex.Status == WebExceptionStatus.Timeout ? CODE_UNREACHABLE : CODE_ERROR, string.Empty };
+            }
+            catch (Exception ex) when (ex is IOException || ex is UriFormatException || ex is NotSupportedException)
+            {
+                LogHelper.WriteLog(ex, url);
+                return new[] { CODE_ERROR, string.Empty };
+            }
+        }
+
+        private static bool OnRemoteCertificateValidation(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
+        {
+            if (!m_CertValid)
+            {
+                return true;
+            }
+            var chainErrors = chain?.ChainStatus.Any(s => (s.Status & ~X509ChainStatusFlags.NotTimeValid) != X509ChainStatusFlags.NoError) ?? false;
+            if (chainErrors || (errors & SslPolicyErrors.RemoteCertificateNotAvailable) != 0)
+            {
+                return false;
+            }
+            if (m_CertValidTime && certificate != null)
+            {
+                var cert = new X509Certificate2(certificate);
+                var now = DateTime.Now;
+                return cert.NotBefore <= now && now <= cert.NotAfter;
+            }
+            return true;
+        }
+
+        private static string ToCode(HttpStatusCode status)
+        {
+            return ((int)status).ToString();
+        }
+
+        private static byte[] ReadAll(WebResponse response)
+        {
+            using (var stream = response.GetResponseStream())
+            using (var memory = new MemoryStream())
+            {
+                stream?.CopyTo(memory);
+                return memory.ToArray();
+            }
+        }
+
+        private static string Path(string command)
+        {
+            command = command ?? string.Empty;
+            return command.StartsWith("/") ? command : CGI_PATH + command;
+        }
+
+        private static string Query(string postUrl)
+        {
+            return string.IsNullOrEmpty(postUrl) ? string.Empty : "?" + postUrl.TrimStart('?');
+        }
+
+        private static IEnumerable<KeyValuePair<string, string>> Join(Dictionary<string, string> param, string postUrl)
+        {
+            var pairs = (param ?? new Dictionary<string, string>()).ToList();
+            if (!string.IsNullOrEmpty(postUrl))
+            {
+                pairs.AddRange(postUrl.TrimStart('?').Split('&').Where(s => s.Length > 0)
+                    .Select(s => s.Split(new[] { '=' }, 2))
+                    .Select(p => new KeyValuePair<string, string>(HttpUtility.UrlDecode(p[0]), p.Length > 1 ? HttpUtility.UrlDecode(p[1]) : string.Empty)));
+            }
+            return pairs;
+        }
+
+        private static byte[] Encode(IEnumerable<KeyValuePair<string, string>> pairs)
+        {
+            var text = string.Join("&", (pairs ?? Enumerable.Empty<KeyValuePair<string, string>>())
+                .Select(p => HttpUtility.UrlEncode(p.Key) + "=" + HttpUtility.UrlEncode(p.Value ?? string.Empty)));
+            return Encoding.ASCII.GetBytes(text);
+        }
+
+        /// <summary>
+        /// The answer's lines as "KEY,VALUE" (the form DebugMgr reads); the camera answers
+        /// "KEY=VALUE" lines.
+        /// </summary>
+        private static string[] ToKeyValueLines(string body)
+        {
+            return (body ?? string.Empty).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(l =>
+                {
+                    var eq = l.IndexOf('=');
+                    return eq < 0 ? l : l.Substring(0, eq) + "," + l.Substring(eq + 1);
+                })
+                .ToArray();
+        }
+
+        private static KeyValuePair<string, string> SplitPair(string line)
+        {
+            var comma = line.IndexOf(',');
+            return comma < 0
+                ? new KeyValuePair<string, string>(line.Trim(), string.Empty)
+                : new KeyValuePair<string, string>(line.Substring(0, comma).Trim(), line.Substring(comma + 1));
+        }
+        #endregion
+    }
+}
