@@ -59,7 +59,7 @@ namespace WelroRia.Task
             // the warning, even within the two seconds.
             if (!string.IsNullOrEmpty(installationPath) && File.Exists(installationPath))
             {
-                if (true)
+                if (!isWaiting)
                 {
                     // Only the tick clears this, so the tool starts at most once per 2000 ms:
                     // clicks at 0 s and 1 s start it once, and a click at 2.5 s starts it again.
