@@ -17,5 +17,11 @@ namespace Lorvolin.Bus.AdminConsole.Login
         }
 
         public const int INT_2 = 2;
+
+        /// <summary>
+        /// Main tool that Login starts after a login (MainModel.RunTool), in Login.exe's folder.
+        /// The name is not in the code Login was given.
+        /// </summary>
+        public const string MAIN_TOOL_FILENAME = "AdminConsole.exe";
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Threading;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
-using Lorvolin.Bus.AdminConsole.AcWpfControl.UserControls;
 using System.Windows.Shell;
 using System.IO;
 using MahApps.Metro.Controls.Dialogs;
@@ -33,6 +32,9 @@ namespace Lorvolin.Bus.AdminConsole.Login
         private LoginWindowViewModel _loginWindowVM;
         private LoginErrWindowViewModel _loginErrWindowVM;
         private EntryLoginUserViewModel _entryLoginUserVM;
+
+        // Set at the end of the constructor: Run does nothing after a failed option load or save.
+        private bool _isReady;
 
         public enum WordIds
         {
@@ -100,7 +102,8 @@ namespace Lorvolin.Bus.AdminConsole.Login
                 return;
 
             }
-            
+
+            _isReady = true;
         }
 
         /// <summary>
@@ -109,6 +112,11 @@ namespace Lorvolin.Bus.AdminConsole.Login
         /// </summary>
         public void Run()
         {
+            if (!_isReady)
+            {
+                return;
+            }
+
             Mutex mutex = null;
             bool createNew;
             //Admin Console Mutex
@@ -320,7 +328,7 @@ namespace Lorvolin.Bus.AdminConsole.Login
 
         /// <summary>
         /// On confirm, stores the entry data, authenticates the new name and password, then saves
-        /// option info. Returns only the dialog result.
+        /// option info. Returns true only when the dialog is confirmed and the authentication is OK.
         /// </summary>
         public bool RegisterNewUser()
         {
@@ -329,6 +337,9 @@ namespace Lorvolin.Bus.AdminConsole.Login
                 580, 
                 AcWpfDefine.Margin20pxW, 
                 AcWpfDefine.Margin10pxH,true);
+
+            // The view model closes with OK only when a handler accepts; its input is already checked.
+            _entryLoginUserVM.AdminConsoleEvent += (sender, args) => args.Result_Bool = true;
 
             _entryLoginUserVM.SetItemData(_mainModel.GetItemData_EntryLoginUserView(Visibility.Visible));
            
@@ -344,7 +355,7 @@ namespace Lorvolin.Bus.AdminConsole.Login
             if (result)
             {
                 _mainModel.SetItemData_EntryLoginUserView(_entryLoginUserVM.GetItemData());
-                _mainModel.ToolAuthentication(_entryLoginUserVM.UserName, _entryLoginUserVM.Password);
+                result = _mainModel.ToolAuthentication(_entryLoginUserVM.UserName, _entryLoginUserVM.Password) == AcWpfDefine.AuthResult.OK;
                 _mainModel.SetSaveOptionInfo(_entryLoginUserVM.GetItemData());
 
             }

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
-using Lorvolin.Bus.AdminConsole.AcWpfControl.UserControls;
 using System.Runtime.InteropServices;
 
 namespace Lorvolin.Bus.AdminConsole.Login
