@@ -67,6 +67,8 @@ namespace BrireLio
         public string DrawSelectFile { get; set; }
         // Nombre del archivo a guardar
         public string SaveFile { get; set; }
+        // Archivo comprimido del que viene el archivo seleccionado (vacío si no hay)
+        public string ArchiveFile { get; set; } = string.Empty;
         /// <summary>
         /// Every path starts as an empty string, never null, so callers can test for length or
         /// equality without a null check.

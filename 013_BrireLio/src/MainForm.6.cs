@@ -54,6 +54,14 @@ namespace BrireLio
 					{
 						dispChange = true;
 						this.ClearAllInformation();
+						// A row from an archive is unpacked again, as a click on it does.
+						if (0 < paramlist[paramNo].ArchiveFile.Length)
+						{
+							if (!System.IO.Path.GetExtension(paramlist[paramNo].ArchiveFile).Contains("nts"))
+								this.LogsFolderDecryption(paramlist[paramNo].ArchiveFile);
+							else
+								this.LogsNtsFileDecryption(paramlist[paramNo].ArchiveFile);
+						}
 						this.SetLogAnalyzeParameters(paramlist[paramNo].SelectRecName, paramlist[paramNo].SelectFile, paramlist[paramNo].DrawSelectFile);
 						this.DoLogAnalyze(paramlist[paramNo].SelectFile, worker, paramNo);
 						//詳細画面については直接変更する

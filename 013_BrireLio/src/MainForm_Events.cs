@@ -79,6 +79,7 @@ namespace BrireLio
                             param.SelectRecName = item.SubItems[0].Text;
                             param.SelectFile = item.SubItems[2].Text;
                             param.DrawSelectFile = item.SubItems[4].Text;
+                            param.ArchiveFile = item.SubItems[3].Text;
                             param.SaveFile = this.saveFolderDialog.SelectedPath + "\\" + item.SubItems[0].Text + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + excelExtent;
                             sendParam.Add(param);
                         }

@@ -3,7 +3,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
     /// <summary>
     /// AI Vmd left menu.
     /// </summary>
-    public class ElementCtrl_AI_X : ElementCtrlBase
+    public partial class ElementCtrl_AI_X : ElementCtrlBase
     {
         /// <summary>
         /// Constractor.

@@ -85,6 +85,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
         }
 
         /// <summary>
+        /// An entry with a word but no setting or page (the reboot entry of the menu search).
+        /// </summary>
+        public ElementsModel(int? LanWordTxtId, bool IsEnabled)
+        {
+            this.LanWordTxtId = LanWordTxtId;
+            this.IsEnabled = IsEnabled;
+        }
+
+        /// <summary>
         /// Setting Is Enabled.
         /// </summary>
         public bool IsEnabled

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Security;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Json;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Web;
@@ -15,6 +17,7 @@ using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Debug;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
@@ -25,7 +28,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
     /// "adam.cgi", "admin/set_setup.cgi", ...); parameters go in the query (GET) or as a form body
     /// (POST). The camera is the one of the start-up data (CameraParamDatas.GetHttpData), or the
     /// one of a MAC address (CameraInfoModelMgr). Results carry the HTTP status as text: "200"
-    /// (or "204") is success, "-100" a failure without an answer, "500" an unreachable camera.
+    /// (or "204") is success; a request that gets no answer (unreachable camera, broken
+    /// connection) gives "500", as the callers' own failures do.
     /// </summary>
     public static class HttpHelper
     {
@@ -36,8 +40,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         private const string KEY_RESPONSECODE = "responsecode";
         private const string CMD_ADAM = "adam.cgi";
         private const string KEY_METHOD_NAME = "methodName";
-        public const string CODE_ERROR = "-100";
-        public const string CODE_UNREACHABLE = "500";
+        public const string CODE_NO_ANSWER = "500";
         private const int TIMEOUT_MS = 30000;
 
         private static bool m_CertValid;
@@ -78,14 +81,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 
         #region GET
         /// <summary>
-        /// GET /cgi-bin/{command}?{param} of the start-up camera; the body, or "" when the camera
-        /// does not answer with success. userName/password replace the start-up credentials when
-        /// given.
+        /// GET /cgi-bin/{command}?{param} of the start-up camera; the body, or the status alone when
+        /// the camera does not answer with success (callers such as GetInfoRes read a one-line
+        /// answer as that status). userName/password replace the start-up credentials when given.
         /// </summary>
         public static string HttpGet(string command, Dictionary<string, string> param, string postUrl = null, string userName = "", string password = "")
         {
             var res = Send(GetHttpData(userName, password), "GET", command, Join(param, postUrl), null, out _);
-            return IsResponseCode(res[0]) ? res[1] : string.Empty;
+            return IsResponseCode(res[0]) ? res[1] : res[0];
         }
 
         /// <summary>
@@ -94,7 +97,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         public static string HttpGet(string mac, string command, Dictionary<string, string> param)
         {
             var res = Send(GetHttpData(mac), "GET", command, Join(param, null), null, out _);
-            return IsResponseCode(res[0]) ? res[1] : string.Empty;
+            return IsResponseCode(res[0]) ? res[1] : res[0];
         }
 
         /// <summary>
@@ -208,7 +211,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             var httpData = GetHttpData(userName, password);
             if (checkPing && httpData.PingCheck && !PingIpaddress(httpData.IpAddress))
             {
-                return new[] { CODE_UNREACHABLE, string.Empty };
+                return new[] { CODE_NO_ANSWER, string.Empty };
             }
             return Send(httpData, "POST", command + Query(postUrl), null, Encode(param), out _);
         }
@@ -234,11 +237,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
-        /// The extension apps installed on the camera (adam.cgi getApplicationList): (status, JSON).
+        /// The extension apps installed on the camera (adam.cgi getApplicationList): (status, JSON);
+        /// with a MAC address, of that camera.
         /// </summary>
-        public static Tuple<string, string> GetApplicationInfo()
+        public static Tuple<string, string> GetApplicationInfo(string mac = null)
         {
-            var res = HttpPost(CMD_ADAM, new Dictionary<string, string> { { KEY_METHOD_NAME, "getApplicationList" } });
+            var param = new Dictionary<string, string> { { KEY_METHOD_NAME, "getApplicationList" } };
+            var res = string.IsNullOrEmpty(mac)
+                ? HttpPost(CMD_ADAM, param)
+                : Send(GetHttpData(mac), "POST", CMD_ADAM, null, Encode(param), out _);
             return Tuple.Create(res[0], res[1]);
         }
 
@@ -266,6 +273,41 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 }
             }
             return new object[] { res[0], res[1] };
+        }
+
+        /// <summary>
+        /// True when the file at this URL of the start-up camera (e.g. its overlay image
+        /// /image/overlay_image{n}.bmp) can be read.
+        /// </summary>
+        public static bool IsRemoteFileExists(string url)
+        {
+            return IsResponseCode(SendUrl(GetHttpData(null, null), "GET", url, null, out _)[0]);
+        }
+
+        /// <summary>
+        /// The picture at this URL of the start-up camera (its overlay image); null when the camera
+        /// gives no picture.
+        /// </summary>
+        public static Bitmap GetServerOverlayImage(string url)
+        {
+            byte[] raw;
+            if (!IsResponseCode(SendUrl(GetHttpData(null, null), "GET", url, null, out raw)[0]) || raw == null || raw.Length == 0)
+            {
+                return null;
+            }
+            try
+            {
+                using (var stream = new MemoryStream(raw))
+                using (var image = Image.FromStream(stream))
+                {
+                    return new Bitmap(image);
+                }
+            }
+            catch (ArgumentException ex)
+            {
+                LogHelper.WriteLog(ex, url);
+                return null;
+            }
         }
 
         /// <summary>
@@ -303,9 +345,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
-        /// Reads JSON into obj; false (obj unchanged) when the text is no JSON of that shape.
+        /// Reads the preferences of an extension app (the JSON list adam.cgi answers under
+        /// "preference") into jsonObj, keyed by prefName; false when the text is no such list
+        /// (jsonObj then keeps what was added before the fault).
         /// </summary>
-        public static bool IsInitJson<T>(string json, ref T obj)
+        public static bool IsInitJson(string json, ref Dictionary<string, AppJsonData> jsonObj)
         {
             if (string.IsNullOrEmpty(json))
             {
@@ -313,10 +357,18 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             }
             try
             {
-                obj = new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Deserialize<T>(json);
+                using (var ms = new MemoryStream(Encoding.Unicode.GetBytes(json)))
+                {
+                    jsonObj.Clear();
+                    var list = (List<AppJsonData>)new DataContractJsonSerializer(typeof(List<AppJsonData>)).ReadObject(ms);
+                    foreach (var infoData in list)
+                    {
+                        jsonObj.Add(infoData.prefName, infoData);
+                    }
+                }
                 return true;
             }
-            catch (Exception ex) when (ex is ArgumentException || ex is InvalidOperationException)
+            catch (Exception ex) when (ex is SerializationException || ex is ArgumentException || ex is InvalidCastException)
             {
                 LogHelper.WriteLog(ex, json);
                 return false;
@@ -352,14 +404,21 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// </summary>
         private static string[] Send(HttpData httpData, string method, string command, IEnumerable<KeyValuePair<string, string>> query, byte[] body, out byte[] raw)
         {
-            raw = null;
             var url = httpData.NetworkTP + httpData.IpAddress + ":" + httpData.HttpPort + Path(command);
             var queryText = query == null ? string.Empty : Encoding.ASCII.GetString(Encode(query));
             if (queryText.Length > 0)
             {
                 url += (url.Contains("?") ? "&" : "?") + queryText;
             }
+            return SendUrl(httpData, method, url, body, out raw);
+        }
 
+        /// <summary>
+        /// One request to a whole URL with the credentials of httpData.
+        /// </summary>
+        private static string[] SendUrl(HttpData httpData, string method, string url, byte[] body, out byte[] raw)
+        {
+            raw = null;
             HttpWebRequest request = null;
             try
             {
@@ -395,12 +454,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                         return new[] { ToCode(response.StatusCode), Encoding.UTF8.GetString(raw) };
                     }
                 }
-                return new[] { ex.Status == WebExceptionStatus.ConnectFailure || ex.Status == WebExceptionStatus.Timeout ? CODE_UNREACHABLE : CODE_ERROR, string.Empty };
+                return new[] { CODE_NO_ANSWER, string.Empty };
             }
             catch (Exception ex) when (ex is IOException || ex is UriFormatException || ex is NotSupportedException)
             {
                 LogHelper.WriteLog(ex, url);
-                return new[] { CODE_ERROR, string.Empty };
+                return new[] { CODE_NO_ANSWER, string.Empty };
             }
         }
 

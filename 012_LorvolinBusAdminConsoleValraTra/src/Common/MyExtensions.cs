@@ -27,6 +27,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
     public static class MyExtensions
     {
         /// <summary>
+        /// The first attribute T of the member (DescriptionHelper.GetMemberDescription), as an
+        /// extension of the member.
+        /// </summary>
+        public static T GetMemberDescription<T>(this MemberInfo memberInfo)
+        {
+            return DescriptionHelper.GetMemberDescription<T>(memberInfo);
+        }
+
+        /// <summary>
         /// byte[]⇒intにて、16進数最小限を切り捨てる
         /// </summary>
         /// <param name="bytes"></param>

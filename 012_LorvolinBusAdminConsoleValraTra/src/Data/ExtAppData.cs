@@ -1,5 +1,6 @@
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
 {
+    using Lorvolin.Bus.AdminConsole.AcCommon;
     using Lorvolin.Bus.AdminConsole.ValraTra.Common;
     using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
     using Lorvolin.Bus.AdminConsole.ValraTra.Services;

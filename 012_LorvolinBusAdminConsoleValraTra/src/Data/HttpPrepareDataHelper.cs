@@ -373,11 +373,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
         #region Init
 
         public static bool InitApplicationData(
-            out Dictionary<string, ExpandViewModel.AppJsonData> jsonObj, ref string httpCode,
+            out Dictionary<string, Expansion.ExpandViewModel.AppJsonData> jsonObj, ref string httpCode,
             string installId = "", bool isGetPercent = false,
             bool isGetLearnedNo = false, bool isRefreshGetData = true, bool isCopyData = true)
         {
-            jsonObj = new Dictionary<string, ExpandViewModel.AppJsonData>();
+            jsonObj = new Dictionary<string, Expansion.ExpandViewModel.AppJsonData>();
             var response = GetApplicationData(installId);
 
             httpCode = response.Item1;
@@ -467,7 +467,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             return result;
         }
 
-        public static string InitCameraPercentData(string installId, ref Dictionary<string, ExpandViewModel.AppJsonData> jsonObj)
+        public static string InitCameraPercentData(string installId, ref Dictionary<string, Expansion.ExpandViewModel.AppJsonData> jsonObj)
         {
             // Starts as "200" but is overwritten by the POST result before it is read, so the
             // caller always gets the real status of the percent request.
@@ -512,7 +512,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
 
                         // An existing entry is replaced, not merged, so a percent key that matches
                         // a preference key loses its type and default value.
-                        jsonObj.AddOrUpdate(record[0], new ExpandViewModel.AppJsonData
+                        jsonObj.AddOrUpdate(record[0], new Expansion.ExpandViewModel.AppJsonData
                                                                {
                                                                    prefName = record[0],
                                                                    prefType = "Integer",

@@ -22,5 +22,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         InitializeData,
         RegisterPreset,
         DeletePreset,
+        /// <summary>
+        /// Names the code uses that the list above lacked (appended: no value above moves).
+        /// </summary>
+        ApplySetButton,
     }
 }

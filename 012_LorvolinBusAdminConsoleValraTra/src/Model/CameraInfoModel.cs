@@ -1,3 +1,4 @@
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using System;
 using System.Collections.Generic;
@@ -551,13 +552,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
             // letter case or leading zeros still match.
             var appDetailData = applicationListDataList.Find(v => giExtAppInstallId.ToLongHex() == v.InstallId.ToLongHex());
             if (appDetailData == null) { return; }
-            if (string.IsNullOrEmpty(appDetailData.Channel)) { return; }
-            var channelStr = appDetailData.Channel;
-            // The app counts only when it is bound to this camera's current channel. A missing or
-            // non-numeric channel becomes 0 and is skipped.
-            if (channelStr.ToInt(0) != (int)CameraChannelNo) { return; }
+            // The app counts only when it is bound to this camera's current channel (ExtAppData
+            // reads a missing or non-numeric channel as 1).
+            if (appDetailData.Channel != (int)CameraChannelNo) { return; }
 
-            string appFunctionName = appDetailData.FuncId;
+            string appFunctionName = appDetailData.FuncIdStr;
             // The application list reports the enum attribute string, so it goes attribute string
             // to FunctionIDT to display name. The display name is what AddExtAppInfoDic and the
             // validation check expect.

@@ -1312,8 +1312,16 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl
         /// <returns></returns>
         public static List<ExtAppData> GetApplicationListData(ref string httpCode)
         {
+            return GetApplicationListData(null, ref httpCode);
+        }
+
+        /// <summary>
+        /// Application List of the camera with this MAC address (the start-up camera when null)
+        /// </summary>
+        public static List<ExtAppData> GetApplicationListData(string mac, ref string httpCode)
+        {
             var extAppDataList = new List<ExtAppData>();
-            var appInfo = HttpHelper.GetApplicationInfo();
+            var appInfo = HttpHelper.GetApplicationInfo(mac);
             httpCode = appInfo.Item1;
             // Only a successful response is deserialized. A parse error is logged together with
             // the raw body and yields an empty list.

@@ -1121,7 +1121,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// </summary>
         public override bool NeedShowProgressWindow()
         {
-            if (ProgressType == ProgressWindowTypeEnum.ApplySetButton)
+            if (ProgressType == ProgressTypeT.ApplySetButton)
             {
                 if (!this.GetEnlargeThumbnailViewMode().IsSelected && det_mask_area == DrawAreaT.AreaId9)
                 {

@@ -1,0 +1,1046 @@
+using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
+using Lorvolin.Bus.AdminConsole.ValraTra.Common;
+using Lorvolin.Bus.AdminConsole.ValraTra.Data;
+using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.Model;
+using AxIPROPSAPILib;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Input;
+
+namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
+{
+    /// <summary>
+    /// Base of the page, window and menu view models: change notification, the main window's
+    /// view model, the page size, the values handed to the progress worker, the set-button flow
+    /// (AddChangedDic → CameraModifyHttpProcess → CameraModifyResultProcess) and the page hooks
+    /// that the pages override.
+    /// </summary>
+    public abstract class BaseViewModel : INotifyPropertyChanged
+    {
+        private bool isAllModify;
+        private double viewWidth;
+        private double viewHeight;
+        private bool isLoaded;
+
+        /// <summary>
+        /// 確認対象のCGI（GetCgiReqCheckListの元）
+        /// </summary>
+        protected List<CgiReqT> m_CgiReqCheckList = new List<CgiReqT>();
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        #region コンストラクタ
+
+        public BaseViewModel()
+        {
+            this.LoadedEventCommand = new DelegateCommand(this.LoadedEvent);
+            this.UnLoadedEventCommand = new DelegateCommand(this.UnLoadedEvent);
+        }
+
+        /// <summary>
+        /// ウィンドウ用（更新情報の通知なし）
+        /// </summary>
+        public BaseViewModel(EnlargeThumbnailViewModel enlargeThumbnailViewModel)
+            : this(enlargeThumbnailViewModel, null)
+        {
+        }
+
+        /// <summary>
+        /// ページ用
+        /// </summary>
+        /// <param name="enlargeThumbnailViewModel">main window's view model</param>
+        /// <param name="setUpdateInfo">shows a result text (text, success) in the main window</param>
+        public BaseViewModel(EnlargeThumbnailViewModel enlargeThumbnailViewModel, Action<string, bool> setUpdateInfo)
+            : this()
+        {
+            this.EnlargeThumbnailViewModel = enlargeThumbnailViewModel;
+            this.UpdateInfoAction = setUpdateInfo;
+        }
+
+        #endregion
+
+        #region 公開プロパティ
+
+        /// <summary>
+        /// main window's view model
+        /// </summary>
+        public EnlargeThumbnailViewModel EnlargeThumbnailViewModel { get; set; }
+
+        /// <summary>
+        /// shows a result text (text, success) in the main window
+        /// </summary>
+        public Action<string, bool> UpdateInfoAction { get; set; }
+
+        /// <summary>
+        /// last HTTP result code
+        /// </summary>
+        public string HttpRes { get; set; }
+
+        /// <summary>
+        /// values handed to the progress worker, and its results
+        /// </summary>
+        public object[] InputParams { get; set; }
+
+        public object[] OutputParams { get; set; }
+
+        /// <summary>
+        /// work the progress window runs
+        /// </summary>
+        public ProgressTypeT ProgressType { get; set; }
+
+        /// <summary>
+        /// result of the progress work
+        /// </summary>
+        public bool ProgressCompletedExecute { get; set; }
+
+        /// <summary>
+        /// camera channel position of multi-sensor values
+        /// </summary>
+        public PositionT CurrentDataPosition { get; set; }
+
+        /// <summary>
+        /// titles of the tabs, for the error message of a tab
+        /// </summary>
+        public List<string> TabControlErrorTitleList { get; set; } = new List<string> { string.Empty, string.Empty };
+
+        public ICommand LoadedEventCommand { get; set; }
+
+        public ICommand UnLoadedEventCommand { get; set; }
+
+        /// <summary>
+        /// set to refresh every bound element from the camera values
+        /// </summary>
+        public bool IsAllModify
+        {
+            get { return isAllModify; }
+            set
+            {
+                isAllModify = value;
+                OnPropertyChanged(nameof(IsAllModify));
+            }
+        }
+
+        public double ViewWidth
+        {
+            get { return viewWidth; }
+            set
+            {
+                viewWidth = value;
+                OnPropertyChanged(nameof(ViewWidth));
+            }
+        }
+
+        public double ViewHeight
+        {
+            get { return viewHeight; }
+            set
+            {
+                viewHeight = value;
+                OnPropertyChanged(nameof(ViewHeight));
+            }
+        }
+
+        #endregion
+
+        #region 公開メソッド
+
+        public void OnPropertyChanged([CallerMemberName] string propertyName = "")
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public EnlargeThumbnailViewModel GetEnlargeThumbnailViewMode()
+        {
+            return this.EnlargeThumbnailViewModel;
+        }
+
+        public EnlargeThumbnailViewModel GetEnlargeThumbnailViewModel()
+        {
+            return this.EnlargeThumbnailViewModel;
+        }
+
+        /// <summary>
+        /// the page finished loading (clicks on the menu wait for it)
+        /// </summary>
+        public bool IsLoadedFlag()
+        {
+            return this.isLoaded;
+        }
+
+        public void SetViewWidth(double width)
+        {
+            this.ViewWidth = width;
+        }
+
+        public void SetViewHeight(double height)
+        {
+            this.ViewHeight = height;
+        }
+
+        /// <summary>
+        /// line style of an area: solid when on, dashed when off
+        /// </summary>
+        public int GetLineStyle(bool isChecked)
+        {
+            return (int)(isChecked ? DrawLineStyleT.LineType_0 : DrawLineStyleT.LineType_1);
+        }
+
+        /// <summary>
+        /// result text of an HTTP code; status turns false when the code is no success
+        /// </summary>
+        public string GetErrorMsg(string httpRes, ref bool status)
+        {
+            if (!HttpHelper.IsResponseCode(httpRes))
+            {
+                status = false;
+            }
+            return CommonFunc.GetErrorMsg<HttpStatusCodeT>(httpRes);
+        }
+
+        /// <summary>
+        /// a value is to be sent when it differs from the camera's
+        /// </summary>
+        public bool IsNeedSendToCamera(CgiParamModel cgiParamModel)
+        {
+            return cgiParamModel != null && cgiParamModel.SetValue != null
+                && Convert.ToString(cgiParamModel.SetValue) != cgiParamModel.CgiReq.GetStrValue(this.CurrentDataPosition);
+        }
+
+        /// <summary>
+        /// the values to send include one of checkList
+        /// </summary>
+        public bool IsNeedCheckBeforeSubmitToCamera(List<CgiParamModel> setToCameraCgiParamModelList, List<CgiReqT> checkList)
+        {
+            return setToCameraCgiParamModelList != null && checkList != null
+                && setToCameraCgiParamModelList.Any(m => checkList.Contains(m.CgiReq));
+        }
+
+        /// <summary>
+        /// every sent value now stands in the camera
+        /// </summary>
+        public bool IsAllChangedSuccess(List<CgiParamModel> setToCameraCgiParamModelList)
+        {
+            if (setToCameraCgiParamModelList == null)
+            {
+                return true;
+            }
+            return setToCameraCgiParamModelList.Where(m => m.SetValue != null)
+                .All(m => this.IsSetValueChangedSuccess(m.CgiReq.GetStrValue(this.CurrentDataPosition), m));
+        }
+
+        /// <summary>
+        /// opens the page of type pageType (its menu entry is selected; no switch check)
+        /// </summary>
+        public void ChangePageByType(Type pageType, EnlargeThumbnailViewModel vm)
+        {
+            SubItem subItem = vm?.GetSubItemByType(pageType, vm);
+            if (subItem != null)
+            {
+                vm.ChangePageProcess(subItem, true);
+            }
+        }
+
+        #endregion
+
+        #region ページのロード
+
+        private void LoadedEvent(object obj)
+        {
+            try
+            {
+                this.LoadedProcessByPage(obj);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+            }
+            finally
+            {
+                this.isLoaded = true;
+            }
+        }
+
+        private void UnLoadedEvent(object obj)
+        {
+            try
+            {
+                this.UnLoadedProcessByPageBefore(obj);
+                this.UnLoadedProcessByPage(obj);
+                this.UnLoadedProcessCloseThread(obj);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+            }
+            finally
+            {
+                this.isLoaded = false;
+            }
+        }
+
+        #endregion
+
+        #region ページごとの処理
+
+        /// <summary>
+        /// InitLanguageByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void InitLanguageByPage()
+        {
+        }
+        /// <summary>
+        /// GetCgiReqAllList（ページごとに上書き）
+        /// </summary>
+        public virtual List<CgiReqT> GetCgiReqAllList()
+        {
+            return new List<CgiReqT>();
+        }
+        /// <summary>
+        /// SetWindowRange（ページごとに上書き）
+        /// </summary>
+        public virtual void SetWindowRange(object obj = null)
+        {
+        }
+        /// <summary>
+        /// InitInfoByCameraData（ページごとに上書き）
+        /// </summary>
+        public virtual void InitInfoByCameraData()
+        {
+        }
+        /// <summary>
+        /// InitCommandByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void InitCommandByPage()
+        {
+        }
+        /// <summary>
+        /// GetShowPageCgiList（ページごとに上書き）
+        /// </summary>
+        public virtual List<CgiReqT> GetShowPageCgiList()
+        {
+            return this.GetCgiReqAllList();
+        }
+        /// <summary>
+        /// LoadedProcessByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void LoadedProcessByPage(object obj)
+        {
+        }
+        /// <summary>
+        /// AddChangedDic（ページごとに上書き）
+        /// </summary>
+        public virtual void AddChangedDic(CgiParamModel cgiParamModel, Dictionary<string, string> changedDic)
+        {
+            if (cgiParamModel.SetValue == null)
+            {
+                return;
+            }
+            changedDic[cgiParamModel.CgiReq.SetKey()] = Convert.ToString(cgiParamModel.SetValue);
+        }
+        /// <summary>
+        /// CameraModifyResultProcess（ページごとに上書き）
+        /// </summary>
+        public virtual bool CameraModifyResultProcess(string httpRes, List<CgiParamModel> setToCameraCgiParamModelList)
+        {
+            // 送信結果：成功時はカメラ値を読み直して、全項目が変更されたか確認
+            this.HttpRes = httpRes;
+            if (!HttpHelper.IsResponseCode(httpRes))
+            {
+                this.UpdateInfoAction?.Invoke(CommonFunc.GetErrorMsg<HttpStatusCodeT>(httpRes), false);
+                return false;
+            }
+            bool isSuccess = this.IsAllChangedSuccess(setToCameraCgiParamModelList);
+            this.UpdateInfoAction?.Invoke(CommonFunc.GetErrorMsg<HttpStatusCodeT>(httpRes), isSuccess);
+            return isSuccess;
+        }
+        /// <summary>
+        /// CtrlEnlargeControl（ページごとに上書き）
+        /// </summary>
+        public virtual void CtrlEnlargeControl(EnlargeThumbnailViewModel vm)
+        {
+        }
+        /// <summary>
+        /// IsGraphicsPage（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsGraphicsPage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// UnLoadedProcessByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void UnLoadedProcessByPage(object obj)
+        {
+        }
+        /// <summary>
+        /// CameraModifyHttpProcess（ページごとに上書き）
+        /// </summary>
+        public virtual string CameraModifyHttpProcess(Dictionary<string, string> changedDic)
+        {
+            // 変更値をカメラへ送信
+            return HttpHelper.SendCgiCommand(changedDic, "setdata");
+        }
+        /// <summary>
+        /// IsCanSubmitToCamera（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsCanSubmitToCamera(List<CgiParamModel> setToCameraCgiParamModelList)
+        {
+            return true;
+        }
+        /// <summary>
+        /// IsSetValueChangedSuccess（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsSetValueChangedSuccess(string valueRet, CgiParamModel item)
+        {
+            return Convert.ToString(item.SetValue) == valueRet;
+        }
+        /// <summary>
+        /// NeedShowProgressWindow（ページごとに上書き）
+        /// </summary>
+        public virtual bool NeedShowProgressWindow()
+        {
+            return true;
+        }
+        /// <summary>
+        /// ProgressDoWorkerInputParams（ページごとに上書き）
+        /// </summary>
+        public virtual void ProgressDoWorkerInputParams(object param)
+        {
+        }
+        /// <summary>
+        /// InitPsApiControlSource（ページごとに上書き）
+        /// </summary>
+        public virtual void InitPsApiControlSource()
+        {
+        }
+        /// <summary>
+        /// CameraModifyResultProcessBefore（ページごとに上書き）
+        /// </summary>
+        public virtual void CameraModifyResultProcessBefore()
+        {
+        }
+        /// <summary>
+        /// GetCgiWebsiteDataType（ページごとに上書き）
+        /// </summary>
+        public virtual string GetCgiWebsiteDataType()
+        {
+            return string.Empty;
+        }
+        /// <summary>
+        /// InitDataBeforeSetBtnClick（ページごとに上書き）
+        /// </summary>
+        public virtual void InitDataBeforeSetBtnClick()
+        {
+        }
+        /// <summary>
+        /// GetTabControlErrMsgId（ページごとに上書き）
+        /// </summary>
+        public virtual int GetTabControlErrMsgId(int tabId)
+        {
+            return default(int);
+        }
+        /// <summary>
+        /// UpdateSetValue（ページごとに上書き）
+        /// </summary>
+        public virtual void UpdateSetValue(CgiParamModel cgiParamModel, Dictionary<string, string> changedDic)
+        {
+            this.AddChangedDic(cgiParamModel, changedDic);
+        }
+        /// <summary>
+        /// GetCgiReqCheckList（ページごとに上書き）
+        /// </summary>
+        public virtual List<CgiReqT> GetCgiReqCheckList()
+        {
+            return new List<CgiReqT>(this.m_CgiReqCheckList);
+        }
+        /// <summary>
+        /// GetAiDetectionCmdColor（ページごとに上書き）
+        /// </summary>
+        public virtual void GetAiDetectionCmdColor(bool isOn, ref DrawAttributeDetectionT[] detection, ref DrawAttributeDetectionT command, ref DrawColorT? color, ref DrawColorT?[] colorArry)
+        {
+        }
+        /// <summary>
+        /// EditParameter（ページごとに上書き）
+        /// </summary>
+        public virtual void EditParameter(DrawAreaT area, ref Dictionary<CgiReqT, string> par)
+        {
+        }
+        /// <summary>
+        /// SetPageItemRange（ページごとに上書き）
+        /// </summary>
+        public virtual void SetPageItemRange(double pageWidth)
+        {
+        }
+        /// <summary>
+        /// ResetFigureDrawType（ページごとに上書き）
+        /// </summary>
+        public virtual void ResetFigureDrawType()
+        {
+        }
+        /// <summary>
+        /// SetAreaEventSelected（ページごとに上書き）
+        /// </summary>
+        public virtual void SetAreaEventSelected(int areaEventId)
+        {
+        }
+        /// <summary>
+        /// IsReDrawImagePosFigureDrawAiVMD（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsReDrawImagePosFigureDrawAiVMD()
+        {
+            return false;
+        }
+        /// <summary>
+        /// DetectionAreaClearAfter（ページごとに上書き）
+        /// </summary>
+        public virtual void DetectionAreaClearAfter()
+        {
+        }
+        /// <summary>
+        /// GetCgiDemoDataType（ページごとに上書き）
+        /// </summary>
+        public virtual string GetCgiDemoDataType()
+        {
+            return string.Empty;
+        }
+        /// <summary>
+        /// IsSettingPage（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsSettingPage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// UnLoadedProcessByPageBefore（ページごとに上書き）
+        /// </summary>
+        public virtual void UnLoadedProcessByPageBefore(object obj)
+        {
+        }
+        /// <summary>
+        /// IsReDrawImagePosFigureDraw（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsReDrawImagePosFigureDraw()
+        {
+            return false;
+        }
+        /// <summary>
+        /// GetPosLength（ページごとに上書き）
+        /// </summary>
+        public virtual int GetPosLength()
+        {
+            return default(int);
+        }
+        /// <summary>
+        /// GetDrawAreaCount（ページごとに上書き）
+        /// </summary>
+        public virtual DrawAreaT GetDrawAreaCount()
+        {
+            return default(DrawAreaT);
+        }
+        /// <summary>
+        /// LoadedProcessByPageGetCameraData（ページごとに上書き）
+        /// </summary>
+        public virtual void LoadedProcessByPageGetCameraData(string installId)
+        {
+        }
+        /// <summary>
+        /// GetPageCameraSetDataForNotView（ページごとに上書き）
+        /// </summary>
+        public virtual List<CgiParamModel> GetPageCameraSetDataForNotView()
+        {
+            return new List<CgiParamModel>();
+        }
+        /// <summary>
+        /// DrawGraphics（ページごとに上書き）
+        /// </summary>
+        public virtual void DrawGraphics(object obj)
+        {
+        }
+        /// <summary>
+        /// GetAreaXYByPage（ページごとに上書き）
+        /// </summary>
+        public virtual List<DrawPointData> GetAreaXYByPage(int areaId)
+        {
+            return new List<DrawPointData>();
+        }
+        /// <summary>
+        /// InitDrawGraphByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void InitDrawGraphByPage()
+        {
+        }
+        /// <summary>
+        /// SetDrawGraphicsByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void SetDrawGraphicsByPage(DrawLineTypeT nowLineType)
+        {
+        }
+        /// <summary>
+        /// DrawGraphicsEvent（ページごとに上書き）
+        /// </summary>
+        public virtual void DrawGraphicsEvent(_IipropsapiCtrlEvents_OnFigureAreaIDEvent areaEvent)
+        {
+        }
+        /// <summary>
+        /// ChangeTabIndex（ページごとに上書き）
+        /// </summary>
+        public virtual void ChangeTabIndex(TabItemT tabItemIndex)
+        {
+        }
+        /// <summary>
+        /// SelectDrawGraphics（ページごとに上書き）
+        /// </summary>
+        public virtual void SelectDrawGraphics(object obj)
+        {
+        }
+        /// <summary>
+        /// IsRealTimeExecuteView（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsRealTimeExecuteView()
+        {
+            return false;
+        }
+        /// <summary>
+        /// GetJsonDataForDrawGraphicsByPage（ページごとに上書き）
+        /// </summary>
+        public virtual List<DrawPointData> GetJsonDataForDrawGraphicsByPage(DrawAreaT drawArea)
+        {
+            return new List<DrawPointData>();
+        }
+        /// <summary>
+        /// IsCamearAlarmPage（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsCamearAlarmPage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// ShowCameraAlarmLamp（ページごとに上書き）
+        /// </summary>
+        public virtual void ShowCameraAlarmLamp(CameraAlarmData alarmData)
+        {
+        }
+        /// <summary>
+        /// InitAreaXYByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void InitAreaXYByPage()
+        {
+        }
+        /// <summary>
+        /// InitCameraInfo（ページごとに上書き）
+        /// </summary>
+        public virtual object[] InitCameraInfo(bool isGetCapabilityInfo = false)
+        {
+            return null;
+        }
+        /// <summary>
+        /// PsAPIClear（ページごとに上書き）
+        /// </summary>
+        public virtual void PsAPIClear(int index, CgiReqT[] cgiReq, ref Dictionary<CgiReqT, string> par)
+        {
+        }
+        /// <summary>
+        /// IsAllPos（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsAllPos()
+        {
+            return false;
+        }
+        /// <summary>
+        /// IsInnerCircleExists（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsInnerCircleExists()
+        {
+            return false;
+        }
+        /// <summary>
+        /// SetAreaEventMouseDown（ページごとに上書き）
+        /// </summary>
+        public virtual void SetAreaEventMouseDown(int areaEventId, ref DrawAreaT dtFlg)
+        {
+        }
+        /// <summary>
+        /// ReCircleFrameDraw（ページごとに上書き）
+        /// </summary>
+        public virtual void ReCircleFrameDraw()
+        {
+        }
+        /// <summary>
+        /// IsStream2CanGoToView（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsStream2CanGoToView()
+        {
+            return true;
+        }
+        /// <summary>
+        /// GetPosition（ページごとに上書き）
+        /// </summary>
+        public virtual PositionT GetPosition()
+        {
+            return this.CurrentDataPosition;
+        }
+        /// <summary>
+        /// DrawFristLineComplated（ページごとに上書き）
+        /// </summary>
+        public virtual void DrawFristLineComplated(object obj)
+        {
+        }
+        /// <summary>
+        /// DrawSecondLineComplated（ページごとに上書き）
+        /// </summary>
+        public virtual void DrawSecondLineComplated(object obj)
+        {
+        }
+        /// <summary>
+        /// IsDepthUseVisible（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsDepthUseVisible()
+        {
+            return false;
+        }
+        /// <summary>
+        /// AddDepthPos（ページごとに上書き）
+        /// </summary>
+        public virtual void AddDepthPos(ref List<int[]> pos, DrawAreaT area)
+        {
+        }
+        /// <summary>
+        /// IsPositionEnabledByPage（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsPositionEnabledByPage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// GetBtnDrawType4VerticeByPage（ページごとに上書き）
+        /// </summary>
+        public virtual DrawLineTypeT GetBtnDrawType4VerticeByPage()
+        {
+            return default(DrawLineTypeT);
+        }
+        /// <summary>
+        /// DetectionAreaClearBefore（ページごとに上書き）
+        /// </summary>
+        public virtual void DetectionAreaClearBefore()
+        {
+        }
+        /// <summary>
+        /// SetAreaEventMouseDown（ページごとに上書き）
+        /// </summary>
+        public virtual void SetAreaEventMouseDown(int areaEventId)
+        {
+        }
+        /// <summary>
+        /// GetSetDataSleepTime（ページごとに上書き）
+        /// </summary>
+        public virtual int GetSetDataSleepTime()
+        {
+            return default(int);
+        }
+        /// <summary>
+        /// IsRestartPsAPI（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsRestartPsAPI(List<CgiParamModel> postData, bool isRestore)
+        {
+            return false;
+        }
+        /// <summary>
+        /// CheckImageNumAndJPEGResolution（ページごとに上書き）
+        /// </summary>
+        public virtual int? CheckImageNumAndJPEGResolution(List<CgiParamModel> setToCameraCgiParamModelList)
+        {
+            return null;
+        }
+        /// <summary>
+        /// HasChangedSetData（ページごとに上書き）
+        /// </summary>
+        protected virtual bool HasChangedSetData(List<CgiParamModel> setToCameraCgiParamModelList)
+        {
+            return setToCameraCgiParamModelList != null && setToCameraCgiParamModelList.Any(m => m.SetValue != null);
+        }
+        /// <summary>
+        /// RefreshAfterPositionChanged（ページごとに上書き）
+        /// </summary>
+        public virtual void RefreshAfterPositionChanged()
+        {
+        }
+        /// <summary>
+        /// IsDetectionPage（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsDetectionPage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// UnLoadedProcessCloseThread（ページごとに上書き）
+        /// </summary>
+        public virtual void UnLoadedProcessCloseThread(object obj)
+        {
+        }
+        /// <summary>
+        /// GetBrowserPath（ページごとに上書き）
+        /// </summary>
+        public virtual string GetBrowserPath()
+        {
+            return string.Empty;
+        }
+        /// <summary>
+        /// GetJpegResolutionKey（ページごとに上書き）
+        /// </summary>
+        public virtual int GetJpegResolutionKey(ref int? pregLiveResolution, int defalutResolutionKey)
+        {
+            return default(int);
+        }
+        /// <summary>
+        /// IsFaceBestShotAddChangedDic（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsFaceBestShotAddChangedDic()
+        {
+            return false;
+        }
+        /// <summary>
+        /// GetPointCountNumber（ページごとに上書き）
+        /// </summary>
+        public virtual int GetPointCountNumber()
+        {
+            return default(int);
+        }
+        /// <summary>
+        /// GetDrawLineType（ページごとに上書き）
+        /// </summary>
+        public virtual DrawLineTypeT GetDrawLineType(DrawAreaT area)
+        {
+            return default(DrawLineTypeT);
+        }
+        /// <summary>
+        /// SetFigureDrawTypeByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void SetFigureDrawTypeByPage(DrawLineTypeT btnDrawType)
+        {
+        }
+        /// <summary>
+        /// LastRemoveProcess（ページごとに上書き）
+        /// </summary>
+        public virtual void LastRemoveProcess(List<int[]> pos, DrawAreaT area)
+        {
+        }
+        /// <summary>
+        /// OnAiVMDPosChanged（ページごとに上書き）
+        /// </summary>
+        public virtual void OnAiVMDPosChanged(PositionT position)
+        {
+        }
+        /// <summary>
+        /// IsAiStatusChangePage（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsAiStatusChangePage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// RealTimeExecuteProgressDoWorkByPage（ページごとに上書き）
+        /// </summary>
+        public virtual string RealTimeExecuteProgressDoWorkByPage(string setParam, object inputParam = null)
+        {
+            return string.Empty;
+        }
+        /// <summary>
+        /// SettingCompletedPorcess（ページごとに上書き）
+        /// </summary>
+        public virtual void SettingCompletedPorcess()
+        {
+        }
+        /// <summary>
+        /// GetValueByCgiReq（ページごとに上書き）
+        /// </summary>
+        public virtual string GetValueByCgiReq(CgiReqT cgiReq, PositionT position = PositionT.Position_0)
+        {
+            return cgiReq.GetStrValue(position);
+        }
+        /// <summary>
+        /// IsCheckValueChanges（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsCheckValueChanges()
+        {
+            return true;
+        }
+        /// <summary>
+        /// IsAiVmdPage（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsAiVmdPage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// IsAiVmdPageButNotResize（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsAiVmdPageButNotResize(bool isResize)
+        {
+            return false;
+        }
+        /// <summary>
+        /// IsInitEnlargeInfoByCameraData（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsInitEnlargeInfoByCameraData()
+        {
+            return false;
+        }
+        /// <summary>
+        /// DeletePostProcess（ページごとに上書き）
+        /// </summary>
+        public virtual void DeletePostProcess(List<Dictionary<CgiReqT, string>> cgiAndVal, ref string command, ref Dictionary<string, string> commandParameter)
+        {
+        }
+        /// <summary>
+        /// DeletedRefreshPageInfo（ページごとに上書き）
+        /// </summary>
+        public virtual void DeletedRefreshPageInfo()
+        {
+        }
+        /// <summary>
+        /// GetChangeTabIndex（ページごとに上書き）
+        /// </summary>
+        public virtual TabItemT GetChangeTabIndex(int tabId)
+        {
+            return default(TabItemT);
+        }
+        /// <summary>
+        /// InitializeBefore（ページごとに上書き）
+        /// </summary>
+        public virtual void InitializeBefore()
+        {
+        }
+        /// <summary>
+        /// SetDrawLineDirection（ページごとに上書き）
+        /// </summary>
+        public virtual void SetDrawLineDirection(double angleOfLine)
+        {
+        }
+        /// <summary>
+        /// InitializeAfter（ページごとに上書き）
+        /// </summary>
+        public virtual void InitializeAfter()
+        {
+        }
+        /// <summary>
+        /// IsAllModifyAction（ページごとに上書き）
+        /// </summary>
+        public virtual void IsAllModifyAction()
+        {
+        }
+        /// <summary>
+        /// GetAiVmdOtherAreaType（ページごとに上書き）
+        /// </summary>
+        public virtual DrawLineTypeT GetAiVmdOtherAreaType()
+        {
+            return default(DrawLineTypeT);
+        }
+        /// <summary>
+        /// IsBasicAppStart（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsBasicAppStart()
+        {
+            return false;
+        }
+        /// <summary>
+        /// IsSnmpNotifyAddChangedDic（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsSnmpNotifyAddChangedDic()
+        {
+            return false;
+        }
+        /// <summary>
+        /// DataGridWidthChanged（ページごとに上書き）
+        /// </summary>
+        public virtual void DataGridWidthChanged(double width)
+        {
+        }
+        /// <summary>
+        /// AddBefore（ページごとに上書き）
+        /// </summary>
+        public virtual void AddBefore()
+        {
+        }
+        /// <summary>
+        /// AddAfter（ページごとに上書き）
+        /// </summary>
+        public virtual void AddAfter()
+        {
+        }
+        /// <summary>
+        /// DeleteBefore（ページごとに上書き）
+        /// </summary>
+        public virtual void DeleteBefore()
+        {
+        }
+        /// <summary>
+        /// DeleteAfter（ページごとに上書き）
+        /// </summary>
+        public virtual void DeleteAfter()
+        {
+        }
+        /// <summary>
+        /// IsSmtpNotifyAddChangedDic（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsSmtpNotifyAddChangedDic()
+        {
+            return false;
+        }
+        /// <summary>
+        /// RefreshPageDataBefore（ページごとに上書き）
+        /// </summary>
+        public virtual void RefreshPageDataBefore()
+        {
+        }
+        /// <summary>
+        /// RefreshPageDataAfter（ページごとに上書き）
+        /// </summary>
+        public virtual void RefreshPageDataAfter()
+        {
+        }
+        /// <summary>
+        /// GetDeletionStartAreaIndex（ページごとに上書き）
+        /// </summary>
+        public virtual int GetDeletionStartAreaIndex()
+        {
+            return default(int);
+        }
+        /// <summary>
+        /// ShouldHideSettingPage（ページごとに上書き）
+        /// </summary>
+        protected virtual bool ShouldHideSettingPage()
+        {
+            return false;
+        }
+        /// <summary>
+        /// InitCameraInfoProgressByPage（ページごとに上書き）
+        /// </summary>
+        public virtual void InitCameraInfoProgressByPage()
+        {
+        }
+        /// <summary>
+        /// StartPsAPI（ページごとに上書き）
+        /// </summary>
+        public virtual void StartPsAPI()
+        {
+        }
+        /// <summary>
+        /// IsNeedCapabilityRefresh（ページごとに上書き）
+        /// </summary>
+        public virtual bool IsNeedCapabilityRefresh()
+        {
+            return false;
+        }
+        /// <summary>
+        /// VmdAreaDelAddNextMultiParameter（ページごとに上書き）
+        /// </summary>
+        public virtual void VmdAreaDelAddNextMultiParameter(Dictionary<string, string> cgiParameterChannel)
+        {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,164 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using ClosedXML.Excel;
+using DocumentFormat.OpenXml.Packaging;
+using Xunit;
+
+namespace BrireLio.Tests
+{
+    /// <summary>The program's jobs, through MainForm as the program joins it (under Xvfb).</summary>
+    public class JobTests
+    {
+        // The command-line paths (Program.Main fills them before the form is made).
+        private static List<string> PathList
+        {
+            get { return (List<string>)typeof(MainForm).Assembly.GetType("BrireLio.MonitoringInfo.Other.BootModeConfig").GetField("LogFilePathList").GetValue(null); }
+        }
+
+        private static MainForm Open(string outDir)
+        {
+            MainForm form = new MainForm();
+            form.OutputTargetFolder = outDir;
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Drops a folder holding one loose recorder tree on the file list and waits for the analysis.</summary>
+        private static MainForm OpenAnalysed(string root)
+        {
+            SampleBundle.WriteTree(Path.Combine(root, "in", SampleBundle.RecorderFolder));
+            MainForm form = Open(Path.Combine(root, "out"));
+            ListView files = Ui.Get<ListView>(form, "lvSmartFile");
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
+            Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Ui.WaitFor(() => files.Items.Count == 1 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "the scan");
+            // A single row is selected by the scan's end; a click does the same where it is not.
+            files.Items[0].Selected = true;
+            ListView smart = Ui.Get<ListView>(form, "lvSmartInfo");
+            Ui.WaitFor(() => smart.Items.Count > 0, () => "the SMART list");
+            return form;
+        }
+
+        [Fact]
+        public void CommandLineFolderListsZipAndLooseBundles()
+        {
+            string root = Ui.TempDir("scan");
+            SampleBundle.WriteZipBundle(Path.Combine(root, "in", "a"));
+            SampleBundle.WriteBadHashNts(Path.Combine(root, "in", "b"));
+            SampleBundle.WriteTree(Path.Combine(root, "in", "c", SampleBundle.RecorderFolder));
+            PathList.Add(Path.Combine(root, "in"));
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainForm form = Open(Path.Combine(root, "out"));
+                    ListView files = Ui.Get<ListView>(form, "lvSmartFile");
+                    Ui.WaitFor(() => files.Items.Count == 2 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "two rows, found " + files.Items.Count);
+                    string[] archives = files.Items.Cast<ListViewItem>().Select(i => Path.GetFileName(i.SubItems[3].Text)).OrderBy(s => s).ToArray();
+                    Assert.Equal(new[] { "", "LogFiles" }, archives);
+                    Assert.All(files.Items.Cast<ListViewItem>(), i => Assert.Equal(SampleBundle.RecorderFolder.ToUpper(), i.Text));
+                    form.Close();
+                });
+            }
+            finally
+            {
+                PathList.Clear();
+            }
+        }
+
+        [Fact]
+        public void SelectedRecorderFillsEveryTab()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = OpenAnalysed(Ui.TempDir("analyse"));
+                Assert.Contains(Ui.Get<ListView>(form, "lvSmartInfo").Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "0x002EE0(12000)"));
+                Assert.Equal(3, Ui.Get<ListView>(form, "lvSmartTextInfo").Items.Cast<ListViewItem>().Count(i => i.SubItems[1].Text.Length > 0));
+                Assert.Contains("SN0001", Ui.Get<Label>(form, "lblRecInfoMessage").Text);
+                ListView log = Ui.Get<ListView>(form, "lvLogInfo");
+                Assert.Contains(log.Items.Cast<ListViewItem>(), i => i.SubItems[3].Text == "HDD1 error" && i.SubItems[4].Text == "HDD error: HDD1 error");
+                Assert.Contains(log.Items.Cast<ListViewItem>(), i => i.SubItems[3].Text.Contains("POWER_ON") && i.SubItems[6].Text == "Critical");
+                Assert.Single(Ui.Get<ListView>(form, "lvRecInfo").Items);
+                Assert.Equal(2, Ui.Get<ListView>(form, "lvAlarmCountInfo").Items.Count);
+                Assert.Contains(Ui.Get<ListView>(form, "lvDiskInfo").Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Z1E00001"));
+                Assert.Contains(Ui.Get<ListView>(form, "lvRaidDownInfo").Items.Cast<ListViewItem>(), i => i.SubItems[5].Text == "Read error");
+                Assert.True(Ui.Get<ListView>(form, "lvLicenseInfo").Items.Count > 0);
+
+                // The HDD filter hides the disk entries; Fahrenheit changes the grid's temperature.
+                Ui.Get<CheckBox>(form, "chkLogFilter_Hdd").Checked = false;
+                Application.DoEvents();
+                Assert.DoesNotContain(log.Items.Cast<ListViewItem>(), i => i.SubItems[3].Text == "HDD1 error");
+                Label temp = Ui.Get<Label>(form, "lblDisk0_1_Temp");
+                string celsius = temp.Text;
+                Ui.Get<RadioButton>(form, "rbTempFahrenheit").Checked = true;
+                Application.DoEvents();
+                Assert.NotEqual(celsius, temp.Text);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void DiskLinkChartsItsSmartTrend()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = OpenAnalysed(Ui.TempDir("chart"));
+                Ui.Call(form, "lblDisk_LinkClicked", Ui.Get<LinkLabel>(form, "lblDisk0_1"), null);
+                Form chartForm = Ui.Get<Form>(form, "m_SmartChartForm");
+                dynamic hours = chartForm.Controls.Find("chartHourMeter", true)[0];
+                Assert.Equal(2, (int)hours.Series[0].Points.Count);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void SaveWritesAnElevenSheetWorkbookWithCharts()
+        {
+            string root = Ui.TempDir("excel");
+            string file = Path.Combine(root, "out.xlsx");
+            Ui.Run(() =>
+            {
+                MainForm form = OpenAnalysed(root);
+                BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true };
+                // The stand-in objects are no COM objects: the closing Marshal.ReleaseComObject calls throw after the save.
+                Exception release = Assert.ThrowsAny<Exception>(() => Ui.Call(form, "SaveExcelFile", worker, 0, 10, file, "x"));
+                Assert.IsType<ArgumentException>(release.InnerException);
+                form.Close();
+            });
+            using (XLWorkbook book = new XLWorkbook(file))
+            {
+                Assert.Equal(11, book.Worksheets.Count);
+                Assert.Equal("Summary", book.Worksheet(1).Name);
+                Assert.Equal(12000, book.Worksheet("Smart").CellsUsed().Count(c => c.Value.IsNumber && c.Value.GetNumber() == 12000));
+            }
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false))
+            {
+                Assert.Equal(8, doc.WorkbookPart.WorksheetParts.Sum(p => p.DrawingsPart == null ? 0 : p.DrawingsPart.ChartParts.Count()));
+            }
+        }
+
+        [Fact]
+        public void LanguageSwitchAndTabEnlarge()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Open(Ui.TempDir("lang"));
+                ComboBox languages = Ui.Get<ComboBox>(form, "cbLanguageList");
+                languages.SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.Equal("解析結果", Ui.Get<TabPage>(form, "tabPgAnalyze").Text);
+
+                TabControl tabs = Ui.Get<TabControl>(form, "tabSunInfo");
+                Ui.Call(form, "tabSunInfo_DoubleClick", tabs, EventArgs.Empty);
+                Assert.Equal(0, tabs.Top);
+                Ui.Call(form, "tabSunInfo_DoubleClick", tabs, EventArgs.Empty);
+                Assert.Equal(217, tabs.Top);
+                form.Close();
+            });
+        }
+    }
+}
