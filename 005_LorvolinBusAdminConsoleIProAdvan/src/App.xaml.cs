@@ -314,6 +314,13 @@ namespace Lorvolin.Bus.AdminConsole.IProAdvancedSettings
                         IProConfigToolInfo = SerializeHelper.DeserializeWithBinary<IProConfigurationToolStartUpClass>(Convert.FromBase64String(HttpUtility.UrlDecode(e.Args[i])));
                     }
                 }
+                if (IProConfigToolInfo.OptionDataClass == null)
+                {
+                    // started without the host's argument: default options and fonts
+                    IProConfigToolInfo.OptionDataClass = new OptionDataClass();
+                    IProConfigToolInfo.FontName = SharedInstance.StdFontFaceName;
+                    IProConfigToolInfo.FontSize = (float)SharedInstance.FontSize14px;
+                }
                 HttpHelper.SetCertValidOption(IProConfigToolInfo.OptionDataClass.CertificateValid, IProConfigToolInfo.OptionDataClass.CertificateValidTime);
 
                 //設定画面表示に必要な処理
@@ -379,6 +386,7 @@ namespace Lorvolin.Bus.AdminConsole.IProAdvancedSettings
                     if (Convert.ToBoolean(ResponseCodeArray[0]))
                     {
                         CommonFunc.ShowMessageOnlyOKWindow(null, new List<object> { Convert.ToString(ResponseCodeArray[1]) });
+                        Application.Current.Shutdown();
                         return;
                     }
 
@@ -386,6 +394,7 @@ namespace Lorvolin.Bus.AdminConsole.IProAdvancedSettings
                     if (!CameraParamDatas.IsReconfirmWhenNoImage(out msgNo))
                     {
                         CommonFunc.ShowMessageOnlyOKWindow(null, new List<object> { msgNo });
+                        Application.Current.Shutdown();
                         return;
                     }
 
@@ -532,152 +541,7 @@ namespace Lorvolin.Bus.AdminConsole.IProAdvancedSettings
 
         private void ChangeTheme(int themeColor)
         {
-            ThemeLorD = null;
-            string lightOrDark = string.Empty;
-            Color primary = (Color)ColorConverter.ConvertFromString("#0141C0");
-			SolidColorBrush solid;
-			if (themeColor == 1)
-            {
-                ThemeLorD = MaterialDesignThemes.Wpf.Theme.Dark;
-                lightOrDark = "BaseDark";
-                primary = (Color)ColorConverter.ConvertFromString("#4FC3F7");
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["TitleForeGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#4FC3F7"));
-				System.Windows.Application.Current.Resources["WindowTitleColorBrush"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#303030"));
-				System.Windows.Application.Current.Resources["CardBaseBrush"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#424242"));
-				System.Windows.Application.Current.Resources["CardBackground"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#757575"));
-				System.Windows.Application.Current.Resources["SelectionBackGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["ForeColorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#303030"));
-				System.Windows.Application.Current.Resources["MainContentBackcolorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#151515"));
-				System.Windows.Application.Current.Resources["SubContentBackcolorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#151515"));
-				System.Windows.Application.Current.Resources["NavigationBarBackcolerBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#4FC3F7"));
-				System.Windows.Application.Current.Resources["NaviSelectForeGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#646464"));
-				System.Windows.Application.Current.Resources["NaviHoverBackgroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["IconColorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["IconColorBase2"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#EEEEEE"));
-				System.Windows.Application.Current.Resources["FlyoutBackGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#CDCDCD"));
-				System.Windows.Application.Current.Resources["FlyoutItemBackGroudBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["FlyoutForeGroudBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#4FC3F7"));
-				System.Windows.Application.Current.Resources["FlyoutButtonBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#CF6679"));
-				System.Windows.Application.Current.Resources["ValidateErrWordBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#212121"));
-				System.Windows.Application.Current.Resources["OptionBackColorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#4FC3F7"));
-				System.Windows.Application.Current.Resources["ButtonBackgroundColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["ButtonIconColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#4FC3F7"));
-				System.Windows.Application.Current.Resources["TabItemSelectedBorderColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#4FC3F7"));
-				System.Windows.Application.Current.Resources["TabItemSelectedHeaderColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#D5D5D5"));
-				System.Windows.Application.Current.Resources["TabItemNotSelectedHeaderColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["AlarmHumanColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["NoAlarmHumanColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#4FC3F7"));
-				System.Windows.Application.Current.Resources["ListBoxButtonIconColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#888888"));
-				System.Windows.Application.Current.Resources["ActionScheduleOffColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#424242"));
-				System.Windows.Application.Current.Resources["ActionScheduleTable1Color"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#99ccff"));
-				System.Windows.Application.Current.Resources["ActionScheduleTable2Color"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#151515"));
-				System.Windows.Application.Current.Resources["ScheduleTimeTableBackgroundColor"] = solid;
-			}
-			else
-            {
-                ThemeLorD = MaterialDesignThemes.Wpf.Theme.Light;
-                lightOrDark = "BaseLight";
-                primary = (Color)ColorConverter.ConvertFromString("#0141C0");
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["TitleForeGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#0141C0"));
-				System.Windows.Application.Current.Resources["WindowTitleColorBrush"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["CardBaseBrush"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["CardBackground"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#DEDEDE"));
-				System.Windows.Application.Current.Resources["SelectionBackGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["ForeColorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FAFAFA"));
-				System.Windows.Application.Current.Resources["MainContentBackcolorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#DADEE5"));
-				System.Windows.Application.Current.Resources["SubContentBackcolorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#F5F5F5"));
-				System.Windows.Application.Current.Resources["NavigationBarBackcolerBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#0141C0"));
-				System.Windows.Application.Current.Resources["NaviSelectForeGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#c1e2ee"));
-				System.Windows.Application.Current.Resources["NaviHoverBackgroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#424242"));
-				System.Windows.Application.Current.Resources["IconColorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["IconColorBase2"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["FlyoutBackGroundBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#323232"));
-				System.Windows.Application.Current.Resources["FlyoutItemBackGroudBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["FlyoutForeGroudBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#0141C0"));
-				System.Windows.Application.Current.Resources["FlyoutButtonBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#F44336"));
-				System.Windows.Application.Current.Resources["ValidateErrWordBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#E6E6E6"));
-				System.Windows.Application.Current.Resources["OptionBackColorBase"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#0141C0"));
-				System.Windows.Application.Current.Resources["ButtonBackgroundColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-				System.Windows.Application.Current.Resources["ButtonIconColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#0141C0"));
-				System.Windows.Application.Current.Resources["TabItemSelectedBorderColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#0141C0"));
-				System.Windows.Application.Current.Resources["TabItemSelectedHeaderColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#565656"));
-				System.Windows.Application.Current.Resources["TabItemNotSelectedHeaderColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["AlarmHumanColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#F5F5F5"));
-				System.Windows.Application.Current.Resources["NoAlarmHumanColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#000000"));
-				System.Windows.Application.Current.Resources["ListBoxButtonIconColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#f2f2f2"));
-				System.Windows.Application.Current.Resources["ActionScheduleOffColor"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#ffffff"));
-				System.Windows.Application.Current.Resources["ActionScheduleTable1Color"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#99ccff"));
-				System.Windows.Application.Current.Resources["ActionScheduleTable2Color"] = solid;
-				solid = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#dadee5"));
-				System.Windows.Application.Current.Resources["ScheduleTimeTableBackgroundColor"] = solid;
-			}
-
-            var materialTheme = MaterialDesignThemes.Wpf.Theme.Create(ThemeLorD, primary, primary);
-            PaletteHelper paletteHelper = new PaletteHelper();
-            paletteHelper.SetTheme(materialTheme);
-
-            MahApps.Metro.ThemeManager.ChangeAppTheme(System.Windows.Application.Current, lightOrDark);
+            ThemeLorD = AcWpfUtility.ChangeTheme(themeColor);
         }
         private void DeleteHeatMapTmpFolderPath()
         {

@@ -89,7 +89,7 @@ namespace BrireLio.Tests
                 Assert.True(Ui.Get<ListView>(form, "lvLicenseInfo").Items.Count > 0);
 
                 // The HDD filter hides the disk entries; Fahrenheit changes the grid's temperature.
-                Ui.Get<CheckBox>(form, "chkLogFilter_Hdd").Checked = false;
+                Ui.Get<CheckBox>(form, "chkLogFilter_Hdd").CheckState = CheckState.Unchecked;
                 Application.DoEvents();
                 Assert.DoesNotContain(log.Items.Cast<ListViewItem>(), i => i.SubItems[3].Text == "HDD1 error");
                 Label temp = Ui.Get<Label>(form, "lblDisk0_1_Temp");
@@ -119,7 +119,7 @@ namespace BrireLio.Tests
         public void SaveWritesAnElevenSheetWorkbookWithCharts()
         {
             string root = Ui.TempDir("excel");
-            string file = Path.Combine(root, "out.xlsx");
+            string file = Path.Combine(root, "out.xlsx"); 
             Ui.Run(() =>
             {
                 MainForm form = OpenAnalysed(root);
@@ -133,7 +133,7 @@ namespace BrireLio.Tests
             {
                 Assert.Equal(11, book.Worksheets.Count);
                 Assert.Equal("Summary", book.Worksheet(1).Name);
-                Assert.Equal(12000, book.Worksheet("Smart").CellsUsed().Count(c => c.Value.IsNumber && c.Value.GetNumber() == 12000));
+                Assert.Contains(book.Worksheet("Smart").CellsUsed(), c => c.GetString() == "0x002EE0(12000)");
             }
             using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false))
             {

@@ -12,17 +12,29 @@ namespace BrireLio.Tests
     /// <summary>Runs form code on its own STA thread (a display is needed: Xvfb) and reaches the form's members.</summary>
     internal static class Ui
     {
+        // Mono's WinForms keeps one marshalling control for the process, bound to the first UI
+        // thread: every form of the tests runs on this one thread.
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() => { foreach (Action a in Queue.GetConsumingEnumerable()) a(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action body)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            Queue.Add(() =>
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
+                finally { done.Set(); }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "form code did not finish");
+            Assert.True(done.WaitOne(TimeSpan.FromSeconds(120)), "form code did not finish");
             if (error != null) throw new Exception(error.ToString());
         }
 

@@ -53,10 +53,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.View
             }
         }
 
+        /// <summary>
+        /// marks the exit, so the page that closes its camera session on unload ends the program
+        /// </summary>
         private void EnlargeThumbnail_Closing(object sender, CancelEventArgs e)
         {
             EnlargeThumbnailViewModel vm = (EnlargeThumbnailViewModel)this.DataContext;
-            vm.m_IsExitThread = true;
             vm.IsCallExitProcess = true;
         }
 

@@ -108,6 +108,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             this.m_CurrentViewModel?.SetPageItemRange(this.EnlargeWindow?.frameScrollViewer.ActualWidth ?? 0);
         }
 
+        /// <summary>
+        /// the image is not turned by 90° or 270° (width stays width)
+        /// </summary>
+        public bool IsImageRotationHorizontalDirection()
+        {
+            return !CameraDataRes.IsImageRotate90And270();
+        }
+
         #endregion
 
         #region ページの切替

@@ -1,0 +1,113 @@
+using System.IO;
+using System.Linq;
+using BrireLio.MonitoringInfo;
+using Xunit;
+
+namespace BrireLio.Tests
+{
+    /// <summary>The rules and branches the analysis rests on, through the recorder classes.</summary>
+    public class ParserTests
+    {
+        private static string Tree(string newLine = "\n")
+        {
+            string root = Ui.TempDir("parse");
+            return SampleBundle.WriteTree(Path.Combine(root, SampleBundle.RecorderFolder), newLine);
+        }
+
+        private static string Folder(string smartFile)
+        {
+            return Path.GetDirectoryName(smartFile);
+        }
+
+        [Fact]
+        public void SmartBlocksAndTrendSections()
+        {
+            string smartFile = Tree();
+            NV300 rec = new NV300();
+            Assert.Equal(0, rec.AnalyzeSmartInfo(smartFile));
+            // One 512-byte block per disk in group order; raw = b8 * 65536 + b9 * 256 + b6.
+            Assert.Equal(12000u, rec.Hdds[0, 0].SmartValues.First(v => v.ID == 0x09).Raw);
+            Assert.Equal(500u, rec.Hdds[0, 1].SmartValues.First(v => v.ID == 0x09).Raw);
+            // Trend rows are hex; a blank line closes a section; the second header carries raw read errors.
+            Assert.Equal(new long[] { 12000, 12024 }, rec.Hdds[0, 0].SmartTextValues.Select(v => v.HourMeter));
+            Assert.True(rec.Hdds[0, 1].SmartTextValues.Single().ContainRawReadError);
+
+            // A partial block rejects the file; a name without "smartdata.bin" is not read.
+            string partial = Path.Combine(Folder(smartFile), "x_smartdata.bin");
+            File.WriteAllBytes(partial, new byte[513]);
+            Assert.Equal(-1, new NV300().AnalyzeSmartInfo(partial));
+            string renamed = Path.Combine(Folder(smartFile), "smartdata-1.bin");
+            File.Copy(smartFile, renamed);
+            Assert.Equal(-1, new NV300().AnalyzeSmartInfo(renamed));
+        }
+
+        [Theory]
+        [InlineData("\n")]
+        [InlineData("\r\n")]
+        public void ConfigTextReadsTheSameWithEitherLineEnd(string newLine)
+        {
+            NV300 rec = new NV300();
+            rec.AnalyzeHddConfigInfo(Folder(Tree(newLine)));
+            Assert.Equal(new[] { "3.10", "1.20", "00-80-45-00-00-01", "RAID5", "SN0001" },
+                new[] { rec.UnitConfig.MainSoft, rec.UnitConfig.SubSoft, rec.UnitConfig.Mac0, rec.UnitConfig.RaidMode, rec.UnitConfig.SerialNo });
+            Assert.Equal("ST2000VX000", rec.Hdds[0, 0].HddConfig.Model);
+            Assert.Equal("Z1E00002", rec.Hdds[0, 1].HddConfig.Serial);
+            Assert.Equal("SYSTEM", rec.Hdds[0, 0].HddConfig.Partition);
+        }
+
+        [Fact]
+        public void HtmlLogsTakeWholeRecordsInUtc()
+        {
+            string folder = Folder(Tree());
+            var errors = new ErrorLogInfo().Analyze(folder);
+            // The third, cut-off record is dropped; times are moved from GMT+09:00 to UTC.
+            Assert.Equal(new[] { "HDD1 error", "Camera 3 no answer" }, errors.Select(l => l.Value));
+            Assert.Equal("2026/01/02 01:00:00", errors[0].Date);
+            var network = new NetworkLogInfo().Analyze(folder);
+            Assert.Equal("2", network.Single().Value);
+            Assert.Empty(new ErrorLogInfo().Analyze(Path.Combine(folder, "none")));
+        }
+
+        [Fact]
+        public void LicenceFlagsEachInTheirOwnField()
+        {
+            string folder = Folder(Tree());
+            NV300 rec = new NV300();
+            rec.AnalyzeLicenseInfo(folder);
+            Assert.Equal(LicenseStatus.SETUP_OFF, rec.Licenses.UltimateLicense);
+            Assert.Equal(LicenseStatus.SETUP_ON, rec.Licenses.FaceMatch);
+            Assert.Equal("MPR0001", rec.Licenses.MPR_ID);
+
+            File.Delete(Path.Combine(folder, "license.dat"));
+            NV300 none = new NV300();
+            none.AnalyzeLicenseInfo(folder);
+            Assert.Equal(LicenseStatus.SETUP_OFF, none.Licenses.FaceMatch);
+        }
+
+        [Fact]
+        public void RaidCodesStartAfterTheRingEndMarker()
+        {
+            var codes = new RaidDownInfo().Analyze(Folder(Tree()));
+            // The block is a ring: reading starts at the last FFFF marker and wraps round.
+            Assert.Equal(new[] { "FFFF", "0004", "3001", "0003" }, codes.Take(4).Select(c => c.Code));
+            Assert.Equal(RaidDownGroupCode.Error, codes[2].Group);
+            Assert.Equal(RaidDownGroupCode.Status, codes[1].Group);
+        }
+
+        [Fact]
+        public void NtsWithAWrongHashIsNotOpened()
+        {
+            string root = Ui.TempDir("nts");
+            string nts = SampleBundle.WriteBadHashNts(root);
+            string output = Path.Combine(root, "out");
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.OutputTargetFolder = output;
+                Assert.False(form.LogsNtsFileDecryption(nts));
+                form.Dispose();
+            });
+            Assert.False(File.Exists(Path.Combine(output, SampleBundle.RecorderFolder + ".zip")));
+        }
+    }
+}
