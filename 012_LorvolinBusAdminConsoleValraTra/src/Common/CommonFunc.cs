@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// <summary>
         /// Word of the language id ("" when the id has no word).
         /// </summary>
-        public static string GetLanguageStr(int languageId)
+        public static string GetLanguageStr(this int languageId)
         {
             return SharedInstance.Wording?.GetWord(languageId) ?? string.Empty;
         }
@@ -357,13 +357,18 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
-        /// Image of a Base64 text.
+        /// WPF image of a Base64 text (loaded at once, so the stream can close).
         /// </summary>
-        public static Image ConvertBase64ToImage(string base64)
+        public static System.Windows.Media.Imaging.BitmapImage ConvertBase64ToImage(string base64)
         {
             using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64)))
             {
-                return new Bitmap(Image.FromStream(ms));
+                var image = new System.Windows.Media.Imaging.BitmapImage();
+                image.BeginInit();
+                image.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+                image.StreamSource = ms;
+                image.EndInit();
+                return image;
             }
         }
     }

@@ -77,7 +77,7 @@ public abstract class ImageModeInfoBase
     public ImageSelectT ImageSelect { get; set; }
     public ImageFpsT ImageFps { get; set; }
 
-    public abstract string GetImageModeInfoToStr(object obj);
+    public abstract string GetImageModeInfoToStr(object obj = null);
     public abstract bool IsEquals(object obj);
     public abstract object GetImageModeKey();
 

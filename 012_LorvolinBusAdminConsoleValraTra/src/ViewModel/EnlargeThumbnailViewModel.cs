@@ -1,4 +1,3 @@
-using DW.WpfExpressionDark.Messaging;
 using IPROPSAPILib;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandView;
