@@ -714,11 +714,13 @@ namespace BrireLio
         {
             byte[] saltByteDecode = System.Text.Encoding.UTF8.GetBytes("<SALT>");
 
-            System.Security.Cryptography.Rfc2898DeriveBytes deriveBytes = new System.Security.Cryptography.Rfc2898DeriveBytes(password, saltByteDecode);
-            deriveBytes.IterationCount = 1000;
+            // Rfc2898DeriveBytes refuses a salt shorter than 8 bytes: the same PBKDF2 from AcCommon
+            byte[] derivedBytes = Lorvolin.Bus.AdminConsole.AcCommon.AESCryptographyManager.Pbkdf2HmacSha1(System.Text.Encoding.UTF8.GetBytes(password), saltByteDecode, 1000, keySize / 8 + blockSize / 8);
 
-            keyByte = deriveBytes.GetBytes(keySize / 8);
-            ivByte = deriveBytes.GetBytes(blockSize / 8);
+            keyByte = new byte[keySize / 8];
+            ivByte = new byte[blockSize / 8];
+            Array.Copy(derivedBytes, 0, keyByte, 0, keyByte.Length);
+            Array.Copy(derivedBytes, keyByte.Length, ivByte, 0, ivByte.Length);
         }
         private void AesCreateData(ref string key, int id)
         {

@@ -130,8 +130,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             byte[] saltByteDecode = Encoding.UTF8.GetBytes("<SALT>");
 
             // PBKDF2 (RFC 2898) with HMAC-SHA1 and 1000 iterations, read as one stream: the key
-            // first, then the IV. Rfc2898DeriveBytes computes the same, but refuses a salt
-            // shorter than 8 bytes.
+            // first, then the IV.
             byte[] derived = Pbkdf2HmacSha1(Encoding.UTF8.GetBytes(password), saltByteDecode, 1000, keySize / 8 + blockSize / 8);
 
             keyByte = new byte[keySize / 8];
@@ -140,7 +139,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             Array.Copy(derived, keyByte.Length, ivByte, 0, ivByte.Length);
         }
 
-        private static byte[] Pbkdf2HmacSha1(byte[] password, byte[] salt, int iterations, int length)
+        /// <summary>
+        /// PBKDF2 (RFC 2898) with HMAC-SHA1, as Rfc2898DeriveBytes computes it, but also for a salt
+        /// shorter than the 8 bytes that Rfc2898DeriveBytes refuses.
+        /// </summary>
+        public static byte[] Pbkdf2HmacSha1(byte[] password, byte[] salt, int iterations, int length)
         {
             byte[] output = new byte[length];
             using (HMACSHA1 hmac = new HMACSHA1(password))

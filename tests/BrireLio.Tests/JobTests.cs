@@ -48,7 +48,7 @@ namespace BrireLio.Tests
         {
             string root = Ui.TempDir("scan");
             SampleBundle.WriteZipBundle(Path.Combine(root, "in", "a"));
-            SampleBundle.WriteBadHashNts(Path.Combine(root, "in", "b"));
+            SampleBundle.WriteNts(Path.Combine(root, "in", "b"));
             SampleBundle.WriteTree(Path.Combine(root, "in", "c", SampleBundle.RecorderFolder));
             PathList.Add(Path.Combine(root, "in"));
             try
@@ -57,9 +57,9 @@ namespace BrireLio.Tests
                 {
                     MainForm form = Open(Path.Combine(root, "out"));
                     ListView files = Ui.Get<ListView>(form, "lvSmartFile");
-                    Ui.WaitFor(() => files.Items.Count == 2 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "two rows, found " + files.Items.Count);
+                    Ui.WaitFor(() => files.Items.Count == 3 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "three rows, found " + files.Items.Count);
                     string[] archives = files.Items.Cast<ListViewItem>().Select(i => Path.GetFileName(i.SubItems[3].Text)).OrderBy(s => s).ToArray();
-                    Assert.Equal(new[] { "", "LogFiles" }, archives);
+                    Assert.Equal(new[] { "", "LogFiles", "LogFiles.nts" }, archives);
                     Assert.All(files.Items.Cast<ListViewItem>(), i => Assert.Equal(SampleBundle.RecorderFolder.ToUpper(), i.Text));
                     form.Close();
                 });
@@ -142,7 +142,7 @@ namespace BrireLio.Tests
         }
 
         [Fact]
-        public void LanguageSwitchAndTabEnlarge()
+        public void LanguageSwitchTabEnlargeAndCredits()
         {
             Ui.Run(() =>
             {
@@ -157,6 +157,19 @@ namespace BrireLio.Tests
                 Assert.Equal(0, tabs.Top);
                 Ui.Call(form, "tabSunInfo_DoubleClick", tabs, EventArgs.Empty);
                 Assert.Equal(217, tabs.Top);
+
+                // The third double click on the form opens the credits window.
+                bool credits = false;
+                Timer closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (AwardForm award in Application.OpenForms.OfType<AwardForm>().ToList()) { credits = true; award.Close(); }
+                };
+                closer.Start();
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0);
+                for (int i = 0; i < 3; i++) Ui.Call(form, "MainForm_MouseDoubleClick", form, click);
+                closer.Stop();
+                Assert.True(credits);
                 form.Close();
             });
         }

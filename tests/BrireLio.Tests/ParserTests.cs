@@ -95,19 +95,23 @@ namespace BrireLio.Tests
         }
 
         [Fact]
-        public void NtsWithAWrongHashIsNotOpened()
+        public void NtsOpensOnlyWithAMatchingHash()
         {
             string root = Ui.TempDir("nts");
-            string nts = SampleBundle.WriteBadHashNts(root);
+            string good = SampleBundle.WriteNts(Path.Combine(root, "good"));
+            string bad = SampleBundle.WriteNts(Path.Combine(root, "bad"), badHash: true);
             string output = Path.Combine(root, "out");
             Ui.Run(() =>
             {
                 MainForm form = new MainForm();
-                form.OutputTargetFolder = output;
-                Assert.False(form.LogsNtsFileDecryption(nts));
+                form.OutputTargetFolder = Path.Combine(output, "good");
+                Assert.True(form.LogsNtsFileDecryption(good));
+                form.OutputTargetFolder = Path.Combine(output, "bad");
+                Assert.False(form.LogsNtsFileDecryption(bad));
                 form.Dispose();
             });
-            Assert.False(File.Exists(Path.Combine(output, SampleBundle.RecorderFolder + ".zip")));
+            Assert.NotEmpty(Directory.GetFiles(Path.Combine(output, "good", SampleBundle.RecorderFolder), "*", SearchOption.AllDirectories));
+            Assert.False(File.Exists(Path.Combine(output, "bad", SampleBundle.RecorderFolder + ".zip")));
         }
     }
 }

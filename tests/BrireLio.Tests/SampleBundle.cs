@@ -87,13 +87,31 @@ namespace BrireLio.Tests
         }
 
         /// <summary>
-        /// Puts a "LogFiles.nts" whose SHA-256 (bytes 2-33) does not match its body into dir/RecorderFolder.
-        /// A matching one cannot be made: the program's salt literal is shorter than the 8 bytes PBKDF2 needs.
+        /// Puts "LogFiles.nts" (a plain zip of the tree, AES-encrypted with key 3 behind a 2-byte header and its
+        /// SHA-256) into dir/RecorderFolder; with badHash the SHA-256 (bytes 2-33) does not match the body.
         /// </summary>
-        public static string WriteBadHashNts(string dir)
+        public static string WriteNts(string dir, bool badHash = false)
         {
+            string tree = Path.Combine(Path.GetTempPath(), "brl_tree_" + Guid.NewGuid().ToString("N"));
+            WriteTree(tree);
+            byte[] zipBytes;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+                {
+                    zip.AddDirectory(tree);
+                    zip.Save(ms);
+                }
+                zipBytes = ms.ToArray();
+            }
+            Directory.Delete(tree, true);
+            string key = string.Empty;
+            Lorvolin.Bus.AdminConsole.AcCommon.AESCryptographyManager.CreateData(ref key, 3);
+            byte[] nts = null;
+            new Lorvolin.Bus.AdminConsole.AcCommon.AESCryptographyManager(3).EncryptAES(key, zipBytes, ref nts);
+            if (badHash) nts[2] ^= 0xFF;
             string path = Path.Combine(Dir(dir, RecorderFolder), "LogFiles.nts");
-            File.WriteAllBytes(path, new byte[100]);
+            File.WriteAllBytes(path, nts);
             return path;
         }
 
