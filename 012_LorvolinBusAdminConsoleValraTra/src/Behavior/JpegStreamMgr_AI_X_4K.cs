@@ -45,8 +45,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
             // The first tuple tests the Stream2 and Stream4 sizes against 3840x2160. The second
             // tuple covers the same-stream H264 enable and NR frame-rate choices. If either rule
             // applies, the cap comes from the image mode's fps.
-            if (IsFpsRulesExists(imageModeInfo, streamFlag, external: (new Tuple<bool, H264SizeT?, H264SizeT?, H264SizeT>(IsStream1To4Fps(streamFlag), stream2Size, stream4Size, H264SizeT.H264Size_3840x2160)),
-                                                            sameStream: (new Tuple<bool, EnableT?, H264NRFrameRateT?>(IsStream2To4Fps(streamFlag), h264, h264NRFrameRate))))
+            if (IsFpsRulesExists(imageModeInfo, streamFlag, isSizeRulesTuple: (new Tuple<bool, H264SizeT?, H264SizeT?, H264SizeT>(IsStream1To4Fps(streamFlag), stream2Size, stream4Size, H264SizeT.H264Size_3840x2160)),
+                                                            isFpsMoreThan20FpsTuple: (new Tuple<bool, EnableT?, H264NRFrameRateT?>(IsStream2To4Fps(streamFlag), h264, h264NRFrameRate))))
             {
                 return GetMaxFpsByRules(imageModeInfo.ImageFps);
             }

@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
             // The tuple carries whether the stream is Stream2, both size limits and the 2688x1520
             // size checked by the pair rule.
             if (IsFpsRulesExists(
-                imageModeInfo, streamFlag, isSameStream: false, isColorNatural: false, 
+                imageModeInfo, streamFlag, isCheckedImageRotateEquals90: false, isCheckedPrivacyCardEnable: false, 
                 new Tuple<bool, H264SizeT?, H264SizeT?, H264SizeT>(streamFlag == StreamFlagT.Stream2, limitSize1, limitSize2, H264SizeT.H264Size_2688x1520)
             ))
             {

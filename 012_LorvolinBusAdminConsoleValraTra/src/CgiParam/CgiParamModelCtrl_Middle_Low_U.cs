@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
     /// <summary>
     /// CGIパラメータ（中低グレードモデル）操作クラス
     /// </summary>
-    [KnownType(typeof(CgiParamItem))]
+    [KnownType(typeof(CgiParamModel))]
     public partial class CgiParamModelCtrl_Middle_Low_U : CgiParamModelCtrlBase
     {
     }

@@ -99,9 +99,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
-        /// Shows a message with the given buttons over owner and returns the button pressed.
+        /// Shows a message with the given buttons over owner and returns the button pressed
+        /// (the callers that give no buttons ask to confirm: OK/Cancel).
         /// </summary>
-        public static MessageBoxResult ShowMessageWindow(Window owner, List<object> messages, MessageBoxButton button, MessageIconT icon = MessageIconT.Info, int? titleId = null)
+        public static MessageBoxResult ShowMessageWindow(Window owner, List<object> messages, MessageBoxButton button = MessageBoxButton.OKCancel, MessageIconT icon = MessageIconT.Info, int? titleId = null)
         {
             return CreateMessageBox(owner, messages, button, icon, titleId).OpenMessageBox();
         }

@@ -1,3 +1,4 @@
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Behavior;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
@@ -351,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             if (CgiReq == CgiReqT.Password ||
                 CgiReq == CgiReqT.Repassword )
             {
-                VisualHelper.SetSubmitControls(this, IsVisiblility() && VisualHelper.IsParentSubmit(this, true));
+                VisualHelper.SetSubmitControls<ElementBase>(this, IsVisiblility() && VisualHelper.IsParentSubmit(this, true));
             }
         }
         /// <summary>

@@ -1,3 +1,4 @@
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Behavior;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using System;

@@ -14,6 +14,11 @@ using System.Windows.Input;
 namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 {
     /// <summary>
+    /// asks the view of a sub window (the progress window) to show window over owner
+    /// </summary>
+    public delegate void OpenSubWindowEventHandler(object owner, object window, EventArgs e);
+
+    /// <summary>
     /// Base of the page, window and menu view models: change notification, the main window's
     /// view model, the page size, the values handed to the progress worker, the set-button flow
     /// (AddChangedDic → CameraModifyHttpProcess → CameraModifyResultProcess) and the page hooks
@@ -31,14 +36,31 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// </summary>
         protected List<CgiReqT> m_CgiReqCheckList = new List<CgiReqT>();
 
+        /// <summary>
+        /// the page's requests (GetCgiReqAllList), taken again each time the page loads
+        /// </summary>
+        protected List<CgiReqT> m_CgiReqAllList = new List<CgiReqT>();
+
+        private bool windowIsEnabled = true;
+
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// raised by OpenWindow: the sub window's view shows it over the owner
+        /// </summary>
+        public event OpenSubWindowEventHandler OpenSubWindowEvent;
+
+        /// <summary>
+        /// raised by CloseWindow: the sub window's view closes it
+        /// </summary>
+        public event EventHandler CloseSubWindowEvent;
 
         #region コンストラクタ
 
         public BaseViewModel()
         {
             this.LoadedEventCommand = new DelegateCommand(this.LoadedEvent);
-            this.UnLoadedEventCommand = new DelegateCommand(this.UnLoadedEvent);
+            this.UnloadedEventCommand = new DelegateCommand(this.UnLoadedEvent);
         }
 
         /// <summary>
@@ -109,7 +131,25 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         public ICommand LoadedEventCommand { get; set; }
 
-        public ICommand UnLoadedEventCommand { get; set; }
+        public ICommand UnloadedEventCommand { get; set; }
+
+        /// <summary>
+        /// the window takes input (false while a page works)
+        /// </summary>
+        public bool WindowIsEnabled
+        {
+            get { return windowIsEnabled; }
+            set
+            {
+                windowIsEnabled = value;
+                OnPropertyChanged(nameof(WindowIsEnabled));
+            }
+        }
+
+        /// <summary>
+        /// set while the page is being left for another one
+        /// </summary>
+        public bool IsGotoPage { get; set; }
 
         /// <summary>
         /// set to refresh every bound element from the camera values
@@ -169,6 +209,22 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         public bool IsLoadedFlag()
         {
             return this.isLoaded;
+        }
+
+        /// <summary>
+        /// shows window over owner through the view subscribed to OpenSubWindowEvent
+        /// </summary>
+        public void OpenWindow(System.Windows.Window owner, System.Windows.Window window)
+        {
+            this.OpenSubWindowEvent?.Invoke(owner, window, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// closes the sub window through the view subscribed to CloseSubWindowEvent
+        /// </summary>
+        public void CloseWindow()
+        {
+            this.CloseSubWindowEvent?.Invoke(this, EventArgs.Empty);
         }
 
         public void SetViewWidth(double width)
@@ -233,6 +289,54 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         }
 
         /// <summary>
+        /// the main window is still starting (the first page is being opened)
+        /// </summary>
+        public bool IsAppStart()
+        {
+            return GetEnlargeThumbnailViewMode()?.EnlargeWindow?.IsAppStarting ?? false;
+        }
+
+        /// <summary>
+        /// a choice enables what depends on it unless its key is one of disabledKeys (no choice: enabled)
+        /// </summary>
+        public bool GetEnable(KeyValuePair<int, string>? item, List<int> disabledKeys)
+        {
+            return item == null || !disabledKeys.Contains(item.Value.Key);
+        }
+
+        /// <summary>
+        /// menu entry of a page type
+        /// </summary>
+        public SubItem GetSubItemByType(Type pageType, EnlargeThumbnailViewModel vm)
+        {
+            return vm?.MenuViewModel?.MenuModel?
+                .SelectMany(t => t.Children ?? Enumerable.Empty<MenuTreeModel>())
+                .SelectMany(m => m.Children ?? Enumerable.Empty<SubItem>())
+                .FirstOrDefault(s => s.PageUrlType == pageType);
+        }
+
+        /// <summary>
+        /// a page's link (LinkButtonElement.MenuChangedCommand with the target page's type name):
+        /// opens that page after the page-switch checks
+        /// </summary>
+        protected void ChangePage(object obj)
+        {
+            try
+            {
+                Type type = CommonResource.GetTypeByName(obj.ToString());
+                if (type != null)
+                {
+                    SubItem model = GetSubItemByType(type, GetEnlargeThumbnailViewMode());
+                    GetEnlargeThumbnailViewMode().ChangePageProcess(model, false);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+            }
+        }
+
+        /// <summary>
         /// opens the page of type pageType (its menu entry is selected; no switch check)
         /// </summary>
         public void ChangePageByType(Type pageType, EnlargeThumbnailViewModel vm)
@@ -248,10 +352,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         #region ページのロード
 
-        private void LoadedEvent(object obj)
+        protected void LoadedEvent(object obj)
         {
             try
             {
+                // the requests and texts may depend on the page's state (e.g. MultiTabViewModel's PageIndex)
+                this.m_CgiReqAllList = this.GetCgiReqAllList() ?? new List<CgiReqT>();
+                this.InitLanguageByPage();
                 this.LoadedProcessByPage(obj);
             }
             catch (Exception ex)

@@ -3,9 +3,11 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Enum;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Data;
+using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
+using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using Lorvolin.Bus.AdminConsole.ValraTra.View;
 using System;
 using System.Collections.Generic;
@@ -84,20 +86,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             }
         }
 
-        public void CloseWindow()
-        {
-            this.EnlargeWindow?.Close();
-        }
-
-        /// <summary>
-        /// shows a window over the main window
-        /// </summary>
-        public void OpenWindow(Window owner, Window window)
-        {
-            window.Owner = owner;
-            window.Show();
-        }
-
         /// <summary>
         /// lays the page out again after a size change
         /// </summary>
@@ -129,14 +117,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         }
 
         /// <summary>
-        /// menu entry of a page type
+        /// camera-side size and offset the current page's figures are converted with
         /// </summary>
-        public SubItem GetSubItemByType(Type pageType, EnlargeThumbnailViewModel vm)
+        public PosOffsetModel GetPosOffsetModel()
         {
-            return vm?.MenuViewModel?.MenuModel?
-                .SelectMany(t => t.Children ?? Enumerable.Empty<MenuTreeModel>())
-                .SelectMany(m => m.Children ?? Enumerable.Empty<SubItem>())
-                .FirstOrDefault(s => s.PageUrlType == pageType);
+            return ImageModeInfoMgrBase.Instance.GetPosOffsetModel(this.m_CurrentViewModel?.GetType());
         }
 
         /// <summary>
@@ -186,11 +171,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 }
             }
 
-            FrameworkElement page = (FrameworkElement)Activator.CreateInstance(pageType, (object)pageViewModel);
+            // the page's DataContext is this view model: the pages that read it
+            // (PictureQualityAdjustment, Action_Schedule) take it as EnlargeThumbnailViewModel and
+            // reach their page view models through its properties
+            FrameworkElement page = (FrameworkElement)Activator.CreateInstance(pageType, (object)this);
             if (pageViewModel != null)
             {
                 page.Loaded += (s, e) => pageViewModel.LoadedEventCommand?.Execute(e);
-                page.Unloaded += (s, e) => pageViewModel.UnLoadedEventCommand?.Execute(e);
+                page.Unloaded += (s, e) => pageViewModel.UnloadedEventCommand?.Execute(e);
             }
             this.m_CurrentViewModel = pageViewModel;
             if (this.EnlargeWindow != null)

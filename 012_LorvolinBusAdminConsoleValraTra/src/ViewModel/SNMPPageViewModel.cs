@@ -1,4 +1,5 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
+using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows;

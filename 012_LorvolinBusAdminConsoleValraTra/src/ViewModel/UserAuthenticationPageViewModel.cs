@@ -1,3 +1,4 @@
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -1207,7 +1208,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             // The user name mask receives the name text box and the password element.
             if (obj is Grid g)
             {
-                TextBoxCustom textBoxElement = null;
+                Control.TextBoxCustom textBoxElement = null;
                 PassWordElement passWordElement = null;
                 foreach (UIElement item in g.Children)
                 {

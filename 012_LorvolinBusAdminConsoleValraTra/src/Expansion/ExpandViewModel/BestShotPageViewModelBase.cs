@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Web;
 using System.Windows;
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
@@ -17,8 +18,8 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
+using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using LorvolinAiMetadataHelper;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 {
@@ -1474,6 +1475,33 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             {
                 LogHelper.WriteLog(ex);
             }
+        }
+        /// <summary>
+        /// BestShotMatching.exe の起動値: the camera login, channel, fonts, options and which
+        /// best-shot application (people, vehicle, face) starts it; subclasses add their own values.
+        /// </summary>
+        /// <param name="obj">the guidance flag source (null: no guidance)</param>
+        protected virtual BestShotMatchingStartUpClass GetStartUpInfo(object obj)
+        {
+            HttpData httpData = CameraParamDatas.GetHttpData();
+            BestShotMatchingStartUpClass startUpInfo = new BestShotMatchingStartUpClass();
+            startUpInfo.No = CameraParamDatas.GetCameraIndexNo();
+            startUpInfo.IpAddress = httpData.IpAddress;
+            startUpInfo.HttpPort = httpData.HttpPort;
+            startUpInfo.HttpsState = httpData.HttpsState;
+            startUpInfo.NetworkTP = httpData.NetworkTP;
+            startUpInfo.UserName = httpData.UserName;
+            startUpInfo.Password = httpData.Password.ConvertToString();
+            startUpInfo.MacAddress = CameraParamDatas.GetMacAddress();
+            startUpInfo.Model = CameraParamDatas.GetWholeModel();
+            startUpInfo.CameraType = CameraParamDatas.GetCameraTypeInfo();
+            startUpInfo.InstallId = HttpPrepareDataHelper.GetCurrentExtAppDataInstallId();
+            startUpInfo.FontName = SharedInstance.StdFontFaceName;
+            startUpInfo.FontSize = (float)SharedInstance.FontSize14px;
+            startUpInfo.OptionDataClass = CameraParamDatas.GetOptionDataClass();
+            startUpInfo.CameraChannelNo = (int)CameraParamDatas.GetCameraChannelNo();
+            startUpInfo.BestshotAplSource = (int)this.BestshotAplSource;
+            return startUpInfo;
         }
         /// <summary>
         /// 点击事件

@@ -1,0 +1,25 @@
+using System;
+
+namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
+{
+    /// <summary>
+    /// View model of SettingPage_LLDP (EnlargeThumbnailViewModel's page table). The page's element controls
+    /// read and send their own CGI values; this view model only refreshes them from the camera data.
+    /// </summary>
+    public class LLDPPageViewModel : BaseViewModel
+    {
+        public LLDPPageViewModel(EnlargeThumbnailViewModel enlargeThumbnailViewModel, Action<string, bool> setUpdateInfo)
+            : base(enlargeThumbnailViewModel, setUpdateInfo)
+        {
+        }
+
+        /// <summary>
+        /// Set to false and then true, so every bound element displays the camera value again.
+        /// </summary>
+        public override void InitInfoByCameraData()
+        {
+            this.IsAllModify = false;
+            this.IsAllModify = true;
+        }
+    }
+}
