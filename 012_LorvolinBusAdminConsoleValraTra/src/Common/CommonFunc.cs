@@ -200,6 +200,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
+        /// A menu entry of an extension app: its SubItem carries the app's function id (standard
+        /// pages carry none, NoApp stands for no app).
+        /// </summary>
+        public static bool IsExpandApp(FunctionIDT? funcId)
+        {
+            return funcId.HasValue && funcId.Value != FunctionIDT.NoApp;
+        }
+
+        /// <summary>
         /// Message of a page switch refusal (the BaseEnum word id of the member).
         /// </summary>
         public static string GetPageSwitchMsg(PageSwitchMsgT msg)

@@ -177,6 +177,26 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
+        /// get_value_range: the camera's setting ranges of the picture adjustment items (key: item,
+        /// value: comma list) of one channel (null: no channel), with the HTTP status under "responsecode".
+        /// </summary>
+        public static Dictionary<string, string> GetValueRangeOfCGI(AcWpfControl.CameraChannelNoT? channelNo)
+        {
+            var param = channelNo == null ? null : new[] { new KeyValuePair<string, string>(HttpPrepareDataHelper.STR_PARAMATER_CH, ((int)channelNo.Value).ToString()) };
+            var res = Send(GetHttpData(null, null), "GET", HttpPrepareDataHelper.STR_HTTP_CGI_GetValueRange, param, null, out _);
+            var result = new Dictionary<string, string>();
+            if (IsResponseCode(res[0]))
+            {
+                foreach (var pair in ToKeyValueLines(res[1]).Select(SplitPair).Where(p => p.Key.Length > 0))
+                {
+                    result[pair.Key] = pair.Value;
+                }
+            }
+            result[KEY_RESPONSECODE] = res[0];
+            return result;
+        }
+
+        /// <summary>
         /// The install id the camera keeps under the schedule setting of an extension app slot
         /// (status, value).
         /// </summary>
@@ -188,6 +208,18 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         public static Tuple<string, string> GetGiExtAppInstallId(string mac, string setExtSchedule)
         {
             return GetSingleValue(GetHttpData(mac), setExtSchedule);
+        }
+
+        /// <summary>
+        /// get_randomnum: the one-time number the camera hands out to key encrypted values
+        /// ("Randomnum"); empty when the camera gives none.
+        /// </summary>
+        public static string GetRandomnum()
+        {
+            var res = Send(GetHttpData(null, null), "GET", HttpPrepareDataHelper.STR_GET_RANDOMNUM, null, null, out _);
+            return IsResponseCode(res[0])
+                ? ToKeyValueLines(res[1]).Select(SplitPair).Where(p => p.Key == HttpPrepareDataHelper.STR_RANDOMNUM).Select(p => p.Value).FirstOrDefault() ?? string.Empty
+                : string.Empty;
         }
 
         private static Tuple<string, string> GetSingleValue(HttpData httpData, string key)

@@ -643,7 +643,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 			// パスワードの一致チェック情報。
 			Control.PassWordElement topASP_password_p3 = (Control.PassWordElement)inputLimitModel.UserData[0];
 
-			if (!(text.Equals(Common.SecureStringEx.ConvertToString(topASP_password_p3.SecureText))))
+			if (!(text.Equals(AcCommon.SecureStringEx.ConvertToString(topASP_password_p3.SecureText))))
 			{
 				expectText[0] = text;
 				return InputLimitT.DiffrencePassword;

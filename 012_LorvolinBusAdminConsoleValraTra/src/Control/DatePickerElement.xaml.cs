@@ -572,7 +572,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             {
                 // Submission is enabled only if the check box is visible and the parent allows
                 // submitting.
-                VisualHelper.SetSubmitControls(this, (Visibility)((FrameworkElement)sender).Visibility == Visibility.Visible && VisualHelper.IsParentSubmit(this, false));
+                VisualHelper.SetSubmitControls<ElementBase>(this, (Visibility)((FrameworkElement)sender).Visibility == Visibility.Visible && VisualHelper.IsParentSubmit(this, false));
             }
             else
             {

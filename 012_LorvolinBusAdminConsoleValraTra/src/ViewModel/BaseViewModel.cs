@@ -42,6 +42,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         protected List<CgiReqT> m_CgiReqAllList = new List<CgiReqT>();
 
         private bool windowIsEnabled = true;
+        private bool isGotoPage;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -147,9 +148,17 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         }
 
         /// <summary>
-        /// set while the page is being left for another one
+        /// set while the page is being left for another one (the elements' IsGotoPage)
         /// </summary>
-        public bool IsGotoPage { get; set; }
+        public bool IsGotoPage
+        {
+            get { return isGotoPage; }
+            set
+            {
+                isGotoPage = value;
+                OnPropertyChanged(nameof(IsGotoPage));
+            }
+        }
 
         /// <summary>
         /// set to refresh every bound element from the camera values

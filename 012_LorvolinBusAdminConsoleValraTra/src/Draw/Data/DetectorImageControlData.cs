@@ -1,4 +1,5 @@
 using AiStatusChangeImageRatioT = global::ValraTra.Enums.AiStatusChangeImageRatioT;
+using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;
@@ -7,7 +8,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Data
 {
     /// <summary>
     /// One image of an image list (AI status-change detection, on-site learning): the image and its
-    /// file, its title, and the states its tile shows. Members typed from their callers.
+    /// file, its title, the helper drawing its areas, and the states its tile shows. Members typed
+    /// from their callers.
     /// </summary>
     public class DetectorImageControlData : INotifyPropertyChanged
     {
@@ -35,6 +37,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Data
         public Window Owner { get; set; }
 
         public AiStatusChangeImageRatioT ImageRatio { get; set; }
+
+        /// <summary>
+        /// draws the image's areas
+        /// </summary>
+        public DrawGraphicsExtHelper DrawGraphicsExtHelper { get; set; }
 
         public System.Drawing.Bitmap ImageInput
         {

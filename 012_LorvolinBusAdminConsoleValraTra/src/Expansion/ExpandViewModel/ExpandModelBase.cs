@@ -48,6 +48,18 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         public int Int_area { get; set; }
 
         /// <summary>
+        /// The figure area being drawn or deleted.
+        /// </summary>
+        public DrawAreaT SelectedGraphDrawArea { get; set; }
+
+        /// <summary>
+        /// A figure is being drawn / deleted (all figures when IsAllDelete).
+        /// </summary>
+        public bool IsDrawGraph { get; set; }
+        public bool IsDeleteGraph { get; set; }
+        public bool IsAllDelete { get; set; }
+
+        /// <summary>
         /// What a page does when another area tab is selected.
         /// </summary>
         public virtual void TabSelectedIndexProcess(int selectedIndex)
