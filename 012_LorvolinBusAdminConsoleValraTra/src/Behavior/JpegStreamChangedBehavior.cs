@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                 "JpegStreamChanged",
                 typeof(JpegStreamChangedT),
                 typeof(GridElement),
-                new PropertyMetadata(JpegStreamChangedT.Default) { PropertyChangedCallback = OnStreamNumberChanged }
+                new PropertyMetadata(JpegStreamChangedT.Default) { PropertyChangedCallback = JpegStreamChangedCallBack }
                 );
 
         private const int SCOPE_LENGTH = 2;

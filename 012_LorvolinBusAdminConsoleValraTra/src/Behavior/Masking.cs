@@ -234,7 +234,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
         private static void textBox_IsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             var textBox = sender as TextBox;
-            var elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
+            ElementBase elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
                 ? textBox.TextBoxElement : (textBox as PasswordBoxCustom).PassWordElement;
             if (textBox.IsEnabled)
             {
@@ -278,7 +278,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                 return;
             }
             var textBox = sender as TextBox;
-            var elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
+            ElementBase elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
                 ? textBox.TextBoxElement : (textBox as PasswordBoxCustom).PassWordElement;
             // This undoes the width cap set in GotFocus, so the error text and the box can grow
             // again once focus has left.
@@ -346,7 +346,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
         private static void textBox_GotFocus(object sender, RoutedEventArgs e)
         {
             var textBox = sender as TextBox;
-            var elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
+            ElementBase elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
                 ? textBox.TextBoxElement : (textBox as PasswordBoxCustom).PassWordElement;
 
             // ActualWidth is read later at Input priority, after the focus change has been
@@ -394,7 +394,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                 return;
             }
 
-            var elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
+            ElementBase elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
                 ? textBox.TextBoxElement : (textBox as PasswordBoxCustom).PassWordElement;
 
             if (elementBase == null || !elementBase.IsEnabled)
@@ -548,7 +548,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
             {
                 return;
             }
-            var elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
+            ElementBase elementBase = textBox.TextBoxCustomType != TextBoxCustomType.PassWord
                     ? textBox.TextBoxElement : (textBox as PasswordBoxCustom).PassWordElement;
             if (elementBase == null)
             {

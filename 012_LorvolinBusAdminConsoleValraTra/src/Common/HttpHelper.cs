@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// <summary>
         /// True for the answers the camera gives on success (200, 204).
         /// </summary>
-        public static bool IsResponseCode(string resCode)
+        public static bool IsResponseCode(this string resCode)
         {
             return "200".Equals(resCode) || "204".Equals(resCode);
         }

@@ -414,6 +414,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             return CommonResource.GetDetFigType(Det_FigT.TRUE);
         }
 
+        public static int ToInt(this DrawLineStyleT val) => (int)val;
+
+        public static bool GetIsNan(this double val) => double.IsNaN(val);
+
+        public static string FormatEx(this string format, params object[] args) => string.Format(format, args);
+
+        public static EnumAttribute GetEnumAttributeByField(this object filed) => CommonResource.GetEnumAttributeByField(filed);
+
         /// <summary>
         /// Rounds halves away from zero, so 2.5 gives 3 and -2.5 gives -3, where Math.Round's
         /// default would give 2. Values outside the int range throw OverflowException.

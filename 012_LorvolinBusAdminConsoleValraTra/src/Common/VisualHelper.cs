@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
     /// These helpers walk the visual and logical trees to collect controls and to decide which
     /// setting elements are visible and should be submitted.
     /// </summary>
-    public class VisualHelper
+    public static class VisualHelper
     {
         /// <summary>
         /// 递归向根路径查找所有组件
@@ -141,7 +141,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// <typeparam name="T"></typeparam>
         /// <param name="target"></param>
         /// <returns></returns>
-        public static T FindFirstVisualChild<T>(DependencyObject target) where T : DependencyObject
+        public static T FindFirstVisualChild<T>(this DependencyObject target) where T : DependencyObject
         {
             T item = null;
             try
@@ -231,7 +231,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="uiControls"></param>
-        public static List<T> GetControls<T>(UIElementCollection uiControls) where T : ElementBase
+        public static List<T> GetControls<T>(this UIElementCollection uiControls) where T : ElementBase
         {
             List<T> retList = new List<T>();
             foreach (UIElement uiControl in uiControls)
@@ -290,7 +290,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// <typeparam name="T"></typeparam>
         /// <param name="uIElement"></param>
         /// <param name="isSubmit"></param>
-        public static void SetSubmitControls<T>(UIElement uIElement, Boolean isSubmit) where T : ElementBase
+        public static void SetSubmitControls<T>(this UIElement uIElement, Boolean isSubmit) where T : ElementBase
         {
             List<UIElement> uiElementList = new List<UIElement>();
             // ElementBase is tested first, so an element that is also a Panel or ContentControl is

@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
     /// <summary>
     /// CommonResource
     /// </summary>
-    public class CommonResource
+    public static class CommonResource
     {
         /// <summary>
         /// 共通リソースの型リスト
@@ -950,7 +950,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             return new Point(9, 16);
         }
 
-        public static Type GetSupportEnumTypeByCgiReq(CgiReqT cgiReq)
+        public static Type GetSupportEnumTypeByCgiReq(this CgiReqT cgiReq)
         {
             Type result = null;
             if (SupportCgiReqEnumType.ContainsKey(cgiReq))

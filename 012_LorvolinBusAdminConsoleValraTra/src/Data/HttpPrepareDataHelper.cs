@@ -607,10 +607,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
         /// <param name="installId">appDataType对应的InstallId</param>
         /// <returns></returns>
         public static Dictionary<string, string> GetPostData(
-            AppMethodNameT? appMethodName = AppMethodNameT.sendDataToAdamApplication,
-            string strAppMethodName = "",
-            AppDataTypeT? appDataType = AppDataTypeT.AppDataType_0, string strAppDataType = "",
-            Dictionary<string, string> changedDic = null, bool isUTF8 = false, string installId = "")
+            AppMethodNameT? appMethodName,
+            string strAppMethodName,
+            AppDataTypeT? appDataType, string strAppDataType,
+            Dictionary<string, string> changedDic, bool isUTF8 = false, string installId = "")
         {
             var postData = new Dictionary<string, string>();
             postData.MakePostDataPairs(appMethodName, strAppMethodName, GetAppMethodNamePair, GetAppMethodNamePair);

@@ -828,7 +828,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
         public abstract ImageFpsT GetTargetImageFps(object obj);
         public abstract ImageSelectT GetTargetImageSelect(object obj);
         public abstract bool IsHorizontal();
-        public abstract H264SizeT GetStandardH264Size(object obj);
+        public abstract H264SizeT GetStandardH264Size(object obj = null);
         #endregion
         public abstract Dictionary<int, EnumAttribute> GetImageModeEnumDic();
         public abstract ImageRotationT? GetImageRotation();

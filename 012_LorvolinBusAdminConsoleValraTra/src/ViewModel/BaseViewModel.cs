@@ -2,6 +2,7 @@ using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Model;
 using AxIPROPSAPILib;
 using System;
@@ -128,6 +129,28 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// <summary>
         /// titles of the tabs, for the error message of a tab
         /// </summary>
+        private bool isSetButtonClick;
+
+        /// <summary>
+        /// the running camera job came from the Set button (not from a delete)
+        /// </summary>
+        public bool IsSetButtonClick
+        {
+            get => isSetButtonClick;
+            set { isSetButtonClick = value; OnPropertyChanged(); }
+        }
+
+        private DrawLineDirectionT drawLineDirection;
+
+        /// <summary>
+        /// direction of the page's detection line (SetDrawLineDirection sets it from the angle)
+        /// </summary>
+        public DrawLineDirectionT DrawLineDirection
+        {
+            get => drawLineDirection;
+            set { drawLineDirection = value; OnPropertyChanged(); }
+        }
+
         public List<string> TabControlErrorTitleList { get; set; } = new List<string> { string.Empty, string.Empty };
 
         public ICommand LoadedEventCommand { get; set; }
@@ -264,6 +287,63 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 status = false;
             }
             return CommonFunc.GetErrorMsg<HttpStatusCodeT>(httpRes);
+        }
+
+        /// <summary>
+        /// result text of a delete request: the deleted message on success, else the HTTP
+        /// code's text (status turns false)
+        /// </summary>
+        public string GetDelErrorMsg(string httpRes, ref bool status)
+        {
+            if (!HttpHelper.IsResponseCode(httpRes))
+            {
+                status = false;
+                return CommonFunc.GetErrorMsg<HttpStatusCodeT>(httpRes);
+            }
+            return CommonFunc.GetLanguageStr(60912);
+        }
+
+        /// <summary>
+        /// "#rrggbb" → colour
+        /// </summary>
+        public System.Drawing.Color ColorHx16toRGB(string hex)
+        {
+            return System.Drawing.ColorTranslator.FromHtml(hex);
+        }
+
+        /// <summary>
+        /// draw colour of an area tab: the tab's index in ExpandDrawColorT's order
+        /// (tab 1 white, tab 2 blue, ...)
+        /// </summary>
+        public ExpandDrawColorT GetExpandDrawColorByTabItem(object obj)
+        {
+            return (ExpandDrawColorT)GetTabIndex(obj);
+        }
+
+        /// <summary>
+        /// the tab a mouse-down came from
+        /// </summary>
+        public TabItemT GetPreTabItem(object obj)
+        {
+            return (TabItemT)GetTabIndex(obj);
+        }
+
+        /// <summary>
+        /// 0-based index of a tab: a TabControl's selected tab, a TabItem's place, or the
+        /// number/enum handed as the command parameter
+        /// </summary>
+        private static int GetTabIndex(object obj)
+        {
+            if (obj is System.Windows.Controls.TabControl tabControl)
+            {
+                return tabControl.SelectedIndex;
+            }
+            if (obj is System.Windows.Controls.TabItem tabItem)
+            {
+                var owner = System.Windows.Controls.ItemsControl.ItemsControlFromItemContainer(tabItem);
+                return owner == null ? -1 : owner.ItemContainerGenerator.IndexFromContainer(tabItem);
+            }
+            return Convert.ToInt32(obj);
         }
 
         /// <summary>
@@ -937,6 +1017,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// </summary>
         public virtual void SetFigureDrawTypeByPage(DrawLineTypeT btnDrawType)
         {
+            DrawGraphicsHelper.SetFigureDrawType(btnDrawType);
         }
         /// <summary>
         /// LastRemoveProcess（ページごとに上書き）
@@ -1106,6 +1187,41 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
             return false;
         }
+        /// <summary>
+        /// progress-window workers of the add, delete and refresh jobs: the background part runs
+        /// the page's *Before hook (the camera request), the completion on the UI thread its
+        /// *After hook (the message and the page update).
+        /// </summary>
+        protected void AddDoWork(object sender, DoWorkEventArgs e)
+        {
+            AddBefore();
+        }
+
+        protected void AddCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            AddAfter();
+        }
+
+        protected void DeleteDoWork(object sender, DoWorkEventArgs e)
+        {
+            DeleteBefore();
+        }
+
+        protected void DeleteCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            DeleteAfter();
+        }
+
+        protected void RefreshDoWork(object sender, DoWorkEventArgs e)
+        {
+            RefreshPageDataBefore();
+        }
+
+        protected void RefreshCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            RefreshPageDataAfter();
+        }
+
         /// <summary>
         /// RefreshPageDataBefore（ページごとに上書き）
         /// </summary>

@@ -117,6 +117,26 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         }
 
         /// <summary>
+        /// draw-type button of the live view: "4" (the four-vertex button) takes the page's
+        /// figure type for it; null keeps BtnDrawType. The page then sets the draw type.
+        /// </summary>
+        public void RefreshLineTypeByBtn(object btn)
+        {
+            var vm = this.m_CurrentViewModel;
+            if (vm == null)
+            {
+                return;
+            }
+
+            if (btn?.ToString() == "4")
+            {
+                this.BtnDrawType = vm.GetBtnDrawType4VerticeByPage();
+            }
+
+            vm.SetFigureDrawTypeByPage(this.BtnDrawType);
+        }
+
+        /// <summary>
         /// camera-side size and offset the current page's figures are converted with
         /// </summary>
         public PosOffsetModel GetPosOffsetModel()

@@ -808,8 +808,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 // exactly "1". Otherwise it stays English.
                 switch (SharedInstance.CountryDestinationType)
                 {
-                    case SystemAdmin.CountryDestinationTypes.TypeJapan: guidancePdfFileWID = (int)WordIds.defGuidancePdfFile_ja; break;
-                    case SystemAdmin.CountryDestinationTypes.TypeChina:
+                    case AcCommon.SystemAdmin.CountryDestinationTypes.TypeJapan: guidancePdfFileWID = (int)WordIds.defGuidancePdfFile_ja; break;
+                    case AcCommon.SystemAdmin.CountryDestinationTypes.TypeChina:
                         if (xmlCtrl.Load(Path.Combine(AcCommon.SharedInstance.DataPath, "AdminConsoleConfig.xml")))
                         {
                             string countryIsCh = string.Empty;

@@ -758,7 +758,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// </summary>
         public override void IsToggleCheckedChangeEvent(bool isChecked, DrawAreaT areaId)
         {
-            RefreshLineStyle(areaId, GetLineStyle(isChecked));
+            RefreshLineStyle(areaId, (DrawLineStyleT)GetLineStyle(isChecked));
 
             var dvList = ListViewDeviceDataTable;
             if (dvList != null && dvList.Count > 0)
@@ -1241,14 +1241,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         {
             try
             {
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[0].IsChecked), DrawAreaT.AreaId1, DrawLineTypeT.FigureDrawType_Detection);
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[1].IsChecked), DrawAreaT.AreaId2, DrawLineTypeT.FigureDrawType_Detection);
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[2].IsChecked), DrawAreaT.AreaId3, DrawLineTypeT.FigureDrawType_Detection);
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[3].IsChecked), DrawAreaT.AreaId4, DrawLineTypeT.FigureDrawType_Detection);
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[4].IsChecked), DrawAreaT.AreaId5, DrawLineTypeT.FigureDrawType_Detection);
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[5].IsChecked), DrawAreaT.AreaId6, DrawLineTypeT.FigureDrawType_Detection);
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[6].IsChecked), DrawAreaT.AreaId7, DrawLineTypeT.FigureDrawType_Detection);
-                InitLiveControlByArea(GetLineStyle(StatusToggleModelList[7].IsChecked), DrawAreaT.AreaId8, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[0].IsChecked), DrawAreaT.AreaId1, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[1].IsChecked), DrawAreaT.AreaId2, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[2].IsChecked), DrawAreaT.AreaId3, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[3].IsChecked), DrawAreaT.AreaId4, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[4].IsChecked), DrawAreaT.AreaId5, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[5].IsChecked), DrawAreaT.AreaId6, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[6].IsChecked), DrawAreaT.AreaId7, DrawLineTypeT.FigureDrawType_Detection);
+                InitLiveControlByArea((DrawLineStyleT)GetLineStyle(StatusToggleModelList[7].IsChecked), DrawAreaT.AreaId8, DrawLineTypeT.FigureDrawType_Detection);
 
                 // Limits the control to eight figures after all areas have been drawn.
                 DrawGraphicsHelper.SetFigureMaxAreaID(DrawAreaT.AreaId8);

@@ -2242,7 +2242,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     EnlargeThumbnailViewModel.DeleteBtnIsEnabled = false;
                     if (det_mask_area >= DrawAreaT.AreaId1 && det_mask_area <= DrawAreaT.AreaId4)
                     {
-                        SelectedTabIndex = det_mask_area.ToTabSelectedIndex();
+                        SelectedTabIndex = ((int)det_mask_area).ToTabSelectedIndex();
                         StatusToggleModelList[SelectedTabIndex].IsChecked = false;
                         StatusToggleModelList[SelectedTabIndex].IsModify = false;
                         StatusToggleModelList[SelectedTabIndex].IsModify = true;

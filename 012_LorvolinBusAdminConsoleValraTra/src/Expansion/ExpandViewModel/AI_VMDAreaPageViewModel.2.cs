@@ -1,4 +1,3 @@
-using ITC.ProductModel.IPROPS_API_LIB;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
@@ -6,8 +5,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using PsApiSamples.ProtocolHelper.Common;
-using PsApiSamples.ProtocolHelper.Common.XML;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -353,11 +350,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 DetailGridVisibility = Visibility.Visible;
             }
 
-            DetFig_Label1_Visibility = GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label1_stat, CgiReqT.AI_VMDDetail_label1_addtarget_switch);
-            DetFig_Label2_Visibility = GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label2_stat, CgiReqT.AI_VMDDetail_label2_addtarget_switch);
-            DetFig_Label3_Visibility = GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label3_stat, CgiReqT.AI_VMDDetail_label3_addtarget_switch);
-            DetFig_Label4_Visibility = GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label4_stat, CgiReqT.AI_VMDDetail_label4_addtarget_switch);
-            DetFig_Label5_Visibility = GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label5_stat, CgiReqT.AI_VMDDetail_label5_addtarget_switch);
+            DetFig_Label1_Visibility = CommonFunc.GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label1_stat, CgiReqT.AI_VMDDetail_label1_addtarget_switch);
+            DetFig_Label2_Visibility = CommonFunc.GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label2_stat, CgiReqT.AI_VMDDetail_label2_addtarget_switch);
+            DetFig_Label3_Visibility = CommonFunc.GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label3_stat, CgiReqT.AI_VMDDetail_label3_addtarget_switch);
+            DetFig_Label4_Visibility = CommonFunc.GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label4_stat, CgiReqT.AI_VMDDetail_label4_addtarget_switch);
+            DetFig_Label5_Visibility = CommonFunc.GetDetFigLabelVisibility(CgiReqT.AI_VMDDetail_label5_stat, CgiReqT.AI_VMDDetail_label5_addtarget_switch);
         }
 
         public override void LoadedProcessByPage(object obj)
@@ -370,7 +367,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 {
                     // The notice is shown only on 360-degree cameras whose firmware has no mode
                     // switch.
-                    ShowMessageOnlyOKWindow(GetEnlargeThumbnailViewMode().EnlargeWindow, new List<object>() { 80007 },
+                    CommonFunc.ShowMessageOnlyOKWindow(GetEnlargeThumbnailViewMode().EnlargeWindow, new List<object>() { 80007 },
                         MessageIconT.Info, 60543, false);
                 }
 
@@ -505,11 +502,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             {
                 if (t.Key < 3)
                 {
-                    tmpModeList1.Add(t.Key, GetLanguageStr(t.Value.LanId));
+                    tmpModeList1.Add(t.Key, CommonFunc.GetLanguageStr(t.Value.LanId));
                 }
                 else
                 {
-                    tmpModeList2.Add(t.Key, GetLanguageStr(t.Value.LanId));
+                    tmpModeList2.Add(t.Key, CommonFunc.GetLanguageStr(t.Value.LanId));
                 }
             }
 
@@ -540,9 +537,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 ModeVisibility1 = Visibility.Visible;
                 //設定値「方向判定」、「方向判定（拡張）」の際、方向判定行を表示します。
                 if (CgiParamMgr.GetStrValue(CgiReqT.Det_fig1_mode, CurrentDataPosition, false) ==
-                    Convert.ToString(GetEnumAttributeByField(DetectionModeT.DetectionMode_4).Value.ToTypeDef<int>(0)) ||
+                    Convert.ToString(CommonResource.GetEnumAttributeByField(DetectionModeT.DetectionMode_4).Value.ToTypeDef<int>(0)) ||
                     CgiParamMgr.GetStrValue(CgiReqT.Det_fig1_mode, CurrentDataPosition, false) ==
-                    Convert.ToString(GetEnumAttributeByField(DetectionModeT.DetectionMode_16).Value.ToTypeDef<int>(0)))
+                    Convert.ToString(CommonResource.GetEnumAttributeByField(DetectionModeT.DetectionMode_16).Value.ToTypeDef<int>(0)))
                 {
                     DirectionVisibility1 = Visibility.Visible;
                 }
@@ -587,9 +584,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 ModeVisibility2 = Visibility.Visible;
                 //設定値「方向判定」、「方向判定（拡張）」の際、方向判定行を表示します。
                 if (CgiParamMgr.GetStrValue(CgiReqT.adam_cgi_Det_fig1_mode, CurrentDataPosition, false) ==
-                    Convert.ToString(GetEnumAttributeByField(DetectionModeT.DetectionMode_4).Value.ToTypeDef<int>(0)) ||
+                    Convert.ToString(CommonResource.GetEnumAttributeByField(DetectionModeT.DetectionMode_4).Value.ToTypeDef<int>(0)) ||
                     CgiParamMgr.GetStrValue(CgiReqT.adam_cgi_Det_fig1_mode, CurrentDataPosition, false) ==
-                    Convert.ToString(GetEnumAttributeByField(DetectionModeT.DetectionMode_16).Value.ToTypeDef<int>(0)))
+                    Convert.ToString(CommonResource.GetEnumAttributeByField(DetectionModeT.DetectionMode_16).Value.ToTypeDef<int>(0)))
                 {
                     DirectionVisibility3 = Visibility.Visible;
                 }

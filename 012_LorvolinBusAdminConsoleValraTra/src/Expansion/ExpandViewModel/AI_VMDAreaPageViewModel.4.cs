@@ -140,8 +140,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             }
             // Detection and tab values are reset when a line-over was flagged while the area is in
             // mode 1, 2 or 4, or when the row has no value in ListViewInfoIndex4 yet.
-            if (((operatingMode == DetectionModeT.DetectionMode_1.Value() || operatingMode == DetectionModeT.DetectionMode_2.Value()
-                || operatingMode == DetectionModeT.DetectionMode_4.Value()) && m_IsLineOverFlg == 1) || string.IsNullOrEmpty(ListViewDeviceDataTable[index - 1].ListViewInfoIndex4))
+            if (((operatingMode == DetectionModeT.DetectionMode_1.GetEnumAttributeByField().Value || operatingMode == DetectionModeT.DetectionMode_2.GetEnumAttributeByField().Value
+                || operatingMode == DetectionModeT.DetectionMode_4.GetEnumAttributeByField().Value) && m_IsLineOverFlg == 1) || string.IsNullOrEmpty(ListViewDeviceDataTable[index - 1].ListViewInfoIndex4))
             {
                 isResetFigCgi = true;
             }
@@ -220,7 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 graphicsData = GetKentiInfoBase(0);
                 graphicsData2 = GetKentiInfoBase(1);
                 var htmlData = new Dictionary<string, string>();
-                string position = Services.CameraParamDatas.IsPTZCamera() ? CurrentDataPosition.Value() : string.Empty;
+                string position = Services.CameraParamDatas.IsPTZCamera() ? CurrentDataPosition.GetEnumAttributeByField().Value : string.Empty;
                 if (graphicsData.IsNotNullOrEmpty()) {
                     // Area data for the first tab is sent with sel_condition 1 and data for the
                     // second tab with sel_condition 2. Position info is appended only on PTZ

@@ -293,7 +293,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 
             { // adam.cgi
                 var str64 = HttpPrepareDataHelper.ToBase64(strData);
-                Dictionary<string, string> parDic = HttpPrepareDataHelper.GetPostData(AppMethodNameT.sendDataToAdamApplication, "", AppDataTypeT.AppDataType_259, b64data: str64);
+                Dictionary<string, string> parDic = HttpPrepareDataHelper.GetPostData(AppMethodNameT.sendDataToAdamApplication, "", AppDataTypeT.AppDataType_259, base64Data: str64);
                 await Task.Run(() =>
                  {
                      // The camera data is reloaded only when the reply code is a success, so

@@ -4,7 +4,6 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
-using SBCS_CGI_API;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

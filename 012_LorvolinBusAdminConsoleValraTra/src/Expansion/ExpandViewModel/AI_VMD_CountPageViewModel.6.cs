@@ -6,8 +6,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Threading.Tasks;
 
-using AcWpfControl;
-using AcWpfControl.Common;
 
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Control;
@@ -21,8 +19,6 @@ using MaterialDesignThemes.Wpf;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandView;
 using Microsoft.Win32;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
-using ConsoleCore.Common;
-using ConsoleCore.Network;
 using System.Web;
 using System.Windows.Threading;
 using Binding = System.Windows.Data.Binding;

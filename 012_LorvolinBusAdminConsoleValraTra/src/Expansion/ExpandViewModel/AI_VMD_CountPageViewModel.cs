@@ -1,5 +1,4 @@
 using AxIPROPSAPILib;
-using AxWPFAcControlLib;
 using MaterialDesignExtensions.Controls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

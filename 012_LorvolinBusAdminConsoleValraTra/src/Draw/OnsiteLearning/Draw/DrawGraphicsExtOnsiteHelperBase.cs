@@ -1,3 +1,4 @@
+using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.Enum;
 using Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Control;

@@ -1643,7 +1643,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 if (viewModel.GetIsDeleteObject() == true)
                 {
                     //Update Saved Image Count And Error Message
-                    SetSavedImageCount(string.Empty, update: true, changeInstallationLocation: false, initViewFlag: false);
+                    SetSavedImageCount(string.Empty, true, false, false);
                     viewModel.ResetIsDeleteObject();
                 }
             }
@@ -1818,10 +1818,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             InitLearnModel();
 
             //学習データ枚数と設置完了モデルを更新
-            SetSavedImageCount(installId, update: true, changeInstallationLocation: false, initViewFlag: false);
+            SetSavedImageCount(installId, true, false, false);
 
             //毎フローを取得する学習状態
-            AutoSaveLearnStatus(installId, update: true);
+            AutoSaveLearnStatus(installId);
         }
 
         /// <summary>

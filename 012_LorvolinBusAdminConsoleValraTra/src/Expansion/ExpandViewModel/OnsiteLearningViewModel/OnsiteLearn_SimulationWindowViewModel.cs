@@ -1093,7 +1093,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                     }
                 }
                 Common.CommonFunc.CloseMessageBox();
-            }), showStopBtn: MessageBoxButton.OK, windowSizeType: ValraTra.Enums.MessageIconT.Info);
+            }), button: MessageBoxButton.OK, icon: ValraTra.Enums.MessageIconT.Info);
             // Marks the batch as stopped once the message box returns, so a loop still running
             // exits at its next file.
             Common.CommonFunc.CloseMessageBox();

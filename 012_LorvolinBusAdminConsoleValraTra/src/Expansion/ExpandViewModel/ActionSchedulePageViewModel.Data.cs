@@ -1,0 +1,97 @@
+using Lorvolin.Bus.AdminConsole.ValraTra.Common;
+using Lorvolin.Bus.AdminConsole.ValraTra.Data;
+using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
+using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
+using System.ComponentModel;
+
+namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
+{
+    /// <summary>
+    /// The schedule page's own helpers that its other parts call: the slot table update, the
+    /// delete-button state, the selected application and the load after a selection.
+    /// </summary>
+    public partial class ActionSchedulePageViewModel : BaseViewModel
+    {
+        /// <summary>
+        /// Writes one camera value into the slot table of the time table it belongs to
+        /// (Color_White = TIME1 = m_ScheduleDrawInfos1, Color_Blue = TIME2 = m_ScheduleDrawInfos2).
+        /// </summary>
+        private void ChangeScheduleDrawInfos(DrawColorT color, ActionScheduleDataNoT scheduleNo, ScheduleInfoT info, string value, CgiReqT cgiReq)
+        {
+            ActionScheduleInfo drawInfo = (color == DrawColorT.Color_White ? m_ScheduleDrawInfos1 : m_ScheduleDrawInfos2)[scheduleNo];
+            switch (info)
+            {
+                case ScheduleInfoT.Mode:
+                    drawInfo.Mode = value;
+                    break;
+                case ScheduleInfoT.StartHour:
+                    drawInfo.StartHour = value.ToInt();
+                    break;
+                case ScheduleInfoT.StartMinute:
+                    drawInfo.StartMinute = value.ToInt();
+                    break;
+                case ScheduleInfoT.EndHour:
+                    drawInfo.EndHour = value.ToInt();
+                    break;
+                case ScheduleInfoT.EndMinute:
+                    drawInfo.EndMinute = value.ToInt();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The delete button follows the six delete flags of the white table.
+        /// </summary>
+        private void WhiteTableDeleteFlagChanged()
+        {
+            IsEnableDeleteButton = DeleteWhite1 || DeleteWhite2 || DeleteWhite3 || DeleteWhite4 || DeleteWhite5 || DeleteWhite6;
+        }
+
+        /// <summary>
+        /// The delete button follows the six delete flags of the blue table.
+        /// </summary>
+        private void BlueTableDeleteFlagChanged()
+        {
+            IsEnableDeleteButton = DeleteBlue1 || DeleteBlue2 || DeleteBlue3 || DeleteBlue4 || DeleteBlue5 || DeleteBlue6;
+        }
+
+        /// <summary>
+        /// The application slot of the selected function (slot 1 while none is selected), as
+        /// CameraInfo.ExpandInitCameraAdamData picks it.
+        /// </summary>
+        private ExtAppNoT GetExtAppIndex()
+        {
+            if (SelectedFunctionId == null)
+            {
+                return ExtAppNoT.ExtAppNo1;
+            }
+            return CameraInfoModelMgr.Instance.GetCameraModelInfo().GetExtAppIndexByFuncId(SelectedFunctionId.Value, true);
+        }
+
+        private FunctionIDT GetSelectedFuncId()
+        {
+            return SelectedFunctionId.Value;
+        }
+
+        /// <summary>
+        /// Loads the selected function's settings (an add-on application's through its sub-page).
+        /// </summary>
+        private void GetSelectItemDataDoWork(object sender, DoWorkEventArgs e)
+        {
+            if (m_ActionScheduleAdamPageViewModel != null)
+            {
+                e.Result = m_ActionScheduleAdamPageViewModel.GetSelectItemData();
+            }
+        }
+
+        /// <summary>
+        /// Shows the loaded week days and time tables.
+        /// </summary>
+        private void GetSelectItemDataCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            UpdateWeekdata();
+            UpdateScheduleDrawInfos();
+        }
+    }
+}
