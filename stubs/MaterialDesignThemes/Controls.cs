@@ -87,6 +87,11 @@ namespace MaterialDesignThemes.Wpf
     }
 
     /// <summary>Hint (placeholder) text attached to an input control.</summary>
+    /// <summary>The popup part ("PART_Popup") of the combo box template.</summary>
+    public class ComboBoxPopup : System.Windows.Controls.Primitives.Popup
+    {
+    }
+
     public static class HintAssist
     {
         public static readonly DependencyProperty HintProperty =

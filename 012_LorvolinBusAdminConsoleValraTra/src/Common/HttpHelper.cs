@@ -351,6 +351,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
+        /// The same, with the values keyed by their setting (sent under its set key, as
+        /// BaseViewModel.AddChangedDic keys them) or by the key text itself.
+        /// </summary>
+        public static string SendCgiCommand(Dictionary<object, string> pairs, string command)
+        {
+            return SendCgiCommand(pairs.ToDictionary(p => p.Key is CgiReqT cgiReq ? cgiReq.SetKey() : Convert.ToString(p.Key), p => p.Value), command);
+        }
+
+        /// <summary>
         /// POST whose answer is JSON: (status, the JSON of the member jsonKey, or the whole answer
         /// when it has no such member).
         /// </summary>

@@ -1545,6 +1545,19 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             return result;
         }
 
+        /// <summary>
+        /// option of a setting's enum list whose number is the selected value; null when the
+        /// list or the value has none
+        /// </summary>
+        private static EnumAttribute GetEnumAttribute(CgiReqT cgiReq, Dictionary<int, EnumAttribute> enumAttributeDic, object value)
+        {
+            if (enumAttributeDic == null || value == null || !int.TryParse(value.ToString(), out int key))
+            {
+                return null;
+            }
+            return enumAttributeDic.TryGetValue(key, out EnumAttribute attribute) ? attribute : null;
+        }
+
         public string GetCameraValueStr(CgiReqT index, object value)
         {
             string cameraValue = string.Empty;

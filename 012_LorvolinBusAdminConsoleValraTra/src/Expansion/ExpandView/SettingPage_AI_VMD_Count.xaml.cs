@@ -1,5 +1,4 @@
 using IPROPSAPILib;
-using log4net;
 using MaterialDesignColors;
 using MaterialDesignColors.ColorManipulation;
 using System;

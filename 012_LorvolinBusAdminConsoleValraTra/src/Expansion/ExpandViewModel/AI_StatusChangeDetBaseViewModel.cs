@@ -97,6 +97,26 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             }
         }
 
+        private double settingPageBorderWidth;
+
+        /// <summary>
+        /// Width of the settings panel, set from the window scaling when the window opens.
+        /// </summary>
+        public double SettingPageBorderWidth
+        {
+            get { return settingPageBorderWidth; }
+            set
+            {
+                settingPageBorderWidth = value;
+                OnPropertyChanged("SettingPageBorderWidth");
+            }
+        }
+
+        /// <summary>
+        /// The live resolution was already set to the large stream once.
+        /// </summary>
+        private bool IsInitCameraResolution;
+
         private bool settingButtonEnable;
 
         public bool SettingButtonEnable
