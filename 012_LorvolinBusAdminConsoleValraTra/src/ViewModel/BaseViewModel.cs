@@ -304,6 +304,38 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         }
 
         /// <summary>
+        /// line style of an area: kept in the live view's LineStyleList (redraws use it) and set
+        /// on the control (a hidden area is drawn in the other style, not deleted)
+        /// </summary>
+        public void RefreshLineStyle(DrawAreaT area, DrawLineStyleT lineStyle)
+        {
+            var styles = EnlargeThumbnailViewModel?.LineStyleList;
+            var index = (int)area - 1;
+            if (styles != null && index >= 0 && index < styles.Length)
+            {
+                styles[index] = lineStyle;
+            }
+            DrawGraphicsHelper.SetLineStyle(area, lineStyle);
+        }
+
+        /// <summary>
+        /// sets the kept line styles of areas 1 to maxArea on the control again (after the
+        /// figure draw type was reset)
+        /// </summary>
+        public void RefreshLineStyle(DrawAreaT maxArea)
+        {
+            var styles = EnlargeThumbnailViewModel?.LineStyleList;
+            if (styles == null)
+            {
+                return;
+            }
+            for (var index = 0; index < (int)maxArea && index < styles.Length; index++)
+            {
+                DrawGraphicsHelper.SetLineStyle((DrawAreaT)(index + 1), styles[index]);
+            }
+        }
+
+        /// <summary>
         /// "#rrggbb" → colour
         /// </summary>
         public System.Drawing.Color ColorHx16toRGB(string hex)
