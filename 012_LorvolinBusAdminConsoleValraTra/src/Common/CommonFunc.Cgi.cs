@@ -33,5 +33,31 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             }
             return true;
         }
+
+        /// <summary>
+        /// A detection-figure label is shown when the camera reports its stat value. How the
+        /// addtarget switch combines with it is not in the code; it is not used.
+        /// </summary>
+        public static System.Windows.Visibility GetDetFigLabelVisibility(CgiReqT statCgiReq, CgiReqT addTargetCgiReq)
+        {
+            return string.IsNullOrEmpty(statCgiReq.GetStrValue()) ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
+        }
+
+        /// <summary>
+        /// The camera's ParamEnc encryption of user names and passwords is not in the code. Sending
+        /// them unencrypted under ParamEnc=1 would be wrong, so this refuses.
+        /// </summary>
+        public static string ChkUserEncryption(string value, string random, int length)
+        {
+            throw new System.NotSupportedException("ParamEnc encryption is not in the code");
+        }
+
+        /// <summary>
+        /// The decode of encrypted camera values is not in the code: the value is returned as read.
+        /// </summary>
+        public static string ChkDecode(string value, string key, int length)
+        {
+            return value;
+        }
     }
 }

@@ -251,7 +251,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// <summary>
         /// POST with the pairs of several tables, in their order.
         /// </summary>
-        public static string[] HttpPost(string command, Dictionary<string, string>[] paramList)
+        public static string[] HttpPost(string command, params Dictionary<string, string>[] paramList)
         {
             var pairs = (paramList ?? new Dictionary<string, string>[0]).Where(p => p != null).SelectMany(p => p);
             return Send(GetHttpData(null, null), "POST", command, null, Encode(pairs), out _);

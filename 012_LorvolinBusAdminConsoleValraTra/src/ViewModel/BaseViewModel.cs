@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
     /// (AddChangedDic → CameraModifyHttpProcess → CameraModifyResultProcess) and the page hooks
     /// that the pages override.
     /// </summary>
-    public abstract class BaseViewModel : INotifyPropertyChanged
+    public abstract partial class BaseViewModel : INotifyPropertyChanged
     {
         private bool isAllModify;
         private double viewWidth;

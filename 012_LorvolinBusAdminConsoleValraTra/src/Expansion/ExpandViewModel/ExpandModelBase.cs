@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
@@ -64,6 +68,77 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// </summary>
         public virtual void TabSelectedIndexProcess(int selectedIndex)
         {
+        }
+
+        // Page hooks the area-tab pages override (AI-VMD 360°, AI-VMD count, mode select,
+        // occupancy 360°); the base does nothing / gives the empty answer.
+
+        /// <summary>
+        /// The Base64 language/condition block a page sends with its demo request.
+        /// </summary>
+        public virtual string GetBase64Code()
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// The adam.cgi post parameters for an app data string.
+        /// </summary>
+        public virtual Dictionary<string, string> GetPostPram(string strAppData)
+        {
+            return GetCgiPram(strAppData);
+        }
+
+        /// <summary>
+        /// The app data string that deletes the selected figure areas.
+        /// </summary>
+        public virtual string GetDeleteAppData()
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Posts one area's figure as soon as it is drawn or moved.
+        /// </summary>
+        public virtual Task SetAnyTimePostGraphics(string movePos, DrawAreaT areaEventId)
+        {
+            return Task.CompletedTask;
+        }
+
+        public virtual void SetIsLineOverFlg(DrawAreaT area, ExpandDrawColorT? color)
+        {
+        }
+
+        public virtual void InitAiVMDData()
+        {
+        }
+
+        public virtual bool IsAiVmdCountPageDrawMaskArea()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// What a page does after its settings were sent successfully.
+        /// </summary>
+        public virtual void SleepSuccessSetup()
+        {
+        }
+
+        /// <summary>
+        /// The figure settings of an area (and its count area).
+        /// </summary>
+        public virtual List<CgiParamModel> GetGraphicsCgiList(DrawAreaT? area, DrawAreaT? areaCount = null)
+        {
+            return new List<CgiParamModel>();
+        }
+
+        /// <summary>
+        /// Draws an area's figure on the live image; false when nothing was drawn.
+        /// </summary>
+        public virtual bool InitLiveControlByArea(DrawLineStyleT lineStyle, DrawAreaT area, DrawLineTypeT type)
+        {
+            return false;
         }
     }
 }

@@ -1,4 +1,3 @@
-using iPRO_App;
 using Newtonsoft.Json;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
@@ -1858,7 +1857,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             }
             string responseCode = string.Empty;
             // 初始化カメラデータ(イベント情報取得)
-            HttpPrepareDataHelper.InitApplicationData(out var jsonObj, ref responseCode, installId, false, false, true, true, "");
+            HttpPrepareDataHelper.InitApplicationData(out var jsonObj, ref responseCode, installId, false, false, true, true);
             InitLearnModel();
 
             return responseCode;
