@@ -59,5 +59,86 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         {
             return value;
         }
+
+        /// <summary>
+        /// the overlay feature is there when the camera supports the Overlay setting
+        /// </summary>
+        public static bool IsOverlayEnabled()
+        {
+            return CgiReqT.Overlay.IsSupport();
+        }
+
+        /// <summary>
+        /// The extra restriction on bag/shoes detection is not in the code: the setting's own
+        /// support decides.
+        /// </summary>
+        public static bool IsBagShoesSupport()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// the format of a setting's number: general ("G", as ToStrForCamera without a setting);
+        /// a per-setting format is not in the code
+        /// </summary>
+        public static string GetFormatStr(CgiReqT cgiReq)
+        {
+            return "G";
+        }
+
+        /// <summary>
+        /// the number of decimals of a setting: not in the code, value is left as passed.
+        /// </summary>
+        public static void GetDecimalMaxLength(CgiReqT cgiReq, ref int value)
+        {
+        }
+
+        /// <summary>
+        /// a camera value that is null stays null (a valid value)
+        /// </summary>
+        public static bool CheckCameraValueIsNull(CgiReqT cgiReq, object value)
+        {
+            return value == null;
+        }
+
+        /// <summary>
+        /// the live stream format from the camera's value of the setting (0 when it is not a number)
+        /// </summary>
+        public static int GetStreamFormat(CgiReqT cgiReq)
+        {
+            int.TryParse(cgiReq.GetStrValue(), out int format);
+            return format;
+        }
+
+        /// <summary>
+        /// the channel parameter of a multi-channel camera: its key is not in the code, nothing is added.
+        /// </summary>
+        public static void AddMultiCameraParameter(Dictionary<string, string> parameter)
+        {
+        }
+
+        /// <summary>
+        /// the padding of the add icon: no value in the code (no padding).
+        /// </summary>
+        public static System.Windows.Thickness GetAddIconPadding()
+        {
+            return new System.Windows.Thickness();
+        }
+
+        /// <summary>
+        /// the tab of a word id: the table is not in the code (first tab, as BaseViewModel.GetChangeTabIndex).
+        /// </summary>
+        public static TabItemT GetTabIndexByLanId(int lanId)
+        {
+            return default(TabItemT);
+        }
+
+        /// <summary>
+        /// a detection-figure direction value for the camera: the conversion is not in the code, the value is sent as is.
+        /// </summary>
+        public static string GetDetFigDirectionValueToCamera(string value)
+        {
+            return value;
+        }
     }
 }

@@ -417,6 +417,96 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
         #endregion
 
+        #region requests the code does not name
+        // The pages call these camera requests, but their CGI paths and parameters are not in the
+        // code (see the part's report). Until they are known each one sends nothing and answers
+        // CODE_NO_ANSWER, so the callers take their own "no answer" error path.
+
+        /// <summary>
+        /// A still image of the given width: { ok, status }.
+        /// </summary>
+        public static KeyValuePair<bool, string> GetStillPicture(int width, out Image still)
+        {
+            still = null;
+            return new KeyValuePair<bool, string>(false, CODE_NO_ANSWER);
+        }
+
+        /// <summary>
+        /// Downloads a file of the SD card (folder: e.g. "backup") to destPath: { status, body }.
+        /// </summary>
+        public static string[] GetSDCardFile(string destPath, string fileName, ref HttpWebResponse response, string folder = null)
+        {
+            return new[] { CODE_NO_ANSWER, string.Empty };
+        }
+
+        /// <summary>
+        /// Uploads a file for AI status-change detection (kind: e.g. "sd-import"): { status, body }.
+        /// </summary>
+        public static string[] UploadFileByAiStatusChange(string file, string kind)
+        {
+            return new[] { CODE_NO_ANSWER, string.Empty };
+        }
+
+        /// <summary>
+        /// Uploads a file for AI on-site learning (kind: "2" learning image, "8" simulation image):
+        /// { status, body }.
+        /// </summary>
+        public static string[] UploadFileByAiOnsiteLearn(string file, string kind)
+        {
+            return new[] { CODE_NO_ANSWER, string.Empty };
+        }
+
+        /// <summary>
+        /// Uploads a backup file of on-site learning: { status, body }.
+        /// </summary>
+        public static string[] UploadFileByOnsite(string file)
+        {
+            return new[] { CODE_NO_ANSWER, string.Empty };
+        }
+
+        /// <summary>
+        /// The one-time number of an adam.cgi request (type: app data type, forHash: the request
+        /// text it keys); empty when there is none.
+        /// </summary>
+        public static string GetAdamRandomnum(int type, string forHash)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Ends the scene-change area session the page opened (vmd_report, kind=1): status.
+        /// </summary>
+        public static string CloseSCDArea(ViewModel.EnlargeThumbnailViewModel viewModel, bool isClose)
+        {
+            return CODE_NO_ANSWER;
+        }
+
+        /// <summary>
+        /// Ends the motion-detection area session the page opened (vmd_report): status.
+        /// </summary>
+        public static string CloseMotionDetectionArea(ViewModel.EnlargeThumbnailViewModel viewModel, bool isClose)
+        {
+            return CODE_NO_ANSWER;
+        }
+
+        /// <summary>
+        /// Uploads an overlay image file to the camera: status.
+        /// </summary>
+        public static string CameraPostImage(string imagePath)
+        {
+            return CODE_NO_ANSWER;
+        }
+
+        /// <summary>
+        /// Values of the given keys on a camera page (pageId: "VMD_AREA", "SCD_AREA"):
+        /// { status, key -> value }.
+        /// </summary>
+        public static Tuple<string, Dictionary<string, string>> GetHTMLDataByKeys(List<string> keys, string pageId)
+        {
+            return Tuple.Create(CODE_NO_ANSWER, new Dictionary<string, string>());
+        }
+        #endregion
+
         #region transport
         private static HttpData GetHttpData(string userName, string password)
         {

@@ -202,12 +202,17 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         /// <summary>
         /// the value is to be sent with the set button
         /// </summary>
-        public bool IsSubmit { get; set; } = true;
+        public bool? IsSubmit { get; set; } = true;
+
+        /// <summary>
+        /// the element can be submitted at all (like IsSubmit, on unless a page turns it off)
+        /// </summary>
+        public bool IsEnableSubmit { get; set; } = true;
 
         /// <summary>
         /// input check result of the element
         /// </summary>
-        public KeyValuePair<CgiReqT, InputLimitT> InputLimitStatus { get; set; }
+        public KeyValuePair<CgiReqT, InputLimitT>? InputLimitStatus { get; set; }
 
         /// <summary>
         /// CGI model (words, limits, keys) of CgiReq

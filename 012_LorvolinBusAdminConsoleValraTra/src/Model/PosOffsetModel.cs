@@ -23,9 +23,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
             this.ViewModelTypes = viewModelTypes;
         }
 
-        public int X { get; private set; }
+        public double X { get; private set; }
 
-        public int Y { get; private set; }
+        public double Y { get; private set; }
 
         public int Offset { get; private set; }
 

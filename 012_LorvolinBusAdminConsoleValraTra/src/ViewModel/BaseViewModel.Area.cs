@@ -140,7 +140,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         /// <summary>
         /// puts the area's coordinate slots (from index on) into the CGI list, X then Y per point,
-        /// in the order of cgiReqs
+        /// in the order of cgiReqs (their count gives the number of points; the rule of the bool
+        /// argument is not in the code)
         /// </summary>
         public void SetCgiListFigureDraw(int index, CgiReqT[] cgiReqs, DrawAreaT area, bool isPolygon, ref List<CgiParamModel> cgiParamModelList)
         {
@@ -298,6 +299,119 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
             return CommonFunc.ShowMessageWindow(GetEnlargeThumbnailViewMode()?.EnlargeWindow,
                 new List<object>() { CommonFunc.GetLanguageStr((int)LanStrT.RestartCameraEnableStabilizerStr) }) == MessageBoxResult.OK;
+        }
+
+        /// <summary>
+        /// the per-channel alarm lamp of the live view: its display is not in the code.
+        /// </summary>
+        public void ShowCameraAlarmLamp(Dictionary<Lorvolin.Bus.AdminConsole.AcWpfControl.CameraChannelNoT, bool> alarmDic)
+        {
+        }
+
+        /// <summary>
+        /// the resolution text of the chosen JPEG size: the item's shown text
+        /// </summary>
+        protected string GetJPEGResolutionBySelectItem(KeyValuePair<int, string>? selectItem)
+        {
+            return selectItem?.Value;
+        }
+
+        /// <summary>
+        /// the message id to show when the JPEG(1) resolution and the SFTP alarm images clash
+        /// (null: no clash). The camera's rule (sizes of 3M and above, 40 fps) is not in the code
+        /// in a usable form, so no clash is reported.
+        /// </summary>
+        protected int? CheckJpeg1ResolutionBySFTP(H264SizeT h264Size, EnableT sftpAlarm, SFTPNumT imageNum, MlPictSizeT jpeg1Size)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// asks the user when the page reports an SFTP image count / JPEG resolution clash
+        /// (CheckImageNumAndJPEGResolution gives the message id); true: go on with the submit
+        /// </summary>
+        protected bool ConfirmWhenSFTPImageNumAndJPEGResolution(List<CgiParamModel> setToCameraCgiParamModelList)
+        {
+            int? msgId = CheckImageNumAndJPEGResolution(setToCameraCgiParamModelList);
+            if (msgId == null)
+            {
+                return true;
+            }
+            return CommonFunc.ShowMessageWindow(GetEnlargeThumbnailViewMode()?.EnlargeWindow,
+                new List<object>() { CommonFunc.GetLanguageStr(msgId.Value) }) == MessageBoxResult.OK;
+        }
+
+        /// <summary>
+        /// a field of an app's JSON settings (an empty AppJsonData when it is missing)
+        /// </summary>
+        protected Expansion.ExpandViewModel.AppJsonData GetJsonValue(Dictionary<string, Expansion.ExpandViewModel.AppJsonData> json, string field)
+        {
+            if (json != null && json.TryGetValue(field, out Expansion.ExpandViewModel.AppJsonData value))
+            {
+                return value;
+            }
+            return new Expansion.ExpandViewModel.AppJsonData();
+        }
+
+        /// <summary>
+        /// the picture-quality values that differ from the camera's, as one set (keyed by the set keys)
+        /// </summary>
+        protected List<PictureQualityAdjustmentInfo> CheckPictureQualityAdjustmentData(Dictionary<CgiReqT, string> dic)
+        {
+            var changed = dic.Where(p => p.Key.GetStrValue() != p.Value).ToList();
+            var result = new List<PictureQualityAdjustmentInfo>();
+            if (changed.Count > 0)
+            {
+                result.Add(new PictureQualityAdjustmentInfo()
+                {
+                    Dic = changed.ToDictionary(p => p.Key.SetKey(), p => p.Value),
+                    ParamList = changed.Select(p => p.Key).ToList(),
+                });
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// sends each set ("setdata"); stops at the first failure. httpRes: the last status;
+        /// cgiReqList: the settings sent.
+        /// </summary>
+        protected bool UpdatePictureQualityData(List<PictureQualityAdjustmentInfo> infoList, ref string httpRes, out List<CgiReqT> cgiReqList)
+        {
+            cgiReqList = new List<CgiReqT>();
+            foreach (PictureQualityAdjustmentInfo info in infoList)
+            {
+                httpRes = HttpHelper.SendCgiCommand(info.Dic, "setdata");
+                if (!HttpHelper.IsResponseCode(httpRes))
+                {
+                    return false;
+                }
+                cgiReqList.AddRange(info.ParamList);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// the resolution text of a size setting: the camera's value of it
+        /// </summary>
+        protected string GetResolutionStr(CgiReqT cgiSize)
+        {
+            return cgiSize.GetStrValue();
+        }
+
+        /// <summary>
+        /// sends each delete set ("setdata"); httpResCode: the last status
+        /// </summary>
+        protected bool SendDeleteCommandProcess(List<Dictionary<CgiReqT, string>> deleteList, ref string httpResCode, object inParam, object outParam)
+        {
+            foreach (Dictionary<CgiReqT, string> pairs in deleteList)
+            {
+                httpResCode = HttpHelper.SendCgiCommand(pairs.ToDictionary(p => (object)p.Key, p => p.Value), "setdata");
+                if (!HttpHelper.IsResponseCode(httpResCode))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
     }
 }

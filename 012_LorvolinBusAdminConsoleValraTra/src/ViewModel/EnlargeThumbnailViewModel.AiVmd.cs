@@ -89,5 +89,22 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         public void RefreshThumbnailViewModel(bool isRefresh)
         {
         }
+
+        /// <summary>
+        /// after a delete: the area's pointCount coordinate slots become empty points with the
+        /// given validity
+        /// </summary>
+        public void ResetPosByInitData(DrawAreaT area, bool isValid, int pointCount)
+        {
+            if (CoordinateListInit == null)
+            {
+                return;
+            }
+            int start = ((int)area - 1) * pointCount;
+            for (int i = start; i < start + pointCount && i < CoordinateListInit.Count; i++)
+            {
+                CoordinateListInit[i] = new DrawPointData() { IsValid = isValid };
+            }
+        }
     }
 }

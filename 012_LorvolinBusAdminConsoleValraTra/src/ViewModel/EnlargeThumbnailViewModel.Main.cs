@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         public int LiveStreamIndex { get => _liveStreamIndex; set { _liveStreamIndex = value; OnPropertyChanged(nameof(LiveStreamIndex)); } }
         private bool _liveStreamIsEnabled;
         public bool LiveStreamIsEnabled { get => _liveStreamIsEnabled; set { _liveStreamIsEnabled = value; OnPropertyChanged(nameof(LiveStreamIsEnabled)); } }
-        public DetectorDrawAreaEnum LiveToControlSelectedDetArea { get; set; }
+        public DetectorDrawAreaEnum? LiveToControlSelectedDetArea { get; set; }
         public MessageMoveMenuT MoveMenuResult { get; set; }
         private Visibility _occupancyDetection360DegreeVisible = Visibility.Collapsed;
         public Visibility OccupancyDetection360DegreeVisible { get => _occupancyDetection360DegreeVisible; set { _occupancyDetection360DegreeVisible = value; OnPropertyChanged(nameof(OccupancyDetection360DegreeVisible)); } }

@@ -5,9 +5,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils
 {
     /// <summary>
     /// Colours and sizes the drawing helpers share. Only the values their names or callers give
-    /// are here; the others the callers use (DRAW_SIMULATOR_BLUE, AREA_UP_COLOR,
-    /// POLYGON_LINE_COLOR, LabelFontSize, the STYLE_* resource keys, BASE_IMAGE_POINT_4_3/1_1,
-    /// ALL_AREA_*, LEAR_*) are not in the code.
+    /// are here; the others the callers use (AREA_UP_COLOR,
+    /// POLYGON_LINE_COLOR, BASE_IMAGE_POINT_4_3/1_1,
+    /// ALL_AREA_*) are not in the code.
     /// </summary>
     public static class DrawGraphicsConsts
     {
@@ -25,5 +25,17 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils
 
         /// <summary>Base size of a 16:9 image: the fixed 1920×1080 camera frame (X = width, Y = height).</summary>
         public static readonly Point BASE_IMAGE_POINT_16_9 = new Point(1920, 1080);
+
+        /// <summary>Blue of the simulator figures: the name gives the colour, the exact shade is not in the code.</summary>
+        public static readonly Color DRAW_SIMULATOR_BLUE = Colors.Blue;
+        /// <summary>Font size of the figure labels: not in the code, the system message font size.</summary>
+        public static readonly double LabelFontSize = SystemFonts.MessageFontSize;
+        /// <summary>Resource keys of the figure icons (Viewbox). The icon resources themselves are not in the repo.</summary>
+        public const string STYLE_PERSON = "STYLE_PERSON";
+        public const string STYLE_CAR = "STYLE_CAR";
+        public const string STYLE_TWO_WHEELER = "STYLE_TWO_WHEELER";
+        public const string STYLE_REMOVE = "STYLE_REMOVE";
+        /// <summary>A learning figure that is not set: sixteen zeros (the form the status-change pages read as "no area").</summary>
+        public const string LEAR_DEFAULT_AREA_VAL = "0000000000000000";
     }
 }

@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils
 
         public EnlargeThumbnailViewModel ViewModel { get; private set; }
 
-        public List<bool> ValidArea { get; private set; }
+        public List<bool> ValidArea { get; set; }
 
         /// <summary>
         /// the figures can be edited

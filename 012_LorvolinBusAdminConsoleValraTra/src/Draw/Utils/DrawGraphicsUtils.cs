@@ -13,8 +13,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils
     /// <summary>
     /// Image, file and geometry helpers of the drawing code (heat map, learning images, detector
     /// canvas). Only the members whose work their names and callers give are written here; the
-    /// learning/camera ones (GetOnsiteLearnGuidanceImagePath, GetLearnedNo, AutoSave*, ...) and
-    /// the DPI/theme ones (GetNewPoint, GetDpixRatio, GetMainDpi, ThemeColorIsDark, ...) are not.
+    /// learning/camera ones (GetOnsiteLearnGuidanceImagePath, GetLearnedNo, AutoSave*, ...) are
+    /// not. DPI/theme/window members: DrawGraphicsUtils.Window.cs; local files: .Files.cs.
     /// </summary>
     public static partial class DrawGraphicsUtils
     {

@@ -1099,7 +1099,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     }
 
                     DrawGraphicsHelper.DrawGrapics(EditBoxModelFigureDraw(
-                        sublist, (int)DrawColors.Blue, (int)lineStyle, area, EnlargeThumbnailViewModel, nowType));
+                        sublist, (int)DrawColorT.Color_Blue, (int)lineStyle, area, EnlargeThumbnailViewModel, nowType));
                     SetToggleBtnStatusEnabled((int)area, true);
                 }
             }

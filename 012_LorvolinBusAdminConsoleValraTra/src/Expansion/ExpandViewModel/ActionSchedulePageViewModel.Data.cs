@@ -3,7 +3,10 @@ using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
+using System;
 using System.ComponentModel;
+using System.Windows;
+using System.Windows.Media;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 {
@@ -38,6 +41,52 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     drawInfo.EndMinute = value.ToInt();
                     break;
             }
+        }
+
+        /// <summary>
+        /// Rebuilds the seven day rows of the graph (Monday first). A day uses the white table
+        /// (ExtMon.. = 0), the blue table (1) or none; the six periods of its table are drawn when
+        /// that table is the one of the shown tab (TabColor), in the tab's colour, each as the
+        /// three columns before / during / after the period on the 24-hour line.
+        /// </summary>
+        private void MakeScheduleList()
+        {
+            var list = new System.Collections.ObjectModel.ObservableCollection<ActionScheduleGraphDayModel>();
+            var days = new[]
+            {
+                Tuple.Create(DayOfWeek.Monday, ExtMon), Tuple.Create(DayOfWeek.Tuesday, ExtTue),
+                Tuple.Create(DayOfWeek.Wednesday, ExtWed), Tuple.Create(DayOfWeek.Thursday, ExtThu),
+                Tuple.Create(DayOfWeek.Friday, ExtFri), Tuple.Create(DayOfWeek.Saturday, ExtSat),
+                Tuple.Create(DayOfWeek.Sunday, ExtSun),
+            };
+            int tabTable = TabColor == DrawColorT.Color_White ? 0 : 1;
+            int bgr = (int)TabColor;
+            var brush = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)(bgr & 0xFF), (byte)((bgr >> 8) & 0xFF), (byte)((bgr >> 16) & 0xFF)));
+            foreach (var day in days)
+            {
+                var row = new ActionScheduleGraphDayModel { Day = day.Item1 };
+                if (day.Item2 == tabTable)
+                {
+                    foreach (var slot in (tabTable == 0 ? m_ScheduleDrawInfos1 : m_ScheduleDrawInfos2))
+                    {
+                        int start = slot.Value.StartHour * 60 + slot.Value.StartMinute;
+                        int end = slot.Value.EndHour * 60 + slot.Value.EndMinute;
+                        row.GraphInfos.Add(new ActionScheduleGraphInfo
+                        {
+                            Column1Width = new GridLength(start, GridUnitType.Star),
+                            Column2Width = new GridLength(Math.Max(end - start, 0), GridUnitType.Star),
+                            Column3Width = new GridLength(24 * 60 - Math.Max(end, start), GridUnitType.Star),
+                            Visibility = end > start ? Visibility.Visible : Visibility.Collapsed,
+                            Name = ((int)slot.Key).ToString(),
+                            Time = $"{slot.Value.StartHour:00}:{slot.Value.StartMinute:00}-{slot.Value.EndHour:00}:{slot.Value.EndMinute:00}",
+                            Type = slot.Value.Mode,
+                            Color = brush,
+                        });
+                    }
+                }
+                list.Add(row);
+            }
+            ScheduleList = list;
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
+using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
@@ -68,6 +69,22 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// </summary>
         public virtual void TabSelectedIndexProcess(int selectedIndex)
         {
+        }
+
+        /// <summary>
+        /// Selects a figure area (DeleteFigureDrawTypeAll: none).
+        /// </summary>
+        public void SetSelectedArea(DrawAreaT area)
+        {
+            SelectedArea = area;
+        }
+
+        /// <summary>
+        /// Re-reads the app's adam.cgi data (InitCameraJsonData) and gives its status.
+        /// </summary>
+        public HttpStatusCodeT GetAdamJsonData(bool isCopyData)
+        {
+            return CommonResource.GetHttpStatusCode(InitCameraJsonData(isCopyData));
         }
 
         // Page hooks the area-tab pages override (AI-VMD 360°, AI-VMD count, mode select,
