@@ -92,6 +92,11 @@ namespace MaterialDesignThemes.Wpf
     {
     }
 
+    /// <summary>The underline part ("Underline") of the text box template.</summary>
+    public class Underline : Control
+    {
+    }
+
     public static class HintAssist
     {
         public static readonly DependencyProperty HintProperty =

@@ -140,5 +140,29 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         {
             return value;
         }
+
+        /// <summary>
+        /// [0] object 1 size, [1] object 2 size, [2] depth-marker text, in cm or inch (isInch).
+        /// A null size is read from the camera (its setting at position). The cm/inch conversion
+        /// and the marker text are not in the code: the sizes pass unchanged, the text is empty.
+        /// </summary>
+        public static string[] DepthMarkerCmInch(bool isInch, string object1Size, string object2Size, CgiReqT object1CgiReq, CgiReqT object2CgiReq, PositionT position)
+        {
+            return new string[]
+            {
+                object1Size ?? object1CgiReq.GetStrValue(position),
+                object2Size ?? object2CgiReq.GetStrValue(position),
+                string.Empty,
+            };
+        }
+
+        /// <summary>
+        /// the list text of the detection targets that are on (human, car, bike, labels 1-5): their
+        /// words are not in the code, the text is empty.
+        /// </summary>
+        public static string HumanCarBikeLabel(bool human, bool car, bool bike, bool label1, bool label2, bool label3, bool label4, bool label5)
+        {
+            return string.Empty;
+        }
     }
 }

@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// <param name="buttonVisibility">Collapsed hides the button while the work runs</param>
         /// <param name="button">button</param>
         /// <param name="buttonText">text of the single button</param>
-        public static MessageBoxResult ShowMessageWindowByUpdMsg(Window owner, List<object> messages, Action action, int waitTime = 0, MessageIconT icon = MessageIconT.Info, int? titleId = null, Visibility buttonVisibility = Visibility.Collapsed, MessageBoxButton button = MessageBoxButton.OK, string buttonText = null)
+        public static MessageBoxResult ShowMessageWindowByUpdMsg(Window owner, List<object> messages, Action action, double waitTime = 0, MessageIconT icon = MessageIconT.Info, int? titleId = null, Visibility buttonVisibility = Visibility.Collapsed, MessageBoxButton button = MessageBoxButton.OK, string buttonText = null)
         {
             MessageBoxManager manager = CreateMessageBox(owner, messages, button, icon, titleId);
             manager.BtnM1IsEnabled = buttonVisibility == Visibility.Visible;
@@ -133,7 +133,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             {
                 if (waitTime > 0)
                 {
-                    Thread.Sleep(waitTime);
+                    Thread.Sleep(TimeSpan.FromMilliseconds(waitTime));
                 }
                 action?.Invoke();
             });

@@ -107,7 +107,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// 设置某图层按钮使能状态
         /// </summary>
         /// <param name="areaId"></param>
-        public void SetToggleBtnStatusEnabled(int areaId, bool isEnabled)
+        /// <param name="isEnabled">left out by callers whose area has just got its figure (enabled)</param>
+        public void SetToggleBtnStatusEnabled(int areaId, bool isEnabled = true)
         {
             // Area ids are 1-based; an id outside 1..Count throws ArgumentOutOfRangeException.
             StatusToggleModelList[areaId - 1].IsEnabled = isEnabled;

@@ -122,5 +122,23 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils
         {
             return Application.Current?.Resources["TitleForeGroundBase"] as System.Windows.Media.Brush;
         }
+
+        /// <summary>
+        /// the guidance images of on-site learning, file name → path: their folder is not named in
+        /// the code and the images are not in the repo, so none are listed.
+        /// </summary>
+        public static Dictionary<string, string> GetOnsiteLearnGuidanceImagePath()
+        {
+            return new Dictionary<string, string>();
+        }
+
+        /// <summary>
+        /// a setting value as the camera takes it: the string/boolean rule is not in the code, the
+        /// value passes unchanged.
+        /// </summary>
+        public static string ValueToStrOrBool(string value)
+        {
+            return value;
+        }
     }
 }

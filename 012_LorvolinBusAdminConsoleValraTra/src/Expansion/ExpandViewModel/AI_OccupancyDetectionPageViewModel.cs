@@ -1048,6 +1048,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             ChangePageCmd = new ExpandDelegateCommand(ChangePage);
         }
 
+        /// <summary>
+        /// The camera data needed at load is there (this page reads none at load).
+        /// </summary>
+        public bool JsonDataCheckRes { get; set; }
+
         public override void LoadedProcessByPageGetCameraData(string installId)
         {
             JsonDataCheckRes = true;

@@ -108,7 +108,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 {
                     return;
                 }
-                DrawGraphicsHelper.SetLineStyle(drawArea, (DrawLineStyleT)GetLineStyle());
+                DrawGraphicsHelper.SetLineStyle(drawArea, (DrawLineStyleT)GetLineStyle(true));
 
                 //取得发送给摄像头com_x.cgi的数据
                 var changedDic = GetDetFigValue(drawArea);
