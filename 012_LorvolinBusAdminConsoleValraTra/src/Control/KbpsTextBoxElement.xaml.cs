@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
+using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
@@ -72,7 +73,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             try
             {
                 // Elements with no camera request keep their current text.
-                if (CgiReq == ELEMENT_CGI_REQ.NONE)
+                if (CgiReq == CgiReqT.NONE)
                 {
                     return;
                 }

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using CommonLib.BaseClasses;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
