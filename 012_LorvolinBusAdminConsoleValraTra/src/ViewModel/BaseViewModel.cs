@@ -1189,6 +1189,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
         }
         /// <summary>
+        /// ScheduleGraphWidthChanged (ScheduleGraphBehavior passes the schedule graph's width; pages override)
+        /// </summary>
+        public virtual void ScheduleGraphWidthChanged(double width)
+        {
+        }
+        /// <summary>
         /// AddBefore（ページごとに上書き）
         /// </summary>
         public virtual void AddBefore()
