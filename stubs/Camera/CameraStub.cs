@@ -14,8 +14,8 @@ namespace Stubs.Camera
 {
     /// <summary>
     /// Keeps two tables, the setting values (getdata/getinfo/setdata/set_setup.cgi/system.cgi/querysysinf.cgi)
-    /// and the capability values (get_capability), seeded from 012's debug samples. Requests must carry
-    /// the user's credentials by Basic or Digest; others get 401.
+    /// and the capability values (get_capability), seeded from 012's debug samples, and logs the vmd_report forms.
+    /// Requests must carry the user's credentials by Basic or Digest; others get 401.
     /// </summary>
     public class CameraStub
     {
@@ -27,6 +27,8 @@ namespace Stubs.Camera
         public string UserName { get; set; }
         public string Password { get; set; }
         public int Port { get; private set; }
+        /// <summary>The forms of the vmd_report requests (area sessions: connect=keep opens, connect=stop ends), in arrival order.</summary>
+        public List<List<KeyValuePair<string, string>>> Reports { get; } = new List<List<KeyValuePair<string, string>>>();
 
         HttpListener m_listener;
 
@@ -141,6 +143,10 @@ namespace Stubs.Camera
                         return 200;
                     case "adam.cgi":
                         return Adam(form, out body);
+                    case "vmd_report":
+                        Reports.Add(form);
+                        body = "OK";
+                        return 200;
                 }
             }
             body = "Not Found";

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
@@ -15,7 +16,7 @@ namespace ValraTra.Tests
 {
     /// <summary>
     /// The camera stand-in on 127.0.0.1, handed to 012 as the program does: through the start-up data
-    /// of CameraParamDatas.MakeCameraParamData. Under Mono that call stops after the camera's address
+    /// of CameraParamDatas.MakeCameraParamData, as a multi-sensor camera on channel 2. Under Mono that call stops after the camera's address
     /// and credentials are stored (its getinfo stage reads CameraParamConsts, which needs WPF).
     /// </summary>
     public class StartedCamera : IDisposable
@@ -29,12 +30,13 @@ namespace ValraTra.Tests
             var start = new IProConfigurationToolStartUpClass
             {
                 IpAddress = "127.0.0.1", HttpPort = Stub.Start(0), UserName = "admin", Password = "pw",
-                CameraType = IProConfigurationToolStartUpClass.CAMERA_TYPE_NEXT_S_CAMERA,
+                CameraType = IProConfigurationToolStartUpClass.CAMERA_TYPE_NEXT_MULTI_CAMERA, Model = "M1", ChannelNo = 2,
                 OptionDataClass = new OptionDataClass { PingCheck = false },
             };
             HttpHelper.SetCertValidOption(false, false);
             try { CameraParamDatas.MakeCameraParamData(start, new ValraTraData()); }
             catch (TypeInitializationException) { }
+            CameraParamDatas.SetCameraChannelNoByUser();
         }
 
         public void Dispose()
@@ -92,6 +94,18 @@ namespace ValraTra.Tests
             var read = HttpPrepareDataHelper.GetApplicationData("app1");
             Assert.Equal("200", read.Item1);
             Assert.Contains("\"data\":\"eyJhIjoxfQ==\"", read.Item2);
+        }
+
+        [Fact]
+        public void AreaCloses_PostTheStopFormsOfTheirSessions()
+        {
+            // as the motion and scene-change area pages end the vmd_report sessions PageSwitch opened
+            // (the pages hand the view model's VmdGiUID / SCDGiUID; the view model is WPF)
+            m_camera.Reports.Clear();
+            Assert.Equal("200", HttpHelper.CloseMotionDetectionArea("vmd1"));
+            Assert.Equal("200", HttpHelper.CloseSCDArea("scd1"));
+            Assert.Equal(new[] { "uid=vmd1&connect=stop&ch=2", "uid=scd1&connect=stop&kind=1" },
+                m_camera.Reports.Select(f => string.Join("&", f.Select(p => p.Key + "=" + p.Value))));
         }
 
         [Fact]

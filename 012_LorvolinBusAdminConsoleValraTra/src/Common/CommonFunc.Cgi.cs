@@ -1,6 +1,7 @@
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.Services;
 using System.Collections.Generic;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
@@ -111,10 +112,16 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
-        /// the channel parameter of a multi-channel camera: its key is not in the code, nothing is added.
+        /// the channel parameter of a multi-sensor camera: "ch" with the channel the CGIs target
+        /// (CameraParamDatas' CameraChannelNo); a single-sensor camera gets none, as its
+        /// get_value_range is asked without a channel (CameraPictureAdjustValueRange).
         /// </summary>
         public static void AddMultiCameraParameter(Dictionary<string, string> parameter)
         {
+            if (CameraParamDatas.IsMultiCamera())
+            {
+                parameter[HttpPrepareDataHelper.STR_PARAMATER_CH] = CameraParamDatas.GetCameraChannelNo().ToStr(false);
+            }
         }
 
         /// <summary>

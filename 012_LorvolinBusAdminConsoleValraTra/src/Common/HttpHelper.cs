@@ -418,9 +418,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         #endregion
 
         #region requests the code does not name
-        // The pages call these camera requests, but their CGI paths and parameters are not in the
-        // code (see the part's report). Until they are known each one sends nothing and answers
-        // CODE_NO_ANSWER, so the callers take their own "no answer" error path.
+        // The pages call these camera requests. The CGI paths and parameters of GetStillPicture,
+        // GetSDCardFile, UploadFileByAiStatusChange, UploadFileByAiOnsiteLearn, UploadFileByOnsite,
+        // GetAdamRandomnum, CameraPostImage and GetHTMLDataByKeys are not in the code (see the
+        // part's report): until they are known each one sends nothing and answers CODE_NO_ANSWER
+        // (GetAdamRandomnum: no number), so the callers take their own "no answer" error path.
+        // CloseSCDArea and CloseMotionDetectionArea send the vmd_report stop forms of
+        // HttpPrepareDataHelper.
 
         /// <summary>
         /// A still image of the given width: { ok, status }.
@@ -474,19 +478,56 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         }
 
         /// <summary>
-        /// Ends the scene-change area session the page opened (vmd_report, kind=1): status.
+        /// Ends the scene-change area session the page opened (PageSwitch: vmd_report with uid,
+        /// connect=keep, kind=1), the one of SCDGiUID, when isClose asks: status (nothing sent:
+        /// CODE_NO_ANSWER).
         /// </summary>
         public static string CloseSCDArea(ViewModel.EnlargeThumbnailViewModel viewModel, bool isClose)
         {
-            return CODE_NO_ANSWER;
+            return isClose ? CloseSCDArea(viewModel.SCDGiUID) : CODE_NO_ANSWER;
         }
 
         /// <summary>
-        /// Ends the motion-detection area session the page opened (vmd_report): status.
+        /// The stop form of a scene-change session (uid, connect=stop, kind=1), posted as the
+        /// open request is: status.
+        /// </summary>
+        public static string CloseSCDArea(string scdGiUid)
+        {
+            var parameter = new Dictionary<string, string> { { HttpPrepareDataHelper.STR_SCD_REPORT_STOP_UID, scdGiUid } };
+            AddPair(parameter, HttpPrepareDataHelper.STR_SCD_REPORT_STOP_CON);
+            AddPair(parameter, HttpPrepareDataHelper.STR_SCD_REPORT_STOP_KIND);
+            return HttpPost(HttpPrepareDataHelper.STR_SCD_REPORT, parameter, null, "", "", false)[0];
+        }
+
+        /// <summary>
+        /// Ends the motion-detection area session the page opened (PageSwitch: vmd_report with
+        /// uid, connect=keep and AddMultiCameraParameter's channel), the one of VmdGiUID, when
+        /// isClose asks: status (nothing sent: CODE_NO_ANSWER).
         /// </summary>
         public static string CloseMotionDetectionArea(ViewModel.EnlargeThumbnailViewModel viewModel, bool isClose)
         {
-            return CODE_NO_ANSWER;
+            return isClose ? CloseMotionDetectionArea(viewModel.VmdGiUID) : CODE_NO_ANSWER;
+        }
+
+        /// <summary>
+        /// The stop form of a motion-detection session (uid, connect=stop, and the channel as the
+        /// open request has it), posted as the open request is: status.
+        /// </summary>
+        public static string CloseMotionDetectionArea(string vmdGiUid)
+        {
+            var parameter = new Dictionary<string, string> { { HttpPrepareDataHelper.STR_VMD_REPORT_STOP_PAR_UID, vmdGiUid } };
+            AddPair(parameter, HttpPrepareDataHelper.STR_VMD_REPORT_STOP_PAR_CON);
+            CommonFunc.AddMultiCameraParameter(parameter);
+            return HttpPost(HttpPrepareDataHelper.STR_VMD_REPORT, parameter, null, "", "", false)[0];
+        }
+
+        /// <summary>
+        /// Adds a "key=value" form of HttpPrepareDataHelper as one parameter, as PageSwitch does.
+        /// </summary>
+        private static void AddPair(Dictionary<string, string> parameter, string keyValue)
+        {
+            var pair = keyValue.Split('=');
+            parameter.Add(pair[0], pair[1]);
         }
 
         /// <summary>
