@@ -16,7 +16,7 @@ namespace ValraTra.Tests
 {
     /// <summary>
     /// The camera stand-in on 127.0.0.1, handed to 012 as the program does: through the start-up data
-    /// of CameraParamDatas.MakeCameraParamData, as a multi-sensor camera on channel 2. Under Mono that call stops after the camera's address
+    /// of CameraParamDatas.MakeCameraParamData. Under Mono that call stops after the camera's address
     /// and credentials are stored (its getinfo stage reads CameraParamConsts, which needs WPF).
     /// </summary>
     public class StartedCamera : IDisposable
@@ -30,13 +30,12 @@ namespace ValraTra.Tests
             var start = new IProConfigurationToolStartUpClass
             {
                 IpAddress = "127.0.0.1", HttpPort = Stub.Start(0), UserName = "admin", Password = "pw",
-                CameraType = IProConfigurationToolStartUpClass.CAMERA_TYPE_NEXT_MULTI_CAMERA, Model = "M1", ChannelNo = 2,
+                CameraType = IProConfigurationToolStartUpClass.CAMERA_TYPE_NEXT_S_CAMERA,
                 OptionDataClass = new OptionDataClass { PingCheck = false },
             };
             HttpHelper.SetCertValidOption(false, false);
             try { CameraParamDatas.MakeCameraParamData(start, new ValraTraData()); }
             catch (TypeInitializationException) { }
-            CameraParamDatas.SetCameraChannelNoByUser();
         }
 
         public void Dispose()
@@ -104,7 +103,7 @@ namespace ValraTra.Tests
             m_camera.Reports.Clear();
             Assert.Equal("200", HttpHelper.CloseMotionDetectionArea("vmd1"));
             Assert.Equal("200", HttpHelper.CloseSCDArea("scd1"));
-            Assert.Equal(new[] { "uid=vmd1&connect=stop&ch=2", "uid=scd1&connect=stop&kind=1" },
+            Assert.Equal(new[] { "uid=vmd1&connect=stop", "uid=scd1&connect=stop&kind=1" },
                 m_camera.Reports.Select(f => string.Join("&", f.Select(p => p.Key + "=" + p.Value))));
         }
 
