@@ -350,6 +350,10 @@ namespace Lorvolin.Bus.AdminConsole.Ictux
         /// <param name="unitData"></param>
         private static void dataDeploymentSetdata(String fileData, IctuxJson.UnitData unitData)
         {
+            if (ExclusionKeys.Count < 1)
+            {
+                return;
+            }
             string setdataString = fileData.Replace(Utiles.CRLF, Utiles.LF);
             Regex lfReg = new Regex(Utiles.LF + "+");
             setdataString = lfReg.Replace(setdataString, Utiles.LF);

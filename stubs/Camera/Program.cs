@@ -1,5 +1,6 @@
 // Stand-in for the network camera: console start of CameraStub (arguments: port [user] [password]).
 using System;
+using System.Threading;
 
 namespace Stubs.Camera
 {
@@ -11,7 +12,11 @@ namespace Stubs.Camera
             var camera = new CameraStub(args.Length > 1 ? args[1] : "admin", args.Length > 2 ? args[2] : "password");
             port = camera.Start(port);
             Console.WriteLine($"camera stand-in on http://127.0.0.1:{port}/cgi-bin/ ({camera.Settings.Count} settings, {camera.Capabilities.Count} capabilities); Enter stops it");
-            Console.ReadLine();
+            if (Console.ReadLine() == null)
+            {
+                // No input to read (closed, or /dev/null when started in the background): serve until killed.
+                Thread.Sleep(Timeout.Infinite);
+            }
             camera.Stop();
         }
     }

@@ -118,7 +118,7 @@ namespace Ictux.Tests
             IctuxJson.UnitData unit = Assert.Single(sent.unit_data);
             Assert.StartsWith("k0=", unit.getinfo);
             Assert.Contains("\\nk99=", unit.getinfo);
-            Assert.Equal("sTitle,cam\\nsPassword,secret\\n", unit.setdata); // no Exclusion.txt: sent whole
+            Assert.Null(unit.setdata); // no Exclusion.txt: no setdata is sent
             Assert.Equal("gsHardWareMain=0\\ngsHardWareCamera=1\\ngstmpOpeStatus=5\\nsName=card0,card1\\n" +
                 "sSerial=s0,s1\\nsRecTime=/Taking,/Over_Writing\\nsOverWrite=/Overwrite,/Stop\\n", unit.status);
             Assert.Equal("abc", Assert.Single(unit.extData).extName);
