@@ -369,6 +369,10 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.ViewModel
                     adaptor.Stop();
                     return;
                 }
+                // Initialize starts the listener, and the adaptor calls these with no null check.
+                adaptor.SetCallBack(models => Application.Current.Dispatcher.BeginInvoke(new Action(() => AddBestshots(models))));
+                adaptor.SetPlayStatusCallBack(status => BestshotMatchingLogHelper.WriteDebugLog(null, "PlayStatus:" + status));
+                adaptor.SetErrorCallBack(error => BestshotMatchingLogHelper.WriteLogWarn(null, "Error:" + error));
                 _isReceiverInitialized = true;
                 adaptor.Initialize(new OnvifExtensionsWapperParams
                 {
@@ -378,9 +382,6 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.ViewModel
                     password = App.Password,
                 });
                 adaptor.SetAplSourceType(App.BestshotAplSource);
-                adaptor.SetCallBack(models => Application.Current.Dispatcher.BeginInvoke(new Action(() => AddBestshots(models))));
-                adaptor.SetPlayStatusCallBack(status => BestshotMatchingLogHelper.WriteDebugLog(null, "PlayStatus:" + status));
-                adaptor.SetErrorCallBack(error => BestshotMatchingLogHelper.WriteLogWarn(null, "Error:" + error));
                 adaptor.Open();
                 int playStatus = 0;
                 adaptor.PlayLive(_startUpInfo.CameraChannelNo, ref playStatus);

@@ -22,6 +22,8 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.ViewModel
             _window = window;
             OkCommand = new BestshotMatchingDelegateCommand(o => Close(BestshotMessageBoxWindowT.CW_Item1, true));
             CancelCommand = new BestshotMatchingDelegateCommand(o => Close(BestshotMessageBoxWindowT.CW_Item2, false));
+            // The callers set the window's text list after this view model is its DataContext.
+            _window.Loaded += (sender, e) => OnPropertyChanged(nameof(Message));
         }
 
         public ICommand OkCommand { get; }
