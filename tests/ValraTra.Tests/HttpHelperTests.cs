@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
+using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.Services;
+using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using Lorvolin.Bus.AdminConsole.ValraTra.Xml;
 using Stubs.Camera;
 using Xunit;
@@ -72,6 +74,28 @@ namespace ValraTra.Tests
                 Assert.Equal("401", new GetInfoRes(CameraTypeT.Next_S_Camera, CameraChannelNoT.Channel1).HttpCode);
             }
             finally { m_camera.Password = "pw"; }
+        }
+
+        [Fact]
+        public void NextSTable_GivesTheSampleKey_AndARequestWithoutARowStaysUnsupported()
+        {
+            // the camera type of the start-up data picks CgiParamModelCtrl_Next_S
+            Assert.True(CgiReqT.Mirror.IsSupport());
+            Assert.Equal("MIRROR", CgiReqT.Mirror.GetKey());
+            Assert.Equal("MIRROR", CgiReqT.Mirror.SetKey());
+            // AUTO_VIQS is asked for by the pages but has no sample value
+            Assert.False(CgiReqT.AUTO_VIQS.IsSupport());
+            Assert.Equal(string.Empty, CgiReqT.AUTO_VIQS.GetKey());
+        }
+
+        [Fact]
+        public void GetDataByColumn_OfTheBasicPagesList_BringsBackTheCamerasValues()
+        {
+            m_camera.Settings["OSDNAME"] = "Gate 9";
+            var data = HttpHelper.GetDataByColumn(new BasicPageViewModel().GetCgiReqAllList());
+            Assert.Equal("Gate 9", data["OSDNAME"].Value);
+            Assert.Equal(m_camera.Settings["CAMIDPOSI"], data["CAMIDPOSI"].Value);
+            Assert.Equal("200", data["LANGUAGE"].StatusCode);
         }
 
         [Fact]
