@@ -16,7 +16,7 @@ namespace ValraTra.Tests
         private static WordingCtrl Load(WordingCtrl.LanguageType language)
         {
             var wording = new WordingCtrl();
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "words_ValraTra.csv");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "words_ValraTra.csv");
             Assert.Equal(WordingCtrl.LOAD_OK, wording.LoadFile((int)language, new[] { path }));
             return wording;
         }
