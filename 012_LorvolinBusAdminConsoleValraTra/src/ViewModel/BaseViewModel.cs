@@ -63,6 +63,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
             this.LoadedEventCommand = new DelegateCommand(this.LoadedEvent);
             this.UnloadedEventCommand = new DelegateCommand(this.UnLoadedEvent);
+            this.OnSettingPageButtonClick = new DelegateCommand(this.SettingPageButtonClick);
         }
 
         /// <summary>
@@ -156,6 +157,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         public ICommand LoadedEventCommand { get; set; }
 
         public ICommand UnloadedEventCommand { get; set; }
+
+        /// <summary>
+        /// the Set button (main window, and the pages' GridElement.SetButtonCommand): sends the
+        /// changed values of the page shown
+        /// </summary>
+        public ICommand OnSettingPageButtonClick { get; set; }
 
         /// <summary>
         /// the window takes input (false while a page works)
@@ -481,6 +488,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 this.m_CgiReqAllList = this.GetCgiReqAllList() ?? new List<CgiReqT>();
                 this.InitLanguageByPage();
                 this.LoadedProcessByPage(obj);
+                this.ReadCameraInfo();
             }
             catch (Exception ex)
             {
@@ -489,6 +497,68 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             finally
             {
                 this.isLoaded = true;
+            }
+        }
+
+        /// <summary>
+        /// reads the page's values from the camera (InitCameraInfo) and shows them, or shows why
+        /// they could not be read
+        /// </summary>
+        private void ReadCameraInfo()
+        {
+            object[] result = this.InitCameraInfo();
+            if (result != null && Convert.ToBoolean(result[0]))
+            {
+                this.UpdateInfoAction?.Invoke(Convert.ToString(result[1]), false);
+                return;
+            }
+            this.InitInfoByCameraData();
+            this.IsAllModify = false;
+            this.IsAllModify = true;
+            this.IsAllModifyAction();
+        }
+
+        private void SettingPageButtonClick(object obj)
+        {
+            (this.EnlargeThumbnailViewModel?.GetCurrentViewModel() ?? this).ApplySetButton();
+        }
+
+        /// <summary>
+        /// Set: the page's values that differ from the camera's are checked by the page, sent,
+        /// their result shown, and the page's values read again
+        /// </summary>
+        private void ApplySetButton()
+        {
+            this.ProgressType = ProgressTypeT.ApplySetButton;
+            this.IsSetButtonClick = true;
+            try
+            {
+                this.InitDataBeforeSetBtnClick();
+                List<CgiParamModel> setToCameraCgiParamModelList = this.GetCgiReqAllList()
+                    .Select(c => c.GetCgiParamModel())
+                    .Concat(this.GetPageCameraSetDataForNotView() ?? new List<CgiParamModel>())
+                    .Where(this.IsNeedSendToCamera).Distinct().ToList();
+                if (setToCameraCgiParamModelList.Count == 0 || !this.IsCanSubmitToCamera(setToCameraCgiParamModelList))
+                {
+                    return;
+                }
+                Dictionary<string, string> changedDic = new Dictionary<string, string>();
+                foreach (CgiParamModel cgiParamModel in setToCameraCgiParamModelList)
+                {
+                    this.AddChangedDic(cgiParamModel, changedDic);
+                }
+                this.HttpRes = this.CameraModifyHttpProcess(changedDic);
+                this.CameraModifyResultProcessBefore();
+                this.CameraModifyResultProcess(this.HttpRes, setToCameraCgiParamModelList);
+                this.ReadCameraInfo();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+            }
+            finally
+            {
+                this.IsSetButtonClick = false;
             }
         }
 
@@ -650,6 +720,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// </summary>
         public virtual void CameraModifyResultProcessBefore()
         {
+            // a sent page reads its values again, so that the result compares the camera's new ones
+            if (HttpHelper.IsResponseCode(this.HttpRes))
+            {
+                CameraDataRes.SetCameraData(this.GetCgiReqAllList());
+            }
         }
         /// <summary>
         /// GetCgiWebsiteDataType（ページごとに上書き）
@@ -863,7 +938,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// </summary>
         public virtual object[] InitCameraInfo(bool isGetCapabilityInfo = false)
         {
-            return null;
+            // the page's values from the camera (getdata) into CameraDataRes, where CgiParamMgr
+            // reads them: { failed, message, HTTP code }
+            string httpRes = CameraDataRes.SetCameraData(this.GetCgiReqAllList());
+            bool failed = !HttpHelper.IsResponseCode(httpRes);
+            return new object[] { failed, failed ? CommonFunc.GetErrorMsg<HttpStatusCodeT>(httpRes) : string.Empty, httpRes };
         }
         /// <summary>
         /// PsAPIClear（ページごとに上書き）
