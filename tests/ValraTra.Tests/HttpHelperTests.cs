@@ -46,7 +46,12 @@ namespace ValraTra.Tests
         }
     }
 
-    public class HttpHelperTests : IClassFixture<StartedCamera>
+    /// <summary>one camera stand-in for the test classes that talk to it (HttpHelper keeps one camera)</summary>
+    [CollectionDefinition("camera")]
+    public class CameraCollection : ICollectionFixture<StartedCamera> { }
+
+    [Collection("camera")]
+    public class HttpHelperTests
     {
         readonly CameraStub m_camera;
         public HttpHelperTests(StartedCamera camera) { m_camera = camera.Stub; }

@@ -63,7 +63,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
             this.LoadedEventCommand = new DelegateCommand(this.LoadedEvent);
             this.UnloadedEventCommand = new DelegateCommand(this.UnLoadedEvent);
-            this.OnSettingPageButtonClick = new DelegateCommand(this.SettingPageButtonClick);
+            this.OnSettingPageButtonClick = new DelegateCommand(this.ApplySetButton);
         }
 
         /// <summary>
@@ -518,16 +518,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             this.IsAllModifyAction();
         }
 
-        private void SettingPageButtonClick(object obj)
-        {
-            (this.EnlargeThumbnailViewModel?.GetCurrentViewModel() ?? this).ApplySetButton();
-        }
-
         /// <summary>
         /// Set: the page's values that differ from the camera's are checked by the page, sent,
         /// their result shown, and the page's values read again
         /// </summary>
-        private void ApplySetButton()
+        private void ApplySetButton(object obj)
         {
             this.ProgressType = ProgressTypeT.ApplySetButton;
             this.IsSetButtonClick = true;

@@ -44,6 +44,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             this.EnlargeWindow = window;
             this.EnlargeThumbnailViewModel = this;
             this.UpdateInfoAction = this.SetUpdateInfo;
+            // the main window's Set button runs on the page shown
+            this.OnSettingPageButtonClick = new DelegateCommand(o => this.m_CurrentViewModel?.OnSettingPageButtonClick.Execute(o));
         }
 
         #region 画面

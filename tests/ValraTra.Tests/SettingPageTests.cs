@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
+using Lorvolin.Bus.AdminConsole.ValraTra.Common;
+using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
+using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
+using Stubs.Camera;
+using Xunit;
+
+namespace ValraTra.Tests
+{
+    /// <summary>
+    /// A settings page reads its values and sends the changed ones with Set, against the camera stand-in.
+    /// The page is MQTTPageViewModel: the members these calls reach touch no WPF type. BasicPageViewModel
+    /// can't run under Mono: its InitCameraInfo calls PageSwitch (a Window field) and its IsCanSubmitToCamera
+    /// reads EnlargeThumbnailViewModel.EnlargeWindow, so neither compiles without PresentationFramework.
+    /// </summary>
+    [Collection("camera")]
+    public class SettingPageTests
+    {
+        readonly CameraStub m_camera;
+        readonly List<Tuple<string, bool>> m_shown = new List<Tuple<string, bool>>();
+        readonly MQTTPageViewModel m_page;
+
+        public SettingPageTests(StartedCamera camera)
+        {
+            m_camera = camera.Stub;
+            m_page = new MQTTPageViewModel(null, (text, ok) => m_shown.Add(Tuple.Create(text, ok)));
+        }
+
+        [Fact]
+        public void InitCameraInfo_ReadsThePagesValues()
+        {
+            m_camera.Settings["MQTT_TERMINAL2_TOPIC"] = "Cam/Gate";
+            Assert.Equal(new object[] { false, string.Empty, "200" }, m_page.InitCameraInfo());
+            Assert.Equal("Cam/Gate", CgiReqT.MQTT_Terminal2_Topic.GetStrValue());
+        }
+
+        [Fact]
+        public void Set_SendsTheChangedValue_AndReadsItBack()
+        {
+            m_page.InitCameraInfo();
+            CgiParamModel topic = CgiReqT.MQTT_Terminal1_Topic.GetCgiParamModel();
+            topic.SetValue = "Cam/Door";
+            try
+            {
+                m_page.OnSettingPageButtonClick.Execute(null);
+            }
+            finally { topic.SetValue = null; }
+            Assert.Equal("Cam/Door", m_camera.Settings["MQTT_TERMINAL1_TOPIC"]);
+            Assert.Equal(Tuple.Create(CommonFunc.GetErrorMsg<HttpStatusCodeT>("200"), true), m_shown[0]);
+            Assert.Equal("Cam/Door", CgiReqT.MQTT_Terminal1_Topic.GetStrValue());
+            Assert.True(m_page.IsAllModify);
+            Assert.False(m_page.IsSetButtonClick);
+        }
+
+        [Fact]
+        public void Set_OfAValueTheCameraRefuses_ShowsTheFailure()
+        {
+            // MQTT_AT is "Not support" on this camera: the set is refused with 400
+            m_page.InitCameraInfo();
+            CgiParamModel at = CgiReqT.MQTT_AT.GetCgiParamModel();
+            at.SetValue = "1";
+            try
+            {
+                m_page.OnSettingPageButtonClick.Execute(null);
+            }
+            finally { at.SetValue = null; }
+            Assert.Equal("Not support", m_camera.Settings["MQTT_AT"]);
+            Assert.Equal(Tuple.Create(CommonFunc.GetErrorMsg<HttpStatusCodeT>("400"), false), Assert.Single(m_shown));
+        }
+    }
+}
