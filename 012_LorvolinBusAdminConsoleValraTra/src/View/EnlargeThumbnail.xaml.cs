@@ -25,6 +25,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.View
         public EnlargeThumbnail()
         {
             InitializeComponent();
+            this.btnSet.Content = CommonFunc.GetLanguageStr(10156);
             if (!string.IsNullOrEmpty(SharedInstance.StdFontFaceName))
             {
                 this.FontFamily = new FontFamily(SharedInstance.StdFontFaceName);

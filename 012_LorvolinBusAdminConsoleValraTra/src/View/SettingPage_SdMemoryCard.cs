@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using Lorvolin.Bus.AdminConsole.ValraTra.Control;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.View
 {
@@ -15,6 +16,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.View
         public SettingPage_SdMemoryCard(object vm)
         {
             this.DataContext = vm;
+            // the page root: its elements take the page's IsAllModify and Set command from it
+            var root = new GridElement();
+            root.SetBinding(GridElement.IsAllModifyProperty, "SdMemoryCardViewModel.IsAllModify");
+            root.SetBinding(GridElement.SetButtonCommandProperty, "SdMemoryCardViewModel.OnSettingPageButtonClick");
+            this.Content = root;
         }
     }
 }
