@@ -29,11 +29,28 @@ namespace ValraTra.Tests
         }
 
         [Fact]
-        public void InitCameraInfo_ReadsThePagesValues()
+        public void Opening_ReadsThePagesValues_AndShowsThem()
         {
             m_camera.Settings["MQTT_TERMINAL2_TOPIC"] = "Cam/Gate";
             Assert.Equal(new object[] { false, string.Empty, "200" }, m_page.InitCameraInfo());
-            Assert.Equal("Cam/Gate", CgiReqT.MQTT_Terminal2_Topic.GetStrValue());
+            m_camera.Settings["MQTT_TERMINAL2_TOPIC"] = "Cam/Yard";
+            m_page.LoadedEventCommand.Execute(null);
+            Assert.Equal("Cam/Yard", CgiReqT.MQTT_Terminal2_Topic.GetStrValue());
+            Assert.True(m_page.IsAllModify);
+            Assert.Empty(m_shown);
+        }
+
+        [Fact]
+        public void Opening_WhenTheCameraRefusesTheRead_ShowsWhy()
+        {
+            m_camera.Password = "changed";
+            try
+            {
+                m_page.LoadedEventCommand.Execute(null);
+            }
+            finally { m_camera.Password = "pw"; }
+            Assert.Equal(Tuple.Create(CommonFunc.GetErrorMsg<HttpStatusCodeT>("401"), false), Assert.Single(m_shown));
+            Assert.False(m_page.IsAllModify);
         }
 
         [Fact]

@@ -488,7 +488,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 this.m_CgiReqAllList = this.GetCgiReqAllList() ?? new List<CgiReqT>();
                 this.InitLanguageByPage();
                 this.LoadedProcessByPage(obj);
-                this.ReadCameraInfo();
             }
             catch (Exception ex)
             {
@@ -497,6 +496,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             finally
             {
                 this.isLoaded = true;
+            }
+            // the page's values, once it is loaded (the AI pages read their app data only then)
+            try
+            {
+                this.ReadCameraInfo();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
             }
         }
 
