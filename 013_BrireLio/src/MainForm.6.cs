@@ -319,78 +319,79 @@ namespace BrireLio
 			finally
 			{
 				// Every COM reference taken above is released explicitly, children before parents.
-				// Otherwise the Excel process can stay alive after Quit.
-				if (worksheetSammary != null)
+				// Otherwise the Excel process can stay alive after Quit. Objects that are not COM objects
+				// (the Excel stand-in off Windows) hold nothing to release.
+				if (worksheetSammary != null && Marshal.IsComObject(worksheetSammary))
 				{
 					Marshal.ReleaseComObject(worksheetSammary);
 					worksheetSammary = null;
 				}
-				if (worksheetRecoder != null)
+				if (worksheetRecoder != null && Marshal.IsComObject(worksheetRecoder))
 				{
 					Marshal.ReleaseComObject(worksheetRecoder);
 					worksheetRecoder = null;
 				}
-				if (worksheetRecTerm != null)
+				if (worksheetRecTerm != null && Marshal.IsComObject(worksheetRecTerm))
 				{
 					Marshal.ReleaseComObject(worksheetRecTerm);
 					worksheetRecTerm = null;
 				}
-				if (worksheetLog != null)
+				if (worksheetLog != null && Marshal.IsComObject(worksheetLog))
 				{
 					Marshal.ReleaseComObject(worksheetLog);
 					worksheetLog = null;
 				}
-				if (worksheetAlarmCount != null)
+				if (worksheetAlarmCount != null && Marshal.IsComObject(worksheetAlarmCount))
 				{
 					Marshal.ReleaseComObject(worksheetAlarmCount);
 					worksheetAlarmCount = null;
 				}
-				if (worksheetDisk != null)
+				if (worksheetDisk != null && Marshal.IsComObject(worksheetDisk))
 				{
 					Marshal.ReleaseComObject(worksheetDisk);
 					worksheetDisk = null;
 				}
-				if (worksheetSmart != null)
+				if (worksheetSmart != null && Marshal.IsComObject(worksheetSmart))
 				{
 					Marshal.ReleaseComObject(worksheetSmart);
 					worksheetSmart = null;
 				}
-				if (worksheetSmartText != null)
+				if (worksheetSmartText != null && Marshal.IsComObject(worksheetSmartText))
 				{
 					Marshal.ReleaseComObject(worksheetSmartText);
 					worksheetSmartText = null;
 				}
-				if (worksheetSmartTextChart != null)
+				if (worksheetSmartTextChart != null && Marshal.IsComObject(worksheetSmartTextChart))
 				{
 					Marshal.ReleaseComObject(worksheetSmartTextChart);
 					worksheetSmartTextChart = null;
 				}
-				if (worksheetRaidDown != null)
+				if (worksheetRaidDown != null && Marshal.IsComObject(worksheetRaidDown))
 				{
 					Marshal.ReleaseComObject(worksheetRaidDown);
 					worksheetRaidDown = null;
 				}
-				if (worksheetLicense != null)
+				if (worksheetLicense != null && Marshal.IsComObject(worksheetLicense))
 				{
 					Marshal.ReleaseComObject(worksheetLicense);
 					worksheetLicense = null;
 				}
-				if (sheets != null)
+				if (sheets != null && Marshal.IsComObject(sheets))
 				{
 					Marshal.ReleaseComObject(sheets);
 					sheets = null;
 				}
-				if (workbook != null)
+				if (workbook != null && Marshal.IsComObject(workbook))
 				{
 					Marshal.ReleaseComObject(workbook);
 					workbook = null;
 				}
-				if (workbooks != null)
+				if (workbooks != null && Marshal.IsComObject(workbooks))
 				{
 					Marshal.ReleaseComObject(workbooks);
 					workbooks = null;
 				}
-				if (excel != null)
+				if (excel != null && Marshal.IsComObject(excel))
 				{
 					Marshal.ReleaseComObject(excel);
 					excel = null;

@@ -301,7 +301,7 @@ namespace BrireLio
 		/// SMARTTEXT の温度を出力する場合の変換処理を行います.
 		/// </summary>
 		/// <param name="value">入力データ(摂氏)</param>
-		/// <returns>出力データに変換した値(デフォルトでは入力値をそのまま出力、華氏選択時は32度足した値を出力します)</returns>
+		/// <returns>出力データに変換した値(デフォルトでは入力値をそのまま出力、華氏選択時は value * 9 / 5 + 32 の値を出力します)</returns>
 		public long ConvertTemperatureValue(long value)
 		{
 			if (this.InvokeRequired)
@@ -313,9 +313,8 @@ namespace BrireLio
 
 			if (rbTempFahrenheit.Checked)
 			{
-				// The Fahrenheit choice adds 32 to the stored value and nothing more, so 40 is
-				// shown as 72.
-				return value + 32;
+				// Fahrenheit is value * 9 / 5 + 32 in whole degrees, so 40 is shown as 104.
+				return value * 9 / 5 + 32;
 			}
 
 			return value;

@@ -32,7 +32,7 @@ namespace BrireLio
                     string fileName = this.m_SelectedLorvivioName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
                     string filter = string.Empty;
 
-                    if ((System.Type)null != System.Type.GetTypeFromProgID("Excel.Application"))
+                    if (this.IsExcelInstalled())
                     {
                         if (filter.Length != 0)
                         {
@@ -115,6 +115,12 @@ namespace BrireLio
                 {
                     return true;
                 }
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no COM registry and does not implement this call ("Unmanaged activation is
+                // not supported"); there the Excel stand-in that the build references is the Excel host.
+                return true;
             }
             catch (Exception err)
             {

@@ -222,15 +222,14 @@ namespace BrireLio
             string maxStr = smartTextValues[points - 1].Date.ToString();
 
             bool isLastIndex = true;
-            // Walks the list from its last entry to its first, so the last entry lands at x = 0
-            // and the first at the far right. Reversing the loop flips the direction of every
-            // chart.
-            for (int index = points - 1; index >= 0; index--)
+            // The list is oldest first, so the first (oldest) entry lands at x = 0 and the last
+            // (newest) at the far right.
+            for (int index = 0; index < points; index++)
             {
-                // X is only an ordinal. With 3 readings, index 2 gives 0 s, index 1 gives 1 s and
-                // index 0 gives 2 s. The designer switches off the axis labels, so the unit never
+                // X is only an ordinal. With 3 readings, index 0 gives 0 s, index 1 gives 1 s and
+                // index 2 gives 2 s. The designer switches off the axis labels, so the unit never
                 // shows.
-                var elapsed = new TimeSpan(0, 0, points - 1 - index);
+                var elapsed = new TimeSpan(0, 0, index);
 
                 // ChartHourMeter
                 this.chartHourMeter.Series[0].Points.AddXY(elapsed.TotalSeconds, (double)smartTextValues[index].HourMeter);

@@ -77,6 +77,7 @@ namespace BrireLio.Tests
             {
                 MainForm form = OpenAnalysed(Ui.TempDir("analyse"));
                 Assert.Contains(Ui.Get<ListView>(form, "lvSmartInfo").Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "0x002EE0(12000)"));
+                Assert.Contains(Ui.Get<ListView>(form, "lvSmartInfo").Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "(09)Power On Hours #"));
                 Assert.Equal(3, Ui.Get<ListView>(form, "lvSmartTextInfo").Items.Cast<ListViewItem>().Count(i => i.SubItems[1].Text.Length > 0));
                 Assert.Contains("SN0001", Ui.Get<Label>(form, "lblRecInfoMessage").Text);
                 ListView log = Ui.Get<ListView>(form, "lvLogInfo");
@@ -88,15 +89,14 @@ namespace BrireLio.Tests
                 Assert.Contains(Ui.Get<ListView>(form, "lvRaidDownInfo").Items.Cast<ListViewItem>(), i => i.SubItems[5].Text == "Read error");
                 Assert.True(Ui.Get<ListView>(form, "lvLicenseInfo").Items.Count > 0);
 
-                // The HDD filter hides the disk entries; Fahrenheit changes the grid's temperature.
+                // The HDD filter hides the disk entries; Fahrenheit turns the grid's 38 °C into 100 °F.
                 Ui.Get<CheckBox>(form, "chkLogFilter_Hdd").CheckState = CheckState.Unchecked;
                 Application.DoEvents();
                 Assert.DoesNotContain(log.Items.Cast<ListViewItem>(), i => i.SubItems[3].Text == "HDD1 error");
                 Label temp = Ui.Get<Label>(form, "lblDisk0_1_Temp");
-                string celsius = temp.Text;
                 Ui.Get<RadioButton>(form, "rbTempFahrenheit").Checked = true;
                 Application.DoEvents();
-                Assert.NotEqual(celsius, temp.Text);
+                Assert.Equal("100", temp.Text);
                 form.Close();
             });
         }
@@ -111,33 +111,44 @@ namespace BrireLio.Tests
                 Form chartForm = Ui.Get<Form>(form, "m_SmartChartForm");
                 dynamic hours = chartForm.Controls.Find("chartHourMeter", true)[0];
                 Assert.Equal(2, (int)hours.Series[0].Points.Count);
+                // The oldest reading (12000 h) is drawn at x = 0.
+                Assert.Equal(12000.0, (double)hours.Series[0].Points.Find((Predicate<dynamic>)(p => p.X == 0)).Y);
                 form.Close();
             });
         }
 
         [Fact]
-        public void SaveWritesAnElevenSheetWorkbookWithCharts()
+        public void SaveAllWritesAWorkbookPerBundle()
         {
-            string root = Ui.TempDir("excel");
-            string file = Path.Combine(root, "out.xlsx"); 
+            string root = Ui.TempDir("saveall");
+            SampleBundle.WriteZipBundle(Path.Combine(root, "in", "a"));
+            SampleBundle.WriteNts(Path.Combine(root, "in", "b"));
             Ui.Run(() =>
             {
-                MainForm form = OpenAnalysed(root);
-                BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true };
-                // The stand-in objects are no COM objects: the closing Marshal.ReleaseComObject calls throw after the save.
-                Exception release = Assert.ThrowsAny<Exception>(() => Ui.Call(form, "SaveExcelFile", worker, 0, 10, file, "x"));
-                Assert.IsType<ArgumentException>(release.InnerException);
+                MainForm form = Open(Path.Combine(root, "out"));
+                ListView files = Ui.Get<ListView>(form, "lvSmartFile");
+                DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
+                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Ui.WaitFor(() => files.Items.Count == 2 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "the scan");
+                // The rows as Save all hands them to the worker (the folder dialog aside); both bundles hold one recorder, so the files are numbered.
+                List<ExcelParam> rows = files.Items.Cast<ListViewItem>().Select((i, n) => new ExcelParam { SelectRecName = i.SubItems[0].Text, SelectFile = i.SubItems[2].Text, DrawSelectFile = i.SubItems[4].Text, ArchiveFile = i.SubItems[3].Text, SaveFile = Path.Combine(root, n + ".xlsx") }).ToList();
+                BackgroundWorker worker = Ui.Get<BackgroundWorker>(form, "ExcelOutputWorker");
+                worker.RunWorkerAsync(rows);
+                Ui.WaitFor(() => !worker.IsBusy, () => "the save", 100);
                 form.Close();
             });
-            using (XLWorkbook book = new XLWorkbook(file))
+            foreach (string file in new[] { "0.xlsx", "1.xlsx" })
             {
-                Assert.Equal(11, book.Worksheets.Count);
-                Assert.Equal("Summary", book.Worksheet(1).Name);
-                Assert.Contains(book.Worksheet("Smart").CellsUsed(), c => c.GetString() == "0x002EE0(12000)");
-            }
-            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false))
-            {
-                Assert.Equal(8, doc.WorkbookPart.WorksheetParts.Sum(p => p.DrawingsPart == null ? 0 : p.DrawingsPart.ChartParts.Count()));
+                using (XLWorkbook book = new XLWorkbook(Path.Combine(root, file)))
+                {
+                    Assert.Equal(11, book.Worksheets.Count);
+                    Assert.Equal("Summary", book.Worksheet(1).Name);
+                    Assert.Contains(book.Worksheet("Smart").CellsUsed(), c => c.GetString() == "0x002EE0(12000)");
+                }
+                using (SpreadsheetDocument doc = SpreadsheetDocument.Open(Path.Combine(root, file), false))
+                {
+                    Assert.Equal(8, doc.WorkbookPart.WorksheetParts.Sum(p => p.DrawingsPart == null ? 0 : p.DrawingsPart.ChartParts.Count()));
+                }
             }
         }
 
