@@ -528,7 +528,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         /// <summary>
         /// Set: the page's values that differ from the camera's are checked by the page, sent,
-        /// their result shown, and the page's values read again
+        /// their result shown, and the page's values read again (obj: the page shown, whose
+        /// elements give the values they show)
         /// </summary>
         private void ApplySetButton(object obj)
         {
@@ -540,6 +541,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 List<CgiParamModel> setToCameraCgiParamModelList = this.GetCgiReqAllList()
                     .Select(c => c.GetCgiParamModel())
                     .Concat(this.GetPageCameraSetDataForNotView() ?? new List<CgiParamModel>())
+                    .Concat(obj == null ? new List<CgiParamModel>() : this.GetElementSetData(obj))
                     .Where(this.IsNeedSendToCamera).Distinct().ToList();
                 if (setToCameraCgiParamModelList.Count == 0 || !this.IsCanSubmitToCamera(setToCameraCgiParamModelList))
                 {
@@ -563,6 +565,30 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             {
                 this.IsSetButtonClick = false;
             }
+        }
+
+        /// <summary>
+        /// the page's elements that have a CgiReq and are to be sent: an element whose value differs
+        /// from the camera's puts it in its model's SetValue; its model and the other models it
+        /// sends with it are returned (the elements are WPF types, reached only when a page is given)
+        /// </summary>
+        private List<CgiParamModel> GetElementSetData(object page)
+        {
+            List<CgiParamModel> result = new List<CgiParamModel>();
+            foreach (Control.ElementBase element in VisualHelper.FindAllVisualChild<Control.ElementBase>(page as System.Windows.DependencyObject) ?? new List<Control.ElementBase>())
+            {
+                if (element.CgiReq == CgiReqT.NONE || element.IsSubmit != true || !element.IsEnableSubmit || element.IsNotSetToCamera() || element.CgiParamModel == null)
+                {
+                    continue;
+                }
+                if (!element.EqualsCheck(false))
+                {
+                    element.CgiParamModel.SetValue = element.GetStringToCameraValue(false);
+                }
+                result.Add(element.CgiParamModel);
+                result.AddRange(element.GetOtherCgiParam() ?? new List<CgiParamModel>());
+            }
+            return result;
         }
 
         private void UnLoadedEvent(object obj)

@@ -44,8 +44,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             this.EnlargeWindow = window;
             this.EnlargeThumbnailViewModel = this;
             this.UpdateInfoAction = this.SetUpdateInfo;
-            // the main window's Set button runs on the page shown
-            this.OnSettingPageButtonClick = new DelegateCommand(o => this.m_CurrentViewModel?.OnSettingPageButtonClick.Execute(o));
+            // the main window's Set button runs on the page shown, and hands it the page (its elements' values)
+            this.OnSettingPageButtonClick = new DelegateCommand(o => this.m_CurrentViewModel?.OnSettingPageButtonClick.Execute(this.EnlargeWindow?.frame.Content));
         }
 
         #region 画面
