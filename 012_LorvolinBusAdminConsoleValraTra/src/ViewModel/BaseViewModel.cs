@@ -577,15 +577,16 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             List<CgiParamModel> result = new List<CgiParamModel>();
             foreach (Control.ElementBase element in VisualHelper.FindAllVisualChild<Control.ElementBase>(page as System.Windows.DependencyObject) ?? new List<Control.ElementBase>())
             {
-                if (element.CgiReq == CgiReqT.NONE || element.IsSubmit != true || !element.IsEnableSubmit || element.IsNotSetToCamera() || element.CgiParamModel == null)
+                CgiParamModel model = element.CgiParamModel;
+                if (element.CgiReq == CgiReqT.NONE || element.IsSubmit != true || !element.IsEnableSubmit || element.IsNotSetToCamera() || model == null)
                 {
                     continue;
                 }
                 if (!element.EqualsCheck(false))
                 {
-                    element.CgiParamModel.SetValue = element.GetStringToCameraValue(false);
+                    model.SetValue = element.GetStringToCameraValue(false);
                 }
-                result.Add(element.CgiParamModel);
+                result.Add(model);
                 result.AddRange(element.GetOtherCgiParam() ?? new List<CgiParamModel>());
             }
             return result;
