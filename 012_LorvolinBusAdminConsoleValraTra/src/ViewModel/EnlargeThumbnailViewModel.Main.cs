@@ -46,6 +46,21 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             this.UpdateInfoAction = this.SetUpdateInfo;
             // the main window's Set button runs on the page shown, and hands it the page (its elements' values)
             this.OnSettingPageButtonClick = new DelegateCommand(o => this.m_CurrentViewModel?.OnSettingPageButtonClick.Execute(this.EnlargeWindow?.frame.Content));
+            this.GraphicsEventCommand = new DelegateCommand(this.GraphicsEvent);
+        }
+
+        /// <summary>
+        /// the live view's figure-area event (LiveControl.GraphicsEventCommand)
+        /// </summary>
+        public System.Windows.Input.ICommand GraphicsEventCommand { get; set; }
+
+        /// <summary>
+        /// hands the figure-area event (objs[1]) to the page shown
+        /// </summary>
+        private void GraphicsEvent(object obj)
+        {
+            object[] objs = (object[])obj;
+            this.m_CurrentViewModel?.DrawGraphicsEvent((AxIPROPSAPILib._IipropsapiCtrlEvents_OnFigureAreaIDEvent)objs[1]);
         }
 
         #region 画面
