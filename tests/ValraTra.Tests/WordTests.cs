@@ -33,6 +33,22 @@ namespace ValraTra.Tests
         }
 
         [Fact]
+        public void MenuEntryName_IsItsWord()
+        {
+            WordingCtrl shown = SharedInstance.Wording;
+            SharedInstance.Wording = Load(WordingCtrl.LanguageType.ENGLISH);
+            try
+            {
+                // MenuViewModel names the SD memory card page by word id 60103
+                Assert.Equal("SD memory card", CommonFunc.GetLanguageStr(60103));
+            }
+            finally
+            {
+                SharedInstance.Wording = shown;
+            }
+        }
+
+        [Fact]
         public void EveryWordIdConstant_HasAWord()
         {
             WordingCtrl wording = Load(WordingCtrl.LanguageType.ENGLISH);
