@@ -31,13 +31,14 @@ namespace ValraTra.Tests
         [Fact]
         public void Opening_ReadsThePagesValues_AndShowsThem()
         {
-            m_camera.Settings["MQTT_TERMINAL2_TOPIC"] = "Cam/Gate";
-            Assert.Equal(new object[] { false, string.Empty, "200" }, m_page.InitCameraInfo());
             m_camera.Settings["MQTT_TERMINAL2_TOPIC"] = "Cam/Yard";
             m_page.LoadedEventCommand.Execute(null);
             Assert.Equal("Cam/Yard", CgiReqT.MQTT_Terminal2_Topic.GetStrValue());
             Assert.True(m_page.IsAllModify);
             Assert.Empty(m_shown);
+            m_camera.Settings["MQTT_TERMINAL2_TOPIC"] = "Cam/Gate";
+            Assert.Equal(new object[] { false, string.Empty, "200" }, m_page.InitCameraInfo());
+            Assert.Equal("Cam/Gate", CgiReqT.MQTT_Terminal2_Topic.GetStrValue());
         }
 
         [Fact]
@@ -53,10 +54,14 @@ namespace ValraTra.Tests
             Assert.False(m_page.IsAllModify);
         }
 
+        /// <summary>
+        /// MQTTPageViewModel.GetShowPageCgiList reads m_CgiReqCheckList: the page's requests, both for
+        /// the read and for the read after the Set.
+        /// </summary>
         [Fact]
-        public void Set_SendsTheChangedValue_AndReadsItBack()
+        public void Set_OnAPageThatReadsItsCheckList_ReportsSuccess_AndReadsTheNewValue()
         {
-            m_page.InitCameraInfo();
+            m_page.LoadedEventCommand.Execute(null);
             CgiParamModel topic = CgiReqT.MQTT_Terminal1_Topic.GetCgiParamModel();
             topic.SetValue = "Cam/Door";
             try
@@ -75,7 +80,7 @@ namespace ValraTra.Tests
         public void Set_OfAValueTheCameraRefuses_ShowsTheFailure()
         {
             // MQTT_AT is "Not support" on this camera: the set is refused with 400
-            m_page.InitCameraInfo();
+            m_page.LoadedEventCommand.Execute(null);
             CgiParamModel at = CgiReqT.MQTT_AT.GetCgiParamModel();
             at.SetValue = "1";
             try

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Windows.Input;
 
 namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
@@ -22,7 +23,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
     /// <summary>
     /// Base of the page, window and menu view models: change notification, the main window's
     /// view model, the page size, the values handed to the progress worker, the set-button flow
-    /// (AddChangedDic → CameraModifyHttpProcess → CameraModifyResultProcess) and the page hooks
+    /// (UpdateSetValue, AddChangedDic → CameraModifyHttpProcess → CameraModifyResultProcess) and the page hooks
     /// that the pages override.
     /// </summary>
     public abstract partial class BaseViewModel : INotifyPropertyChanged
@@ -33,9 +34,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         private bool isLoaded;
 
         /// <summary>
-        /// 確認対象のCGI（GetCgiReqCheckListの元）
+        /// 確認対象のCGI（GetCgiReqCheckListの元）: the page's requests, the same list as m_CgiReqAllList
         /// </summary>
-        protected List<CgiReqT> m_CgiReqCheckList = new List<CgiReqT>();
+        protected List<CgiReqT> m_CgiReqCheckList => this.m_CgiReqAllList;
 
         /// <summary>
         /// the page's requests (GetCgiReqAllList), taken again each time the page loads
@@ -497,10 +498,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             {
                 this.isLoaded = true;
             }
-            // the page's values, once it is loaded (the AI pages read their app data only then)
+            // the page's values, once it is loaded, then the page's own camera data (the AI pages
+            // read their app data there)
             try
             {
-                this.ReadCameraInfo();
+                if (this.ReadCameraInfo())
+                {
+                    this.LoadedProcessByPageGetCameraData(this.EnlargeThumbnailViewModel == null ? string.Empty : this.GetMenuInstallId());
+                }
             }
             catch (Exception ex)
             {
@@ -509,27 +514,58 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         }
 
         /// <summary>
-        /// reads the page's values from the camera (InitCameraInfo) and shows them, or shows why
-        /// they could not be read
+        /// reads the page's values from the camera (InitCameraInfo, with the capability first when
+        /// asked) and shows them, or shows why they could not be read; then the page's hook
         /// </summary>
-        private void ReadCameraInfo()
+        /// <returns>the values were read</returns>
+        private bool ReadCameraInfo(bool isGetCapabilityInfo = false)
         {
-            object[] result = this.InitCameraInfo();
-            if (result != null && Convert.ToBoolean(result[0]))
+            object[] result = this.InitCameraInfo(isGetCapabilityInfo);
+            bool isRead = result == null || !Convert.ToBoolean(result[0]);
+            if (!isRead)
             {
                 this.UpdateInfoAction?.Invoke(Convert.ToString(result[1]), false);
-                return;
             }
-            this.InitInfoByCameraData();
-            this.IsAllModify = false;
-            this.IsAllModify = true;
-            this.IsAllModifyAction();
+            else
+            {
+                this.InitInfoByCameraData();
+                this.IsAllModify = false;
+                this.IsAllModify = true;
+                this.IsAllModifyAction();
+            }
+            this.InitCameraInfoProgressByPage();
+            return isRead;
         }
 
         /// <summary>
-        /// Set: the page's values that differ from the camera's are checked by the page, sent,
-        /// their result shown, and the page's values read again (obj: the page shown, whose
-        /// elements give the values they show)
+        /// install id of the app of the menu entry shown (empty for a standard page; reached only
+        /// with a main window)
+        /// </summary>
+        private string GetMenuInstallId()
+        {
+            return this.EnlargeThumbnailViewModel.MenuViewModel?.MenuSelectSubItem?.GetFuncId()?.ToInstallId() ?? string.Empty;
+        }
+
+        /// <summary>
+        /// restarts the live view: the control stops (LiveControl acts on a change to true) and
+        /// the page starts it again (StartPsAPI); reached only with a main window
+        /// </summary>
+        private void RestartPsAPI()
+        {
+            Control.LiveControl liveControl = this.EnlargeThumbnailViewModel.EnlargeWindow?.LiveControl;
+            if (liveControl != null)
+            {
+                liveControl.StopLivePlay = false;
+                liveControl.StopLivePlay = true;
+                this.StartPsAPI();
+            }
+        }
+
+        /// <summary>
+        /// Set: the page's models (GetCgiReqCheckList's, the page's own and its elements'; an
+        /// unchanged one has no SetValue) are checked by the page, the ones that differ from the
+        /// camera's are sent, the page waits and reads its values again, and the result is shown
+        /// (obj: the page shown, whose elements give the values they show)
         /// </summary>
         private void ApplySetButton(object obj)
         {
@@ -538,24 +574,33 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             try
             {
                 this.InitDataBeforeSetBtnClick();
-                List<CgiParamModel> setToCameraCgiParamModelList = this.GetCgiReqAllList()
+                List<CgiParamModel> setToCameraCgiParamModelList = this.GetCgiReqCheckList()
                     .Select(c => c.GetCgiParamModel())
                     .Concat(this.GetPageCameraSetDataForNotView() ?? new List<CgiParamModel>())
                     .Concat(obj == null ? new List<CgiParamModel>() : this.GetElementSetData(obj))
-                    .Where(this.IsNeedSendToCamera).Distinct().ToList();
-                if (setToCameraCgiParamModelList.Count == 0 || !this.IsCanSubmitToCamera(setToCameraCgiParamModelList))
+                    .Where(m => m != null).Distinct().ToList();
+                if (!this.IsCheckValueChanges() || !this.HasChangedSetData(setToCameraCgiParamModelList) || !this.IsCanSubmitToCamera(setToCameraCgiParamModelList))
                 {
                     return;
                 }
+                // compared with the values read before the Set
+                bool isRestartPsAPI = this.IsRestartPsAPI(setToCameraCgiParamModelList, false);
                 Dictionary<string, string> changedDic = new Dictionary<string, string>();
-                foreach (CgiParamModel cgiParamModel in setToCameraCgiParamModelList)
+                foreach (CgiParamModel cgiParamModel in setToCameraCgiParamModelList.Where(this.IsNeedSendToCamera))
                 {
+                    this.UpdateSetValue(cgiParamModel, changedDic);
                     this.AddChangedDic(cgiParamModel, changedDic);
                 }
                 this.HttpRes = this.CameraModifyHttpProcess(changedDic);
+                Thread.Sleep(this.GetSetDataSleepTime());
                 this.CameraModifyResultProcessBefore();
                 this.CameraModifyResultProcess(this.HttpRes, setToCameraCgiParamModelList);
-                this.ReadCameraInfo();
+                this.SettingCompletedPorcess();
+                if (isRestartPsAPI && this.EnlargeThumbnailViewModel != null)
+                {
+                    this.RestartPsAPI();
+                }
+                this.ReadCameraInfo(this.IsNeedCapabilityRefresh());
             }
             catch (Exception ex)
             {
@@ -569,8 +614,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         /// <summary>
         /// the page's elements that have a CgiReq and are to be sent: an element whose value differs
-        /// from the camera's puts it in its model's SetValue; its model and the other models it
-        /// sends with it are returned (the elements are WPF types, reached only when a page is given)
+        /// from the camera's puts it in its model's SetValue, an unchanged one clears it; its model
+        /// and the other models it sends with it are returned (the elements are WPF types, reached
+        /// only when a page is given)
         /// </summary>
         private List<CgiParamModel> GetElementSetData(object page)
         {
@@ -585,6 +631,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 if (!element.EqualsCheck(false))
                 {
                     model.SetValue = element.GetStringToCameraValue(false);
+                }
+                else
+                {
+                    model.SetValue = null;
                 }
                 result.Add(model);
                 result.AddRange(element.GetOtherCgiParam() ?? new List<CgiParamModel>());
@@ -753,7 +803,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             // a sent page reads its values again, so that the result compares the camera's new ones
             if (HttpHelper.IsResponseCode(this.HttpRes))
             {
-                CameraDataRes.SetCameraData(this.GetCgiReqAllList());
+                CameraDataRes.SetCameraData(this);
             }
         }
         /// <summary>
@@ -777,11 +827,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             return default(int);
         }
         /// <summary>
-        /// UpdateSetValue（ページごとに上書き）
+        /// UpdateSetValue（ページごとに上書き）: a model to send, before AddChangedDic puts it in changedDic
         /// </summary>
         public virtual void UpdateSetValue(CgiParamModel cgiParamModel, Dictionary<string, string> changedDic)
         {
-            this.AddChangedDic(cgiParamModel, changedDic);
         }
         /// <summary>
         /// GetCgiReqCheckList（ページごとに上書き）
@@ -968,9 +1017,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// </summary>
         public virtual object[] InitCameraInfo(bool isGetCapabilityInfo = false)
         {
-            // the page's values from the camera (getdata) into CameraDataRes, where CgiParamMgr
-            // reads them: { failed, message, HTTP code }
-            string httpRes = CameraDataRes.SetCameraData(this.GetCgiReqAllList());
+            // the capability when asked, then the page's values (getdata of its GetShowPageCgiList)
+            // into CameraDataRes, where CgiParamMgr reads them: { failed, message, HTTP code }
+            string httpRes = isGetCapabilityInfo ? CameraCapabilityInfo.Instance.SetCameraCapabilityInfo() : "200";
+            if (HttpHelper.IsResponseCode(httpRes))
+            {
+                httpRes = CameraDataRes.SetCameraData(this);
+            }
             bool failed = !HttpHelper.IsResponseCode(httpRes);
             return new object[] { failed, failed ? CommonFunc.GetErrorMsg<HttpStatusCodeT>(httpRes) : string.Empty, httpRes };
         }
@@ -1097,7 +1150,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         /// </summary>
         protected virtual bool HasChangedSetData(List<CgiParamModel> setToCameraCgiParamModelList)
         {
-            return setToCameraCgiParamModelList != null && setToCameraCgiParamModelList.Any(m => m.SetValue != null);
+            return setToCameraCgiParamModelList != null && setToCameraCgiParamModelList.Any(this.IsNeedSendToCamera);
         }
         /// <summary>
         /// RefreshAfterPositionChanged（ページごとに上書き）
@@ -1402,10 +1455,16 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
         }
         /// <summary>
-        /// StartPsAPI（ページごとに上書き）
+        /// StartPsAPI（ページごとに上書き）: starts the live view (LiveControl acts on a change to true)
         /// </summary>
         public virtual void StartPsAPI()
         {
+            Control.LiveControl liveControl = this.EnlargeThumbnailViewModel?.EnlargeWindow?.LiveControl;
+            if (liveControl != null)
+            {
+                liveControl.StartLivePlay = false;
+                liveControl.StartLivePlay = true;
+            }
         }
         /// <summary>
         /// IsNeedCapabilityRefresh（ページごとに上書き）
