@@ -515,7 +515,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         /// <summary>
         /// reads the page's values from the camera (InitCameraInfo, with the capability first when
-        /// asked) and shows them, or shows why they could not be read; then the page's hook
+        /// asked) and shows them, or shows why they could not be read; then InitCameraInfoProgressByPage
         /// </summary>
         /// <returns>the values were read</returns>
         private bool ReadCameraInfo(bool isGetCapabilityInfo = false)
