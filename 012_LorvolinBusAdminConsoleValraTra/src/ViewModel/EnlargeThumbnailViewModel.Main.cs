@@ -47,6 +47,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             // the main window's Set button runs on the page shown, and hands it the page (its elements' values)
             this.OnSettingPageButtonClick = new DelegateCommand(o => this.m_CurrentViewModel?.OnSettingPageButtonClick.Execute(this.EnlargeWindow?.frame.Content));
             this.GraphicsEventCommand = new DelegateCommand(this.GraphicsEvent);
+            // the preset-position values CameraDataRes' preset lists read from the cache, asked for with the pages that show them
+            this.PresetPositionDefCGIList = new List<CgiReqT> { CgiReqT.preset, CgiReqT.afmode, CgiReqT.stoptime, CgiReqT.preposiid_display, CgiReqT.hp,
+                CgiReqT.PREPOSINAME32_1, CgiReqT.PREPOSINAME32_2, CgiReqT.PREPOSINAME32_3, CgiReqT.PREPOSINAME32_4, CgiReqT.PREPOSINAME32_5, CgiReqT.PREPOSINAME32_6, CgiReqT.PREPOSINAME32_7, CgiReqT.PREPOSINAME32_8 };
         }
 
         /// <summary>
