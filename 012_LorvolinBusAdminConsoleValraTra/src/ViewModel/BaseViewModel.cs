@@ -563,8 +563,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         /// <summary>
         /// Set: the page's models (GetCgiReqCheckList's, the page's own and its elements'; an
-        /// unchanged one has no SetValue) are checked by the page, the ones that differ from the
-        /// camera's are sent, the page waits and reads its values again, and the result is shown
+        /// unchanged one has no SetValue) are checked by the page, each goes through the page's
+        /// UpdateSetValue and AddChangedDic (the base adds the ones that differ from the camera's),
+        /// the page waits and reads its values again, and the result is shown
         /// (obj: the page shown, whose elements give the values they show)
         /// </summary>
         private void ApplySetButton(object obj)
@@ -586,7 +587,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 // compared with the values read before the Set
                 bool isRestartPsAPI = this.IsRestartPsAPI(setToCameraCgiParamModelList, false);
                 Dictionary<string, string> changedDic = new Dictionary<string, string>();
-                foreach (CgiParamModel cgiParamModel in setToCameraCgiParamModelList.Where(this.IsNeedSendToCamera))
+                foreach (CgiParamModel cgiParamModel in setToCameraCgiParamModelList)
                 {
                     this.UpdateSetValue(cgiParamModel, changedDic);
                     this.AddChangedDic(cgiParamModel, changedDic);
@@ -709,11 +710,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
         }
         /// <summary>
-        /// AddChangedDic（ページごとに上書き）
+        /// AddChangedDic（ページごとに上書き）: every model of the Set; the base adds one whose value differs from the camera's
         /// </summary>
         public virtual void AddChangedDic(CgiParamModel cgiParamModel, Dictionary<string, string> changedDic)
         {
-            if (cgiParamModel.SetValue == null)
+            if (!this.IsNeedSendToCamera(cgiParamModel))
             {
                 return;
             }
@@ -827,7 +828,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             return default(int);
         }
         /// <summary>
-        /// UpdateSetValue（ページごとに上書き）: a model to send, before AddChangedDic puts it in changedDic
+        /// UpdateSetValue（ページごとに上書き）: every model of the Set, before AddChangedDic
         /// </summary>
         public virtual void UpdateSetValue(CgiParamModel cgiParamModel, Dictionary<string, string> changedDic)
         {
