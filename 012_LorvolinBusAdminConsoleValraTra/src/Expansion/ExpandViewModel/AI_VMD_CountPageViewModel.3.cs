@@ -367,8 +367,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         {
             base.AddChangedDic(cgiParamModel, changedDic);
 
-            // 目标检测线需要特殊转换为int确定的，0 off、1 on
-            if (DetectionObjectList().Contains(cgiParamModel.CgiReq))
+            // 目标检测线需要特殊转换为int确定的，0 off、1 on (the ones the base put in: an unchanged one is not sent)
+            if (DetectionObjectList().Contains(cgiParamModel.CgiReq) && changedDic.ContainsKey(cgiParamModel.SetParam))
             {
                 changedDic[cgiParamModel.SetParam] = changedDic[cgiParamModel.SetParam].IsStrDetFigTrue().ToInt().ToString();
             }
