@@ -572,6 +572,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
             this.ProgressType = ProgressTypeT.ApplySetButton;
             this.IsSetButtonClick = true;
+            // the models with no SetValue: one that UpdateSetValue or AddChangedDic fills with the camera's value is sent with this Set only
+            List<CgiParamModel> unsetModels = new List<CgiParamModel>();
             try
             {
                 this.InitDataBeforeSetBtnClick();
@@ -586,6 +588,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 }
                 // compared with the values read before the Set
                 bool isRestartPsAPI = this.IsRestartPsAPI(setToCameraCgiParamModelList, false);
+                unsetModels = setToCameraCgiParamModelList.Where(m => m.SetValue == null).ToList();
                 Dictionary<string, string> changedDic = new Dictionary<string, string>();
                 foreach (CgiParamModel cgiParamModel in setToCameraCgiParamModelList)
                 {
@@ -609,6 +612,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             }
             finally
             {
+                unsetModels.ForEach(m => m.SetValue = null);
                 this.IsSetButtonClick = false;
             }
         }
