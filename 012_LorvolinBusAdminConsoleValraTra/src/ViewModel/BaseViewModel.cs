@@ -563,9 +563,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         /// <summary>
         /// Set: the page's models (GetCgiReqCheckList's, the page's own and its elements'; an
-        /// unchanged one has no SetValue) are checked by the page, each goes through the page's
-        /// UpdateSetValue and AddChangedDic (the base adds the ones that differ from the camera's),
-        /// the page waits and reads its values again, and the result is shown
+        /// unchanged one has no SetValue) each go through the page's UpdateSetValue and AddChangedDic
+        /// (the base adds the ones that differ from the camera's), the page checks them
+        /// (IsCanSubmitToCamera) and sends them, waits and reads its values again, and the result is shown
         /// (obj: the page shown, whose elements give the values they show)
         /// </summary>
         private void ApplySetButton(object obj)
@@ -582,7 +582,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                     .Concat(this.GetPageCameraSetDataForNotView() ?? new List<CgiParamModel>())
                     .Concat(obj == null ? new List<CgiParamModel>() : this.GetElementSetData(obj))
                     .Where(m => m != null).Distinct().ToList();
-                if (!this.IsCheckValueChanges() || !this.HasChangedSetData(setToCameraCgiParamModelList) || !this.IsCanSubmitToCamera(setToCameraCgiParamModelList))
+                if (!this.IsCheckValueChanges() || !this.HasChangedSetData(setToCameraCgiParamModelList))
                 {
                     return;
                 }
@@ -594,6 +594,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 {
                     this.UpdateSetValue(cgiParamModel, changedDic);
                     this.AddChangedDic(cgiParamModel, changedDic);
+                }
+                // the page's check sees the values filled above (a refused Set clears them in finally too)
+                if (!this.IsCanSubmitToCamera(setToCameraCgiParamModelList))
+                {
+                    return;
                 }
                 this.HttpRes = this.CameraModifyHttpProcess(changedDic);
                 Thread.Sleep(this.GetSetDataSleepTime());
