@@ -266,6 +266,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 }
             }
 
+            // 全体エリアの場合: an unchanged whole-view value goes in with the camera's value, for
+            // CameraModifyHttpProcess to copy to the drawn areas (the base leaves a null SetValue out).
+            if (this.SelectedDetArea == DetectorDrawAreaEnum.ALL && cgiParamModel.SetValue == null && this.GetCgiReqAllList().Contains(cgiParamModel.CgiReq))
+            {
+                changedDic[cgiParamModel.SetParam] = CgiParamMgr.GetStrValue(cgiParamModel.CgiReq, false);
+            }
+
             base.AddChangedDic(cgiParamModel, changedDic);
         }
 
@@ -329,9 +336,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 
                 // 全体エリアの場合
                 List<string> filesName = AI_StatusChangeDetGuidanceViewModel.CgiReqNameTpls;
-                // The five values are read before the Remove calls below. Each indexer throws
-                // KeyNotFoundException if that key is missing from changedDic, so all five
-                // whole-view keys must be present when ALL is selected.
+                // The five values are read before the Remove calls below. AddChangedDic puts all
+                // five whole-view keys in under ALL, an unchanged one with the camera's value.
                 List<string> settingValue = new List<string> {
                                                                 changedDic[CgiParamMgr.GetCgiParamModel(CgiReqT.StatusChangeDet_Det_Time1).SetParam],
                                                                 changedDic[CgiParamMgr.GetCgiParamModel(CgiReqT.StatusChangeDet_Score_Th1).SetParam],
