@@ -336,8 +336,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 
                 // 全体エリアの場合
                 List<string> filesName = AI_StatusChangeDetGuidanceViewModel.CgiReqNameTpls;
-                // The five values are read before the Remove calls below. AddChangedDic puts all
-                // five whole-view keys in under ALL, an unchanged one with the camera's value.
+                // The five values are read before the Remove calls below. AddChangedDic puts each
+                // supported whole-view key in under ALL, an unchanged one with the camera's value.
                 List<string> settingValue = new List<string> {
                                                                 changedDic[CgiParamMgr.GetCgiParamModel(CgiReqT.StatusChangeDet_Det_Time1).SetParam],
                                                                 changedDic[CgiParamMgr.GetCgiParamModel(CgiReqT.StatusChangeDet_Score_Th1).SetParam],
