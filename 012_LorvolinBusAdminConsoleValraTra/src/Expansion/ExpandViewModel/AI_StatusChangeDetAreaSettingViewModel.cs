@@ -268,7 +268,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 
             // 全体エリアの場合: an unchanged whole-view value goes in with the camera's value, for
             // CameraModifyHttpProcess to copy to the drawn areas (the base leaves a null SetValue out).
-            if (this.SelectedDetArea == DetectorDrawAreaEnum.ALL && cgiParamModel.SetValue == null && this.GetCgiReqAllList().Contains(cgiParamModel.CgiReq))
+            if (this.SelectedDetArea == DetectorDrawAreaEnum.ALL && cgiParamModel.SetValue == null && this.m_CgiReqAllList.Contains(cgiParamModel.CgiReq))
             {
                 changedDic[cgiParamModel.SetParam] = CgiParamMgr.GetStrValue(cgiParamModel.CgiReq, false);
             }
