@@ -1464,15 +1464,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 {
                     case (int)LanStrT.User_Opened_ByOtherEncode_SizeStr:
                     {
-                        // Each lookup requires the parameter to be present with a non-null
-                        // SetValue. Only an unparsable value falls back to the standard H264 size.
-                        H264SizeT h264SizeChannel1 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.LIVESIZE)!.SetValue!.ToString()
+                        // Each lookup requires the parameter to be present. An unchanged value (null
+                        // SetValue) or an unparsable one falls back to the standard H264 size.
+                        H264SizeT h264SizeChannel1 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.LIVESIZE)!.SetValue?.ToString()
                                 .ToEnumByCgiReq<H264SizeT>(CgiReqT.LIVESIZE) ?? ImageModeInfoMgrBase.Instance.GetStandardH264Size();
 
-                        H264SizeT h264SizeChannel2 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.H264SIZE)!.SetValue!.ToString()
+                        H264SizeT h264SizeChannel2 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.H264SIZE)!.SetValue?.ToString()
                                 .ToEnumByCgiReq<H264SizeT>(CgiReqT.H264SIZE) ?? ImageModeInfoMgrBase.Instance.GetStandardH264Size();
 
-                        H264SizeT h264SizeChannel3 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.H264SIZE_2)!.SetValue!.ToString()
+                        H264SizeT h264SizeChannel3 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.H264SIZE_2)!.SetValue?.ToString()
                                 .ToEnumByCgiReq<H264SizeT>(CgiReqT.H264SIZE_2) ?? ImageModeInfoMgrBase.Instance.GetStandardH264Size();
 
                         string lanChannel1 = CommonFunc.GetLanguageStr(CommonResource.GetEnumAttributeByField(h264SizeChannel1).LanId);
@@ -1702,11 +1702,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
 
         public bool IsPsApiBlackByImgMode50or60FpsH264MaxSize(List<CgiParamModel> setToCameraCgiParamModelList)
         {
-            ImageModeT imageMode = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.IMG_MODE)!.SetValue!.ToString().ToEnumByCgiReq<ImageModeT>(CgiReqT.IMG_MODE) ?? ImageModeInfoMgrBase.Instance.GetCurrentImageMode();
-            EncodeTypeT encodeType1 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.ENCODE_TYPE)!.SetValue!.ToString().ToEnumByCgiReq<EncodeTypeT>(CgiReqT.ENCODE_TYPE) ?? CgiParamMgr.GetValueByType<EncodeTypeT>(CgiReqT.ENCODE_TYPE) ?? EncodeTypeT.EncodeType_2;
-            // IMG_MODE, ENCODE_TYPE and H264SIZE must each be present with a non-null SetValue, or
-            // this throws.
-            ImageSizeData imageSizeData = new ImageSizeData(setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.H264SIZE)!.SetValue!.ToString().ToEnumByCgiReq<H264SizeT>(CgiReqT.H264SIZE) ?? ImageModeInfoMgrBase.Instance.GetStandardH264Size());
+            ImageModeT imageMode = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.IMG_MODE)!.SetValue?.ToString().ToEnumByCgiReq<ImageModeT>(CgiReqT.IMG_MODE) ?? ImageModeInfoMgrBase.Instance.GetCurrentImageMode();
+            EncodeTypeT encodeType1 = setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.ENCODE_TYPE)!.SetValue?.ToString().ToEnumByCgiReq<EncodeTypeT>(CgiReqT.ENCODE_TYPE) ?? CgiParamMgr.GetValueByType<EncodeTypeT>(CgiReqT.ENCODE_TYPE) ?? EncodeTypeT.EncodeType_2;
+            // IMG_MODE, ENCODE_TYPE and H264SIZE must each be present, or this throws. An unchanged
+            // value (null SetValue) takes the fallback after ??.
+            ImageSizeData imageSizeData = new ImageSizeData(setToCameraCgiParamModelList.FirstOrDefault(v => v.CgiReq == CgiReqT.H264SIZE)!.SetValue?.ToString().ToEnumByCgiReq<H264SizeT>(CgiReqT.H264SIZE) ?? ImageModeInfoMgrBase.Instance.GetStandardH264Size());
             var imageModeInfo = ImageModeInfoMgrBase.Instance.GetTargetImageModeInfo(imageMode);
             int maxResolutionWidth = CameraCapabilityInfo.Instance.GetImageSizeWidthList(StreamFlagT.Stream1, EncodeTypeT.EncodeType_1, imageModeInfo).Max(v => v.ToInt());
             // Blackout happens only for a 50 or 60 fps image mode with EncodeType_1 on stream 1 at
