@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
+using Lorvolin.Bus.AdminConsole.ValraTra.Data;
 using Lorvolin.Bus.AdminConsole.ValraTra.Enums;
 using Lorvolin.Bus.AdminConsole.ValraTra.ViewModel;
 using Stubs.Camera;
@@ -90,6 +92,29 @@ namespace ValraTra.Tests
             finally { at.SetValue = null; }
             Assert.Equal("Not support", m_camera.Settings["MQTT_AT"]);
             Assert.Equal(Tuple.Create(CommonFunc.GetErrorMsg<HttpStatusCodeT>("400"), false), Assert.Single(m_shown));
+        }
+
+        /// <summary>
+        /// The stream page's Set asks IsPsApiBlackByImgMode50or60FpsH264MaxSize. Values left as they were
+        /// have no SetValue and take the fallback: here image mode 4 (2m_30fps), not 50 or 60 fps.
+        /// </summary>
+        [Fact]
+        public void StreamBlackoutCheck_OfUnchangedValues_TakesTheFallback()
+        {
+            const string key = "video_server.image.h264.resolution_each_mode.2m_30fps";
+            m_camera.Capabilities[key] = "1920x1080,1280x720";
+            CameraCapabilityInfo.Instance.SetCameraCapabilityInfo();
+            List<CgiParamModel> unchanged = new[] { CgiReqT.IMG_MODE, CgiReqT.ENCODE_TYPE, CgiReqT.H264SIZE }
+                .Select(r => new CgiParamModel(r, CameraTypeT.Next_S_Camera, null, null, null, "", typeof(int), "setdata", r.ToString(), r.ToString())).ToList();
+            try
+            {
+                Assert.False(new StreamJPEGPageViewModel(null, null).IsPsApiBlackByImgMode50or60FpsH264MaxSize(unchanged));
+            }
+            finally
+            {
+                m_camera.Capabilities.Remove(key);
+                CameraCapabilityInfo.Instance.SetCameraCapabilityInfo();
+            }
         }
     }
 }
