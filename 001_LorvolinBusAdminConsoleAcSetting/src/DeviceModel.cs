@@ -253,9 +253,9 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
         /**********************************************************************/
         public static bool FirmVerUpVersionCheck999( int devVersion, int desigVersion, ref List<int> versionList )
         {
-            // Indexing devVersion directly throws KeyNotFoundException when the device version has
-            // no entry; only a missing desigVersion yields false.
-            if( false == m_FirmverupCombination_999[devVersion].ContainsKey( desigVersion ) )
+            // A device version or a designated version that has no entry yields false.
+            if( false == m_FirmverupCombination_999.ContainsKey( devVersion )
+                || false == m_FirmverupCombination_999[devVersion].ContainsKey( desigVersion ) )
             {
                 return false;
             }
@@ -275,9 +275,9 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
         /**********************************************************************/
         public static bool FirmVerUpVersionCheck40x( int devVersion, int desigVersion, ref List<int> versionList )
         {
-            // Same lookup as the Ver999 check: an unknown devVersion throws rather than returning
-            // false.
-            if( false == m_FirmverupCombination_40x[devVersion].ContainsKey( desigVersion ) )
+            // Same lookup as the Ver999 check: an unknown devVersion returns false.
+            if( false == m_FirmverupCombination_40x.ContainsKey( devVersion )
+                || false == m_FirmverupCombination_40x[devVersion].ContainsKey( desigVersion ) )
             {
                 return false;
             }
