@@ -1043,9 +1043,11 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl {
 
 		// ビューのフィルタ解除
 		public void ClearFilter() {
-			// _view is set only by CurrentChanged or SetFilter, so clearing before either has run
-			// throws on null.
-			this._view.RowFilter = null;
+			// _view is set only by CurrentChanged or SetFilter, so before either has run there is
+			// no view filter to clear.
+			if (this._view != null) {
+				this._view.RowFilter = null;
+			}
 
 			// フィルターしているUniqueIdを保持
 			this.FilteringUniqueIdList = new List<int>();
@@ -1115,14 +1117,18 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl {
 
 			DataView view = (DataView)this.ItemsSource;
 			if (view == null) {
-				this._chkHeaderAll.IsChecked = false;
+				if (this._chkHeaderAll != null) {
+					this._chkHeaderAll.IsChecked = false;
+				}
 				return;
 			}
 			DataTable dt = view.Table;
+			int targetCount = dt.Rows.Count;
 
 			// フィルターしている場合は、フィルターされているデータのみを対象とする
 			if (this.FilteringUniqueIdList != null && this.FilterSetting != null && this.FilterSetting.FilterWord.Length > 0) {
 				this.CheckCount = 0;
+				targetCount = this.FilteringUniqueIdList.Count;
 
 				// 全チェック件数を算出
 				foreach (DataRow row in dt.Rows) {
@@ -1140,14 +1146,16 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl {
 				this.CheckCount = dt.AsEnumerable().Where(row => (bool)row[this._checkBoxColumnName]).Count();
 			}
 
-			// The header is unchecked at 0, checked when the count equals every table row, and
+			// The header is unchecked at 0, checked when the count equals every target row, and
 			// indeterminate (null) otherwise.
-			if (this.CheckCount == 0) {
-				this._chkHeaderAll.IsChecked = false;
-			} else if (this.CheckCount == dt.Rows.Count) {
-				this._chkHeaderAll.IsChecked = true;
-			} else {
-				this._chkHeaderAll.IsChecked = null;
+			if (this._chkHeaderAll != null) {
+				if (this.CheckCount == 0) {
+					this._chkHeaderAll.IsChecked = false;
+				} else if (this.CheckCount == targetCount) {
+					this._chkHeaderAll.IsChecked = true;
+				} else {
+					this._chkHeaderAll.IsChecked = null;
+				}
 			}
 
 			// イベント登録があった場合
