@@ -64,6 +64,11 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
                 treeNavigatorControl.SelectedPath = string.Empty;
             }
             treeNavigatorControl.MakeDirectryData();
+            if (e.NewValue is string)
+            {
+                treeNavigatorControl.OnSelectedPathChanged(new RoutedPropertyChangedEventArgs<string>(
+                    e.OldValue as string, (string)e.NewValue, SelectedPathChangedEvent));
+            }
         }
 
         /// <summary>
