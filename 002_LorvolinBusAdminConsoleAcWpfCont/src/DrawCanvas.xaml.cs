@@ -28,6 +28,7 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
         private static void MarksPropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var drawCanvas = (DrawCanvas)d;
+            if (drawCanvas.Marks == null) { drawCanvas.Children.Clear(); return; }
 
             // Add first, then remove. Elements present in both the old and new list stay in
             // Children and are never detached and re-attached.
