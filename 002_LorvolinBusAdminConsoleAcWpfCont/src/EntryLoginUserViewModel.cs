@@ -610,6 +610,9 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
                 }
             }
 
+            // ログインボタン制御
+            this.IsEnableLoginBtn = !this.HasErrors;
+
             RaisePropertyChanged("Password");
         }
 
