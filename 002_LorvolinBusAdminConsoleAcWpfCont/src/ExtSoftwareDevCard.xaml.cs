@@ -202,31 +202,31 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
             var margin = (Thickness)e.NewValue;
 
             // Modelのマージン
-            extSoft.lblModelName.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblModelName.Margin = margin;
 
             // IpAddrのマージン
-            extSoft.lblIpAddr.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblIpAddr.Margin = margin;
 
             // MacAddrのマージン
-            extSoft.lblMacAddr.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblMacAddr.Margin = margin;
 
             // Serialのマージン
-            extSoft.lblSerialNo.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblSerialNo.Margin = margin;
 
             // CamTitleのマージン
-            extSoft.lblCamtitle.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblCamtitle.Margin = margin;
 
             // Versionのマージン
-            extSoft.lblVersion.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblVersion.Margin = margin;
 
             // SDKのマージン
-            extSoft.lblSDK.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblSDK.Margin = margin;
 
             // ROMのマージン
-            extSoft.lblROM.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblROM.Margin = margin;
 
             // RAMのマージン
-            extSoft.lblRAM.Margin = new Thickness(8, 4, 8, 4);
+            extSoft.lblRAM.Margin = margin;
         }
 
         /// <summary>
