@@ -256,9 +256,7 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
 
             int val = (int)e.NewValue;
 
-            // -1 hides the action button. Any other value only sets its text and never makes it
-            // visible again, so the button stays collapsed after a -1 until something else shows
-            // it.
+            // -1 hides the action button. Any other value shows it again and sets its text.
             if (val == -1)
             {
                 // 表示しない
@@ -272,6 +270,7 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
             {
                 return;
             }
+            ins.btnControl.Visibility = Visibility.Visible;
             ins.btnControl.Content = SharedInstance.Wording.GetWord(val);
 
         }
