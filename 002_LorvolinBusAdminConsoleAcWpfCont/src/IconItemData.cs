@@ -90,12 +90,10 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
                 Canvas canvas = e as Canvas;
                 if (canvas != null)
                 {
-                    // The loop ends after the first nested Canvas whose search filled a Path, so
-                    // later siblings are not visited.
-                    result = SearchPathInCanvas(canvas, color);
-                    if (result == true)
+                    // Every nested Canvas is searched, and later siblings are still visited.
+                    if (SearchPathInCanvas(canvas, color) == true)
                     {
-                        break;
+                        result = true;
                     }
                 }
 
