@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Runtime.ExceptionServices;
 
 namespace Lorvolin.Bus.AdminConsole.AcWpfControl
 {
@@ -163,13 +164,27 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
         public MessageBoxResult AsyncOpenConfirmBox(Action action)
         {
             // The action runs on a pool thread with no await, so it may still be running after the
-            // dialog returns, and any exception it throws is not observed here.
+            // dialog returns. If it throws, the dialog is closed and the exception is rethrown here.
+            Exception error = null;
             Task.Run(() =>
             {
-                action?.Invoke();
+                try
+                {
+                    action?.Invoke();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    Application.Current.Dispatcher.BeginInvoke(new Action(() => this.CloseMessageBox()));
+                }
             });
 
-            return this.OpenMessageBox();
+            MessageBoxResult result = this.OpenMessageBox();
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            return result;
         }
 
         /// <summary>
