@@ -146,6 +146,7 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
         {
             _started = false;
             this.spanLeft = this.spanTop = 0;
+            this.MainRctCanvas.ReleaseMouseCapture();
         }
 
         /// <summary>
@@ -191,6 +192,7 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
         private void MainRectCanvas_MouseDown(object sender, MouseButtonEventArgs e)
         {
             _started = true;
+            this.MainRctCanvas.CaptureMouse();
             // Canvas.GetLeft returns NaN if no left has been set yet, for example before an image
             // is loaded. NaN then spreads into every drag position.
             this.spanLeft = e.GetPosition(this.MainRctCanvas).X - Canvas.GetLeft(this.MainRect);
