@@ -319,15 +319,14 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
                     if (PairTxtPassword != null)
                     {
                         // This is an ordinal-style string comparison with CompareTo. A match still
-                        // fails unless the password box's Background is the exact LightGreen brush
-                        // instance.
+                        // fails unless the password box itself is judged ALLGREEN.
                         if (inputStr.CompareTo(PairTxtPassword.Text) != 0)
                         {
                             return eJudgeResult.ERROR;
                         }
                         else
                         {
-                            if (PairTxtPassword.Background != Brushes.LightGreen)
+                            if (PairTxtPassword.JudgementState(PairTxtPassword.Text) != eJudgeResult.ALLGREEN)
                             {
                                 return eJudgeResult.ERROR;
                             }
