@@ -649,9 +649,7 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
 		/// <returns></returns>
 		public OptionDataClass Clone()
 		{
-			// CertificateValid, CertificateValidTime, UserGUID, LogTime and LogStratTime are not
-			// copied, so the clone keeps constructor defaults for them, including an empty
-			// UserGUID.
+			// The options ImportData takes are copied, including UserGUID, LogTime and LogStratTime.
 			OptionDataClass d = new OptionDataClass();
 
 			d.VersionUpCheck = VersionUpCheck;
@@ -688,7 +686,12 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
 			d.ExtInstallMode = ExtInstallMode;
 			d.ExtAuthUseContent = ExtAuthUseContent;
 			d.WordIdDraw = WordIdDraw;
+			d.CertificateValid = CertificateValid;
+			d.CertificateValidTime = CertificateValidTime;
 			d.UserInfoMessageCount = UserInfoMessageCount;
+			d.UserGUID = UserGUID;
+			d.LogTime = LogTime;
+			d.LogStratTime = LogStratTime;
 			d.IsKmsDialogViewCheck = IsKmsDialogViewCheck;
 			d.DetectOnvifCameraOnly = DetectOnvifCameraOnly;
 			return d;
