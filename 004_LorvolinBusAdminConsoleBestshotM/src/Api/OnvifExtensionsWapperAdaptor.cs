@@ -772,7 +772,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Api
         private void AnalysisDataThread()
         {
             // Busy-waits with no sleep, so an idle stream keeps one core busy. The queue is shared
-            // with the receive callback without any lock.
+            // with the receive callback under a lock on the queue.
             while (isPlaying)
             {
                 if (xmlQueue.Count > 0)
@@ -780,7 +780,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Api
                     // With no result callback set, queued messages are dropped instead of parsed.
                     if (callback == null)
                     {
-                        xmlQueue.Clear();
+                        lock (xmlQueue) { xmlQueue.Clear(); }
                         continue;
                     }
 
@@ -791,7 +791,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Api
             }
 
             // Messages still queued when playing stops are discarded.
-            xmlQueue.Clear();
+            lock (xmlQueue) { xmlQueue.Clear(); }
 
             workerThread = null;
         }
@@ -804,7 +804,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Api
             {
                 // Message bytes are decoded as ASCII, so any non-ASCII bytes become '?' before
                 // parsing.
-                temp = Encoding.ASCII.GetString(xmlQueue.Dequeue());
+                lock (xmlQueue) { temp = Encoding.ASCII.GetString(xmlQueue.Dequeue()); }
             }
             catch (Exception ex)
             {
@@ -833,7 +833,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Api
             {
                 byte[] buffer = new byte[size];
                 Marshal.Copy(bufferPtr, buffer, 0, size);
-                xmlQueue.Enqueue(buffer);
+                lock (xmlQueue) { xmlQueue.Enqueue(buffer); }
             }
         }
 
