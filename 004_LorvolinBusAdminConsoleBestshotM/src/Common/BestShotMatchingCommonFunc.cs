@@ -40,6 +40,9 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
         [DllImport("FaceDetectWrapper.dll")]
         public static extern void FDLIB_DeInit();
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         #endregion BestshotWatcher追加関数
         //フォントの16ピクセルをwidth横の比率として使う
         public static double CalculationWidthScalingRatio()
@@ -232,8 +235,10 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
         /// <returns>顔座標とイメージ情報</returns>
         public static List<FaceImageInfo> CutFaceImage(FDResult[] astResult, int detectNum, string imagePath)
         {
-            Image img = Image.FromFile(imagePath);
-            return CutFaceImage(astResult, detectNum, img);
+            using (Image img = Image.FromFile(imagePath))
+            {
+                return CutFaceImage(astResult, detectNum, img);
+            }
         }
 
         /// <summary>
@@ -365,7 +370,9 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
             Graphics g = Graphics.FromImage(croppedBitmap);
 
             g.DrawImage(fromImage, 0, 0, new Rectangle(offsetX, offsetY, width, height), GraphicsUnit.Pixel);
-            Bitmap croppedBitmap2 = Image.FromHbitmap(croppedBitmap.GetHbitmap());
+            IntPtr hBitmap = croppedBitmap.GetHbitmap();
+            Bitmap croppedBitmap2 = Image.FromHbitmap(hBitmap);
+            DeleteObject(hBitmap);
             string strCropImage = ConvertImageToBase64(croppedBitmap2);
 
             croppedBitmap2.Dispose();
