@@ -106,6 +106,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
             }
             catch (Exception e)
             {
+                result.ResCode = "-100";
                 BestshotMatchingLogHelper.WriteLog(App.MacAddress, e);
             }
             finally
@@ -200,6 +201,13 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
             else
             {
                 certValidData.bTrustedChain = true;
+            }
+
+            // ホスト名不一致の場合、信頼できない証明書とする
+            if ((sslPolicyErrors & System.Net.Security.SslPolicyErrors.RemoteCertificateNameMismatch) == System.Net.Security.SslPolicyErrors.RemoteCertificateNameMismatch)
+            {
+                certValidData.bTrustedChain = false;
+                bRet = false;
             }
 
             // サーバー証明書検証が有効でない場合、証明書が失効している
