@@ -245,7 +245,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Control
 
                 if (tW < 0)
                 {
-                    w += Math.Abs(tW);
+                    w -= Math.Abs(tW);
                     tW = 0;
                     if (w > imageWidth)
                     {
@@ -261,7 +261,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Control
 
                 if (tH < 0)
                 {
-                    h += Math.Abs(tH);
+                    h -= Math.Abs(tH);
                     tH = 0;
                     if (h > imageHeight)
                     {
