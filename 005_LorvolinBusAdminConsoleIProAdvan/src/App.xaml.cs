@@ -86,6 +86,10 @@ namespace Lorvolin.Bus.AdminConsole.IProAdvancedSettings
             };
             listbox.MouseDoubleClick += (sender, e) =>
             {
+                if ((sender as System.Windows.Controls.ListBox).SelectedItems.Count == 0)
+                {
+                    return;
+                }
                 SelectedFile = (sender as System.Windows.Controls.ListBox).SelectedItems[0] as string;
                 IProConfigToolInfo = LoadData(ConfigPath, SelectedFile);
 
@@ -152,15 +156,15 @@ namespace Lorvolin.Bus.AdminConsole.IProAdvancedSettings
             if (win.DialogResult.HasValue && win.DialogResult.Value)
             {
                 CameraMemoryData cameraMemoryData = new CameraMemoryData();
-                Mutex mutex = CommonFunc.LockGlobalMutex(IProConfigToolInfo.MacAddress + "iProAdvancedSettingsMemory");
                 if (IProConfigToolInfo != null)
                 {
+                    Mutex mutex = CommonFunc.LockGlobalMutex(IProConfigToolInfo.MacAddress + "iProAdvancedSettingsMemory");
                     MemoryMappedFiles.Add(CommonFunc.CreateOrOpenMemory(IProConfigToolInfo.MacAddress + "iProAdvancedSettingsMemory", cameraMemoryData.TotalSize));
                     cameraMemoryData.IsSpecialImageMode = false;
                     cameraMemoryData.ChannelIdDic.Add(CameraChannelNoT.CameraChannel1, Process.GetCurrentProcess().Id);
                     CommonFunc.SaveDataToMemory(CommonFunc.CreateOrOpenMemory(IProConfigToolInfo.MacAddress + "iProAdvancedSettingsMemoryClose", "0".Length), "0", IProConfigToolInfo.MacAddress + "iProAdvancedSettingsMemoryClose");
+                    CommonFunc.ReleaseLockGlobalMutex(mutex);
                 }
-                CommonFunc.ReleaseLockGlobalMutex(mutex);
             }
         }
 
