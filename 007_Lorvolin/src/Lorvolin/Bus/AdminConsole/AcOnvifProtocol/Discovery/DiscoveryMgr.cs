@@ -195,14 +195,27 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Discovery
             {
                 try
                 {
-                    //AutoResetEvent待ち
-                    _autoEvent.WaitOne();
-                    _autoEvent.Reset();
+                    bool bEmpty;
+                    lock (_msgque)
+                    {
+                        bEmpty = (_msgque.Count == 0);
+                    }
+
+                    if (bEmpty)
+                    {
+                        //AutoResetEvent待ち
+                        _autoEvent.WaitOne();
+                        _autoEvent.Reset();
+                    }
 
                     DiscoveryMSG data = null;
 
                     lock (_msgque)
                     {
+                        if (_msgque.Count == 0)
+                        {
+                            continue;
+                        }
                         //キューからプロープ情報を取得
                         data = _msgque.Dequeue();
                     }
