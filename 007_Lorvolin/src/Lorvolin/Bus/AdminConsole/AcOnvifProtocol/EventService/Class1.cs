@@ -435,6 +435,7 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.EventService
                 base.Channel.Notify(request);
             }
             catch {
+                throw;
             }
         }
         
