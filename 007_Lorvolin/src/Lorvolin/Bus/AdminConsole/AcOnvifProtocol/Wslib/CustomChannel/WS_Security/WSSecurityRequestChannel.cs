@@ -95,14 +95,14 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.CustomChannel.WS_Secur
 
             try
             {
-                // A failure in the inner request is logged and swallowed, and the method then
-                // returns null. Callers must handle a null reply.
+                // A failure in the inner request is logged and then passed on to the caller.
                 result = this.InnerChannel.Request(message, timeout);
             }
             catch (Exception ex)
             {
                 WSLIB_Log.DebugLog("Request :" + this._outputtext);
                 WSLIB_Log.WriteExceptionData(ex);
+                throw;
             }
 
             // A reply Security header that has mustUnderstand set is marked as understood. This
