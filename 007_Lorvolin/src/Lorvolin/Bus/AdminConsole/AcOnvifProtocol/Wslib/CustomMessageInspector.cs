@@ -365,19 +365,30 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib
                     //回線によっては、何か余分な文字列が先頭についているので、チェク
                     string[] delimiterChars = { Environment.NewLine };
                     // The split is only on Environment.NewLine ("\r\n" on Windows), so lines ended
-                    // by a bare "\n" stay joined. Each entry is parsed on its own, so this retry
-                    // succeeds only when a complete envelope sits on one line.
+                    // by a bare "\n" stay joined. For a line naming Envelope, the text from its tag
+                    // to the end of the received text is parsed, so multi-line envelopes are read.
                     string[] soapary = soaptext.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                     if (soapary != null)
                     {
+                        int offset = 0;
                         foreach (var soaptextary in soapary)
                         {
-                            // Envelopeの文字を発見した場合は、そこから処理を再開する
-                            if (Regex.Match(soaptextary, "Envelope").Success)
+                            int linepos = soaptext.IndexOf(soaptextary, offset, StringComparison.Ordinal);
+                            if (linepos >= 0)
                             {
+                                offset = linepos + soaptextary.Length;
+                            }
+                            // Envelopeの文字を発見した場合は、そこから処理を再開する
+                            Match envmatch = Regex.Match(soaptextary, "Envelope");
+                            if (envmatch.Success)
+                            {
+                                int tagpos = soaptextary.LastIndexOf('<', envmatch.Index);
+                                string rest = linepos >= 0
+                                    ? soaptext.Substring(linepos + (tagpos >= 0 ? tagpos : 0))
+                                    : soaptextary;
                                 // The first line that yields an action wins, and later lines are
                                 // not examined.
-                                if (CheckSOAP(soaptextary))
+                                if (CheckSOAP(rest))
                                 {
                                     break;
                                 }
@@ -434,7 +445,10 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib
             catch
             {
                 //エラーならそのまま値セット
-                _soapdata = soaptext;
+                if (String.IsNullOrEmpty(_soapdata))
+                {
+                    _soapdata = soaptext;
+                }
             }
             return ret;
         }
