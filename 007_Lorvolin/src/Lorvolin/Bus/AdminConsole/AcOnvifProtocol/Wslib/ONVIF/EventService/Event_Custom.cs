@@ -299,16 +299,15 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.ONVIF.EventService
                     if (nr == null)
                     {
                         Uri uri = new Uri(addrX);
-                        // The scheme is forced to http before the check that follows. Because of
-                        // that, the https branch can only be reached if the builder keeps the
-                        // original scheme.
+                        // An https address keeps its scheme. Any other scheme is forced to http
+                        // before the check that follows.
                         System.UriBuilder builder = new UriBuilder(addrX);
-                        builder.Scheme = "http";
-                        // The default port is taken from the original scheme, so an https address
-                        // with no port is given port 80, not 443.
+                        bool isHttps = string.Compare(uri.Scheme, "https", StringComparison.OrdinalIgnoreCase) == 0;
+                        builder.Scheme = isHttps ? "https" : "http";
+                        // An address with no port is given the default port of the scheme used.
                         if (uri.IsDefaultPort)
                         {
-                            builder.Port = 80;
+                            builder.Port = isHttps ? 443 : 80;
                         }
                         Uri httpuri = builder.Uri;
                         if (string.Compare(httpuri.Scheme, "https") == 0)
