@@ -253,6 +253,10 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.ONVIF
 							// every binding holding the same instance, including clones, sees the
 							// latest value.
 							_httpsBE.MaxReceivedMessageSize		=	this._maxReceivedMessageSize;
+							if ( (_securityMode & ONVIF_SecurityMode.WCF_HTTPDigest)	==	ONVIF_SecurityMode.WCF_HTTPDigest  )
+							{
+								_httpsBE.AuthenticationScheme	=	AuthenticationSchemes.Digest;
+							}
 							elements.Add(_httpsBE);
 							logsb.Append("HttpsTransportBE,");
 						}
