@@ -163,7 +163,7 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.Spec.HTTPDigest
                 _authschema = responseheader.AuthSchema;
                 _realm = responseheader.Realm;
                 _nonce = responseheader.Nonce;
-                _qop = responseheader.QopOptions;
+                _qop = SelectQop(responseheader.QopOptions);
                 _algorithm = responseheader.Algorithm;
                 _opaque = responseheader.Opaque;
            
@@ -287,8 +287,8 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.Spec.HTTPDigest
             else
             {
                 // When there is no order list, the first item always starts with a comma. If
-                // username is null the header begins "Digest, realm=...", and opaque is never
-                // written in this branch.
+                // username is null the header begins "Digest, realm=...", and opaque is written
+                // last in this branch.
                 if (_username != null)
                 {
                     sb.Append(" username=\"" + _username + "\"");
@@ -324,6 +324,10 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.Spec.HTTPDigest
                 if (_response != null)
                 {
                     sb.Append(", response=\"" + _response + "\"");
+                }
+                if (_opaque != null)
+                {
+                    sb.Append(", opaque=\"" + _opaque + "\"");
                 }
             }
             // The count goes up every time a header string is built, even if it is never sent, so
@@ -383,11 +387,43 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.Spec.HTTPDigest
             string A2MD5 = MD5(A2);
 
             // This is the qop form of the response: MD5(HA1:nonce:nc:cnonce:qop:HA2). qop is the
-            // raw string from the server, so a list such as "auth,auth-int" would go into the hash
-            // as it stands.
+            // single option chosen from the server list; without qop the form is MD5(HA1:nonce:HA2).
             string StringForResponse = A1MD5 + ":" + _nonce + ":" + _nc + ":" + _cnonce + ":" + _qop + ":" + A2MD5;
+            if (_qop == null)
+            {
+                StringForResponse = A1MD5 + ":" + _nonce + ":" + A2MD5;
+            }
 
             return (MD5(StringForResponse));
+        }
+
+        /// <summary>
+        /// Picks one qop value from the server option list, preferring "auth".
+        /// </summary>
+        private static string SelectQop(string options)
+        {
+            if (string.IsNullOrEmpty(options))
+            {
+                return (null);
+            }
+            string first = null;
+            foreach (string s in options.Split(','))
+            {
+                string t = s.Trim();
+                if (t.Length == 0)
+                {
+                    continue;
+                }
+                if (string.Equals(t, "auth", StringComparison.OrdinalIgnoreCase))
+                {
+                    return (t);
+                }
+                if (first == null)
+                {
+                    first = t;
+                }
+            }
+            return (first);
         }
 
         /// <summary>
