@@ -109,10 +109,9 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.Spec.HTTPDigest
                 _isAlreadyGetted = true;
 
                 string responseheader = authresponse;
-                // The challenge is split on every comma, so a quoted value that contains a comma,
-                // such as qop="auth,auth-int", is broken up, and only the part before the first
-                // comma is kept.
-                string[] authheader = responseheader.Split(',');
+                // The challenge is split on commas outside double quotes, so a quoted value that
+                // contains a comma, such as qop="auth,auth-int", is kept whole.
+                string[] authheader = SplitOutsideQuotes(responseheader);
                 if (authheader != null)
                 {
                     if (authheader.Length > 0)
@@ -178,5 +177,31 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.Spec.HTTPDigest
             }
         }
         #endregion
+
+        private static string[] SplitOutsideQuotes(string value)
+        {
+            List<string> parts = new List<string>();
+            bool inQuotes = false;
+            int start = 0;
+            for (int i = 0; i < value.Length; i++)
+            {
+                char c = value[i];
+                if (inQuotes && c == '\\')
+                {
+                    i++;
+                }
+                else if (c == '"')
+                {
+                    inQuotes = !inQuotes;
+                }
+                else if (c == ',' && !inQuotes)
+                {
+                    parts.Add(value.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            parts.Add(value.Substring(start));
+            return parts.ToArray();
+        }
     }
 }
