@@ -76,6 +76,10 @@ namespace ONVIFConfigurationTool
                 {
                     throw new AuthException(ex.Message, ex);
                 }
+                else if (isThrow)
+                {
+                    throw ex;
+                }
             }
             else if (ex is ProtocolException)
             {
@@ -85,6 +89,10 @@ namespace ONVIFConfigurationTool
                 if (fault != null && IsAuthException(fault))
                 {
                     throw new AuthException(ex.Message, ex);
+                }
+                else if (isThrow)
+                {
+                    throw ex;
                 }
             }
             else if (isThrow)
