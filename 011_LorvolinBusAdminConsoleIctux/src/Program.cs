@@ -388,7 +388,7 @@ namespace Lorvolin.Bus.AdminConsole.Ictux
             sentData.preferenceVersion.major = unsentData.preferenceVersion.major;
             sentData.preferenceVersion.minor = unsentData.preferenceVersion.minor;
 
-            if (SelectionList.Count > 1)
+            if (SelectionList.Count > 0)
             { // selection file for extract only target field.
                 foreach (var pref in unsentData.preference) // get pairs of setting name and value
                 {
@@ -527,8 +527,8 @@ namespace Lorvolin.Bus.AdminConsole.Ictux
                 Console.WriteLine("証明書が利用できません");
             }
 
-            // 証明書エラーがあるが、IctuxServerに接続するために無視する
-            return true;
+            // 証明書エラーがあるため接続しない
+            return false;
         }
 
         /// <summary>
