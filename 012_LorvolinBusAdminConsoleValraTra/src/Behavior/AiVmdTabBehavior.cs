@@ -50,6 +50,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                 // The field is static, so every instance shares it and the control from the latest
                 // change replaces any earlier one.
                 tabControl = castedObject.AssociatedObject;
+                castedObject.AssociatedObject.SelectedIndex = (int)e.NewValue;
             }
         }
     }
