@@ -28,9 +28,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
             {
                 var _dgParentSize = fBehavior.AssociatedObject;
                 var thumbViewModel = _dgParentSize.DataContext as EnlargeThumbnailViewModel;
-                // Checks DataContext and not the cast, so a DataContext of another type throws on
-                // the next line.
-                if (_dgParentSize.DataContext != null)
+                // Checks the cast, so a DataContext of another type is skipped.
+                if (thumbViewModel != null)
                 {
                     thumbViewModel.GetCurrentViewModel().DataGridWidthChanged((fBehavior.DataGridActualWidth - LeftAndRighyPx) / CommonFunc.CalculationWidthScalingRatio());
                 }
