@@ -38,9 +38,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                 Application.Current.Dispatcher.BeginInvoke(new Action((() =>
                 {
                     // Only the enlarged thumbnail view is updated; when it is hidden or another
-                    // view model is bound, the marker is left unreset.
+                    // view model is bound, the marker is only reset.
                     if (!(fBehavior.AssociatedObject.DataContext is EnlargeThumbnailViewModel) || !fBehavior.AssociatedObject.IsVisible)
                     {
+                        fBehavior.JpegStreamChanged = JpegStreamChangedT.Default;
                         return;
                     }
 
