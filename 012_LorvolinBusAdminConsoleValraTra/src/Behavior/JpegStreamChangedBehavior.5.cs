@@ -304,6 +304,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
         private bool IsComboBoxElementListExistsOrNoNeed(object obj, Dictionary<Type, object> paramObjs, ref List<ComboBoxElement> comboBoxElementList)
         {
             StreamFlagT streamFlagT = StreamFlagT.ERROR;
+            if (obj is StreamFlagT)
+            {
+                streamFlagT = (StreamFlagT)obj;
+            }
             return ((obj is StreamFlagT) && GetJpegStreamMgr().IsComboBoxElementListExistsOrNoNeed(streamFlagT, paramObjs, ref comboBoxElementList));
         }
         #endregion
