@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
         public static readonly DependencyProperty JpegStreamChangedProperty  = DependencyProperty.Register(
                 "JpegStreamChanged",
                 typeof(JpegStreamChangedT),
-                typeof(GridElement),
+                typeof(JpegStreamChangedBehavior),
                 new PropertyMetadata(JpegStreamChangedT.Default) { PropertyChangedCallback = JpegStreamChangedCallBack }
                 );
 
