@@ -282,7 +282,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                 ? textBox.TextBoxElement : (textBox as PasswordBoxCustom).PassWordElement;
             // This undoes the width cap set in GotFocus, so the error text and the box can grow
             // again once focus has left.
-            elementBase.ErrText.MaxWidth = int.MaxValue;
+            if (elementBase != null)
+            {
+                elementBase.ErrText.MaxWidth = int.MaxValue;
+            }
             textBox.MaxWidth = int.MaxValue;
             // Password boxes are not checked on leaving the box; their checks run only while
             // typing and in InitInputLimit. The width reset above still applies to them.
@@ -356,7 +359,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
             {
                 //防止出现小数点导致提示信息长度撑开
                 textBox.MaxWidth = (int)textBox.ActualWidth;
-                elementBase.ErrText.MaxWidth = (int)textBox.ActualWidth;
+                if (elementBase != null)
+                {
+                    elementBase.ErrText.MaxWidth = (int)textBox.ActualWidth;
+                }
             }), System.Windows.Threading.DispatcherPriority.Input);
 
             if (!InputLimitModelMgr.GlobleStatus)
