@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Behavior
                         if (!(comboBox.Tag is int?) && comboBox.Tag == null)
                             return; 
                         int? compareTag = (int?)comboBox.Tag;
-                        int? testTag = m_TimePeriodElement.ViewTabId;
+                        int? testTag = m_TimePeriodElement?.ViewTabId;
 
                         // Handlers stay on every visited tab's combo box, so only the one whose
                         // Tag matches the current tab's ViewTabId may act.
