@@ -80,7 +80,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
                     MakeManageDic();
                 }
 
-                return s_SetParamByChannelNo;
+                return s_GetParamByChannelNo;
             }
         }
 
