@@ -1213,7 +1213,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
 
                         if (result)
                         {
-                            var multipleValue = GetMultipleValue(cgiReq);
+                            var multipleValue = GetMultipleValue(cgiReq, strToCamera);
                             // 存在倍数转换时计算结果
                             if (multipleValue != null)
                             {
