@@ -1257,7 +1257,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
             bool isAudioInputSupport = CameraCapabilityInfo.Instance.IsAudioInputSupport();
             DoInvalidModuleList(SoundDetectionModuleCgiList, isAudioInputSupport);
             DoInvalidModuleList(SoundDetection2ModuleCgiList, isAudioInputSupport);
-            // The sound-detection MQTT items are shown only on Next Compact series U cameras.
+            // The sound-detection MQTT items are hidden on Next Compact series U cameras, which have
+            // no audio alarm (ConvertUtil.IsAudioAlarmSupport).
             DoInvalidModuleList(SoundDetectionMQTTModuleCgiList, !CameraParamDatas.IsNextCompactCameraSeriesU());
 
             BlackWhiteTypeT blackWhiteType = CameraCapabilityInfo.Instance.GetBlackWhiteType();
@@ -1294,10 +1295,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
             // hides both the Mail SSL and the SNMPv3 items.
             bool isMailSSLSupport = (CameraParamDatas.GetDestination() == DestinationT.CHINA);
             bool isAICamera = isMailSSLSupport && CameraParamDatas.IsAICamera();
-            DoInvalidModuleList(MailSSLModuleCgiList, !isMailSSLSupport);
-            DoInvalidModuleList(MailSSLModuleLanList, !isMailSSLSupport);
-            DoInvalidModuleList(SNMPv3ModuleCgiList, !isAICamera);
-            DoInvalidModuleList(SNMPv3ModuleLanList, !isAICamera);
+            DoInvalidModuleList(MailSSLModuleCgiList, isMailSSLSupport);
+            DoInvalidModuleList(MailSSLModuleLanList, isMailSSLSupport);
+            DoInvalidModuleList(SNMPv3ModuleCgiList, isAICamera);
+            DoInvalidModuleList(SNMPv3ModuleLanList, isAICamera);
             DoInvalidModuleList(CameraFunctionCgiList, CameraParamDatas.IsLimitedCamera());
 
             bool isAutoAttrackSupport = CameraParamDatas.IsAutoAttrackSupport();
@@ -1355,8 +1356,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
 
             // The model check runs once per process, and the cached list is reused on every later
             // call. IsSupportByCameraModel is queried with an empty second argument for each
-            // candidate. If no CGI is unsupported, an empty list may be registered, and it matches
-            // no element.
+            // candidate. If no CGI is unsupported, the empty list is released and nothing is
+            // hidden.
             if (TmpModelCgiList == null)
             {
                 TmpModelCgiList = new List<CgiReqT>();
@@ -1370,7 +1371,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.CgiParam
             }
             // The cached list instance is passed each time, so it registers or releases the same
             // entry on every call.
-            DoInvalidModuleList(TmpModelCgiList, TmpModelCgiList.Count > 0);
+            DoInvalidModuleList(TmpModelCgiList, TmpModelCgiList.Count == 0);
         }
 
         /// <summary>
