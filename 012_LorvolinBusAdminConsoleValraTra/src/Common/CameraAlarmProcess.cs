@@ -229,6 +229,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 }
 
                 this.ViewMode = viewMode;
+                // Any caller still waiting on the previous event is released first.
+                if (this.ViewMode.AlarmAllDone != null)
+                {
+                    this.ViewMode.AlarmAllDone.Set();
+                }
+
                 // A new unsignalled event is created for each request. The calling thread blocks
                 // on it until the stream ends, fails or EndGetResponse is called.
                 this.ViewMode.AlarmAllDone = new ManualResetEvent(false);
@@ -253,6 +259,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 
                 var httpState = new RequestState();
                 httpState.request = viewMode.AlarmHttpWebRequest;
+                // Each request keeps its own event, so callbacks of an earlier request release
+                // only that request's waiter.
+                httpState.allDone = this.ViewMode.AlarmAllDone;
                 this.result = viewMode.AlarmHttpWebRequest.BeginGetResponse(new AsyncCallback(this.RespCallback), httpState);
 
                 // The wait is registered with a 3000 ms timeout and runs once. TimeoutCallback
@@ -265,7 +274,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                     true);
 
                 // This call blocks the calling thread for as long as the alarm stream stays open.
-                this.ViewMode.AlarmAllDone.WaitOne();
+                httpState.allDone.WaitOne();
                 if (httpState.response != null)
                 {
                     httpState.response.Close();
@@ -320,9 +329,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 LogHelper.WriteLog(e, "");
                 // On a failure the waiting caller is released and the restart flag is cleared, so
                 // the next time the camera becomes reachable again the stream is opened again.
-                if (this.ViewMode.AlarmAllDone != null)
+                ManualResetEvent allDone = ((RequestState)asynchronousResult.AsyncState).allDone;
+                if (allDone != null)
                 {
-                    this.ViewMode.AlarmAllDone.Set();
+                    allDone.Set();
                 }
 
                 this.IsRestarting = false;
@@ -356,14 +366,15 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                     // two partial lines.
                     this.requestState.requestData.Clear();
                     this.requestState.requestData.Append(Encoding.ASCII.GetString(this.requestState.BufferRead, 0, read));
+                    string chunkText = this.requestState.requestData.ToString();
 
                     // The next read starts before this chunk is parsed, so parsing overlaps the
-                    // next network read. Both use the same StringBuilder and buffer in the request
-                    // state.
+                    // next network read. The chunk text is copied first, so the next read does not
+                    // change it.
                     this.asynchronousResult = this.responseStream.BeginRead(
                         this.requestState.BufferRead, 0, AppConsts.BUFFER_SIZE_1024, new AsyncCallback(this.ReadCallBack), this.requestState);
 
-                    StringBuilder sb = ((RequestState)this.asynchronousResult.AsyncState).requestData;
+                    StringBuilder sb = new StringBuilder(chunkText);
 
                     this.IsRestarting = false;
                     // A chunk is parsed only if it contains "true" somewhere. A chunk in which
@@ -401,9 +412,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                     // the camera is unreachable and then reachable again.
                     this.responseStream.Close();
 
-                    if (this.ViewMode.AlarmAllDone != null)
+                    ManualResetEvent allDone = ((RequestState)asyncResult.AsyncState).allDone;
+                    if (allDone != null)
                     {
-                        this.ViewMode.AlarmAllDone.Set();
+                        allDone.Set();
                     }
                 }
             }
@@ -411,9 +423,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             {
                 LogHelper.WriteLog(e, "");
 
-                if (this.ViewMode.AlarmAllDone != null)
+                ManualResetEvent allDone = ((RequestState)asyncResult.AsyncState).allDone;
+                if (allDone != null)
                 {
-                    this.ViewMode.AlarmAllDone.Set();
+                    allDone.Set();
                 }
 
                 this.IsRestarting = false;
@@ -693,6 +706,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         public HttpWebRequest request;
         public HttpWebResponse response;
         public System.IO.Stream streamResponse;
+        public ManualResetEvent allDone;
 
         /// <summary>
         /// Alarm機能のバッファ、ストリーム初期化
