@@ -726,8 +726,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
         /// </summary>
         public const string VIDEO_SERVER_VMD_AREA_X_MIN = "video_server.vmd.area.x.min";
         public const string VIDEO_SERVER_VMD_AREA_X_MAX = "video_server.vmd.area.x.max";
-        public const string VIDEO_SERVER_VMD_AREA_Y_MIN = "video_server.vmd.area.x.min";
-        public const string VIDEO_SERVER_VMD_AREA_Y_MAX = "video_server.vmd.area.x.max";
+        public const string VIDEO_SERVER_VMD_AREA_Y_MIN = "video_server.vmd.area.y.min";
+        public const string VIDEO_SERVER_VMD_AREA_Y_MAX = "video_server.vmd.area.y.max";
         /// <summary>
         /// The 4:3 area bounds use their own key node, area_4_3.
         /// </summary>
