@@ -194,14 +194,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 if (!String.IsNullOrEmpty(pos))
                 {
                     List<int[]> list_pos = EditStringPosToList(pos);
-                    var key = list_pos[0][0];
-                    // The first parsed entry is the combination-count header. After it is removed,
-                    // the new first entry's x value selects the arrow-type key, and the whole
-                    // remaining list is stored under that key.
+                    var key = list_pos[list_pos.Count - 1][0];
+                    // The last parsed entry is the trailing arrow-type field and selects the key.
+                    // The first parsed entry is the combination-count header; after it is removed,
+                    // the whole remaining list is stored under that key.
                     list_pos.RemoveAt(0);
                     // Any exception from parsing or indexing is logged, and whatever was added so
                     // far is returned.
-                    posDir.Add(PosTypeToDrawLineType(list_pos[0][0]), list_pos);
+                    posDir.Add(PosTypeToDrawLineType(key), list_pos);
                 }
             }
             catch (Exception ex)
@@ -1581,9 +1581,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                     //　④←― ③
                     if (editPosSub[1][0] != editPosSub[4][0] || editPosSub[2][0] != editPosSub[3][0])
                     {
-                        // The minimum seed starts at 1000, so only points with both x and y below
-                        // 1000 can become the top-left corner.
-                        int[] minItem = new int[] { 1000, 1000 };//X値最小 Y値最小
+                        // The minimum seed starts above any coordinate, so any point can become
+                        // the top-left corner.
+                        int[] minItem = new int[] { int.MaxValue, int.MaxValue };//X値最小 Y値最小
                         int[] maxItem = new int[] { 0, 0 }; //X値最大 Y値最大
 
                         foreach (int[] item in editPosSub)
