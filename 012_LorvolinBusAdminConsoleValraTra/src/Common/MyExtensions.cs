@@ -462,8 +462,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 {
                     // Enum.TryParse matches names case-sensitively and also accepts numeric
                     // strings, including numbers that no member defines.
-                    Enum.TryParse(str, out defValue);
-                    v = defValue;
+                    v = Enum.TryParse(str, out T parsed) ? parsed : defValue;
                 }
                 catch (Exception e)
                 {
@@ -1056,7 +1055,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 if (propertyInfo.PropertyType.IsGenericType && propertyInfo.PropertyType.GetGenericTypeDefinition().Equals(typeof(Nullable<>)))
                 {
                     var nullableConverter = new NullableConverter(propertyInfo.PropertyType);
-                    propertyInfo.SetValue(result, null);
+                    propertyInfo.SetValue(result, propertyInfo.GetValue(t));
                 }
                 else
                 {
