@@ -215,9 +215,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
             try
             {
                 // A job that wants the dialog but has no view model is dropped without running.
-                // isBusy stays true in that case.
+                // Its handlers are detached and isBusy is cleared so the next queued job can run.
                 if (_enlargeThumbnailViewModel == null && _showProgressWindow)
                 {
+                    ClearBusyStatus();
                     return;
                 }
 
