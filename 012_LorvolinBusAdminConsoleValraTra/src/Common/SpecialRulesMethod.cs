@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 				if (text.IndexOf("::") > 0)
 				{
 					inputLimitColons++;
-					index += "::".Length;
+					index += "::".Length - 1;
 				}
 			}
 
@@ -320,7 +320,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 				if (text.IndexOf("::") > 0)
 				{
 					inputLimitColons++;
-					index += "::".Length;
+					index += "::".Length - 1;
 				}
 			}
 
@@ -524,9 +524,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 				return InputLimitT.InputWrong;
 			}
 
-			// Convert.ToInt32 throws on any part that is not a decimal number, so this check
-			// relies on the input already being limited to digits.
-			int tmpFirstData = Convert.ToInt32(jpegData[0]);
+			// IPv4 parts are read as decimal numbers and IPv6 groups as hexadecimal numbers.
+			int tmpFirstData = text.Contains('.') ? Convert.ToInt32(jpegData[0]) : Convert.ToInt32(jpegData[0], 16);
 
 			// ここから先特定パターン入力禁止
 			if (jpegData.Length == 4)
