@@ -276,11 +276,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                                 continue;
                             }
 
-                            // The area is parsed only on passes without HTML_KEY. On the area page
-                            // HTML_KEY is added on the first pass and kept, so later passes skip
-                            // the parse.
+                            // The area is parsed only on passes with HTML_KEY. On the area page
+                            // HTML_KEY is added on the first pass and kept, so every pass parses
+                            // the area.
                             if (vm == typeof(Lorvolin.Bus.AdminConsole.ValraTra.View.SettingPage_MotionDetectionArea)
-                                && !parameter.ContainsKey("HTML_KEY"))
+                                && parameter.ContainsKey("HTML_KEY"))
                             {
                                 ThreadHelper.VmdArea = ThreadHelper.StringToArray(result[1]);
                             }
