@@ -71,10 +71,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 if (target != null)
                 {
                     DependencyObject targetParent = VisualTreeHelper.GetParent(target);
-                    // The type match here is exact, so a subclass of T does not stop the
-                    // recursion. The is T test below then accepts whatever the deeper call
+                    // Any instance of T, including a subclass, stops the recursion. The is T
+                    // test below then accepts this parent or whatever the deeper call
                     // returned.
-                    if (targetParent != null && !targetParent.GetType().Equals(typeof(T)))
+                    if (targetParent != null && !(targetParent is T))
                     {
                         targetParent = FindFirstVisualParent<T>(targetParent);
                     }
