@@ -266,8 +266,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             AiProcessingRelayInfoCtrl c = d as AiProcessingRelayInfoCtrl;
             if (c != null)
             {
-                // The control is rebuilt whenever the selected sub item changes; Init reads
-                // SelectedSubItem without a null check, so setting it to null throws there.
+                // The control is rebuilt whenever the selected sub item changes; a null item
+                // leaves the control collapsed.
                 c.Init();
             }
         }
@@ -278,7 +278,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         private void Init()
         {
             // An item without a function id always leaves the control collapsed.
-            if (this.SelectedSubItem.FunctionID != null)
+            if (this.SelectedSubItem?.FunctionID != null)
             {
                 FunctionIDT functionIDT = (FunctionIDT)this.SelectedSubItem.FunctionID;
                 // カメラ1の機能IDに変換
