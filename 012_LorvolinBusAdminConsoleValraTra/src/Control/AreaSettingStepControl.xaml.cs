@@ -483,6 +483,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         private void cbxDetNumber_SelectionChangedEvent(object sender, EventArgs e)
         {
             SelectedItem = (KeyValuePair<int, string>?)sender;
+            if (SelectedItem == null)
+                return;
             DetectorDrawAreaEnum area = DetectorDrawAreaEnum.NOTHING;
             // On any other page the area stays NOTHING, so ControlEnabled disables every input.
             if (GetEnlargeThumbnailViewModel().GetCurrentViewModel().IsAiStatusChangePage())
