@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 
             // Only a stored value equal to the int 1 counts as checked; any other value or type
             // unchecks the box.
-            this.checkBox.IsChecked = ValueByCamera.Equals(1) ? true : false;
+            this.checkBox.IsChecked = object.Equals(ValueByCamera, 1) ? true : false;
             // The checkbox state is mirrored into the IsChecked dependency property so bindings
             // see the loaded state.
             IsChecked = checkBox.IsChecked == true;
