@@ -237,7 +237,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                 this.blueCgiParamModel = this.RGBCgiList[2].GetCgiParamModel();
 
                 // 値は同一場合、送信を行われていない、送信の最小化
-                if (!this.txtG.Text.Equals(this.greenValueByCamera.ToString()) && this.ValidationCheck(this.greenValueByCamera.ToString()))
+                if (!this.txtG.Text.Equals(this.greenValueByCamera.ToString()) && this.ValidationCheck(this.txtG.Text))
                 {
                     this.greenCgiParamModel.SetValue = this.txtG.Text;
                 }
@@ -247,7 +247,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                 }
 
                 // 値は同一場合、送信を行われていない、送信の最小化
-                if (!this.txtB.Text.Equals(this.blueValueByCamera.ToString()) && this.ValidationCheck(this.blueValueByCamera.ToString()))
+                if (!this.txtB.Text.Equals(this.blueValueByCamera.ToString()) && this.ValidationCheck(this.txtB.Text))
                 {
                     this.blueCgiParamModel.SetValue = this.txtB.Text;
                 }
