@@ -191,8 +191,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         new PropertyMetadata(null, SetIs24Hour));
         public bool Is24Hour
         {
-            get { return (bool)GetValue(Is24HourProperty); }
-            set { SetValue(Is24HourProperty, value); }
+            get { return timeControl.Is24Hours; }
+            set { timeControl.Is24Hours = value; }
         }
         public KeyValuePair<int, string>? Is24HourPair
         {
@@ -444,9 +444,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             try
             {
                 // Checked toggle means "use the computer's time", so the current local time is
-                // sent. With no date selected the same happens, so an empty picker never produces
-                // an empty string.
-                if (toggleBtn.IsChecked == true || !SelectDate.HasValue)
+                // sent. With no date or time selected the same happens, so an empty picker never
+                // produces an empty string.
+                if (toggleBtn.IsChecked == true || !SelectDate.HasValue || !SelectTime.HasValue)
                 {
                     // 选择now
                     strString = DateTime.Now.Year.ToString() + ","
