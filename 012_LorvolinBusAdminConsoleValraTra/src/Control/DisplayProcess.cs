@@ -427,9 +427,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             toolTipTxt = GetHintLanguageStr(model);
             source = GetExtScheduleModeComboBoxSource(model);
             var dic = (Dictionary<int, string>)source;
-            // With no prior choice the first installed app is picked. First() throws on an empty
-            // dictionary, and the cast fails if the source could not be built and is null.
-            value = !selectedItem.HasValue ? dic.First().Key : selectedItem.Value.Key;
+            // With no prior choice the first installed app is picked, or no value when none is
+            // installed. The cast fails if the source could not be built and is null.
+            value = !selectedItem.HasValue ? (dic.Count > 0 ? (object)dic.First().Key : null) : selectedItem.Value.Key;
             isSelectItem = false;
         }
 
