@@ -385,7 +385,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
            IpInputControl ctrl = (IpInputControl)obj;
 
             // プロパティオブジェクトよりバインドされた値を取得(本処理では文字列として取得)
-            string strvalue = e.NewValue.ToString();
+            string strvalue = (e.NewValue ?? string.Empty).ToString();
 
             if (0 < strvalue.Length)
             {
@@ -691,15 +691,22 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                 // makes every bound form agree even when the incoming text had extra parts.
                 this.IpAddr_Int = ConvertIPAddressToInt();
                 this.IpAddr_String = ConvertIPAddressToString();
-                // Parse is called only so that text it cannot read drops into the catch. There,
-                // both properties are reset to 0 and empty.
+                // Parse checks the text, so text it cannot read drops into the catch. There,
+                // the properties are reset to 0, empty and null.
                 IPAddress.Parse(this.IpAddr_String);
+                IPAddress targetIpAddr = new IPAddress((uint)this.IpAddr_Int);
+                if (this.IpAddr_IpAddressClass == null ||
+                    this.IpAddr_IpAddressClass.ToString() != targetIpAddr.ToString())
+                {
+                    this.IpAddr_IpAddressClass = targetIpAddr;
+                }
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex, "");
                 this.IpAddr_Int = 0;
                 this.IpAddr_String = "";
+                this.IpAddr_IpAddressClass = null;
             }
 
             // 変更が終わったのでフラグを戻す
