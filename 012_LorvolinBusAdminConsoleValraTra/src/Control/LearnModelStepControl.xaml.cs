@@ -33,10 +33,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         /// 当前学习模式
         /// </summary>
         public static readonly DependencyProperty LearnModelProperty =
-            DependencyProperty.Register("LearnModel", typeof(LearnModelT), typeof(LearnModelStepControl), new PropertyMetadata(null));
+            DependencyProperty.Register("LearnModel", typeof(LearnModelT?), typeof(LearnModelStepControl), new PropertyMetadata(null));
         public LearnModelT? LearnModel
         {
-            get { return (LearnModelT)GetValue(LearnModelProperty); }
+            get { return (LearnModelT?)GetValue(LearnModelProperty); }
             set { SetValue(LearnModelProperty, value); }
         }
         /// <summary>
