@@ -20,8 +20,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         /// DisEnableForeground
         /// </summary>
         public static readonly DependencyProperty DisEnableForegroundProperty =
-            DependencyProperty.Register("DisEnableForeground", typeof(bool), typeof(MenuItemTextBlock)
-            , new PropertyMetadata(true, new PropertyChangedCallback(SetDisEnableForeground)));
+            DependencyProperty.Register("DisEnableForeground", typeof(SolidColorBrush), typeof(MenuItemTextBlock)
+            , new PropertyMetadata(null, new PropertyChangedCallback(SetDisEnableForeground)));
 
         /// <summary>
         /// DisEnableForeground
