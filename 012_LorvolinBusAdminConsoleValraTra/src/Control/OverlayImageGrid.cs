@@ -279,7 +279,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         {
             this.center.X = center.X + size.Width * 0.5;
             this.center.Y = center.Y + size.Height * 0.5;
-            _SrcPoint = center;
+            _SrcPoint = this.center;
         }
 
         /// <summary>
