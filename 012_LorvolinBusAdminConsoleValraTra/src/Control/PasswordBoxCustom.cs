@@ -141,6 +141,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                     // dots.
                     TextChanged -= PasswordBoxCustom_TextChanged;
                     TextChanged -= Masking.textBox_TextChanged;
+                    try
+                    {
 
                     // Replacing Text moves the caret, so it is saved here and restored after the
                     // mask is written.
@@ -179,9 +181,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                     // _textbehind only while every change was mirrored above.
                     Text = MakeMaskString();
                     CaretIndex = tempCaretIndex;
-                    // The handlers are added back in the same order they were removed.
-                    TextChanged += PasswordBoxCustom_TextChanged;
-                    TextChanged += Masking.textBox_TextChanged;
+                    }
+                    finally
+                    {
+                        // The handlers are added back in the same order they were removed.
+                        TextChanged += PasswordBoxCustom_TextChanged;
+                        TextChanged += Masking.textBox_TextChanged;
+                    }
                 }
                 else
                 {
@@ -319,10 +325,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             }
             _isEdit = false;
             SecureText = secureString;
-            _isEdit = true;
 
             // Text is first set to the real value and then ChangeIsMasked masks it when IsMasked
-            // is true; _isEdit stays true here, so the handler also runs.
+            // is true; _isEdit stays true here only when unmasked, so the handler runs only then.
+            _isEdit = !IsMasked;
             Text = this._textbehind;
             ChangeIsMasked();
         }
