@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             }
             // Only an exact boxed int 1 checks the button; a null camera value, a string "1" or an
             // enum key of another type all leave it unchecked.
-            radioButton.IsChecked = ValueByCamera.Equals(1);
+            radioButton.IsChecked = object.Equals(ValueByCamera, 1);
             radioButton.GroupName = GroupName;
             // Keeps the public IsChecked property in step with the inner button so bindings see
             // the value read from the camera.
