@@ -253,9 +253,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                     // Entries above 79 go out unchanged, and 39 and 79 have fixed results, so only
                     // the other values up to 79 are multiplied by 2.54 from inches to centimetres.
                     if (objectSize > 79) return txtBox.Text;
-                    // This branch returns a boxed int where every other branch returns a string,
-                    // so a caller that casts the result to string gets an exception for 39 only.
-                    if (objectSize == 39) return 39;
+                    // This branch returns a string like every other branch.
+                    if (objectSize == 39) return "100";
                     if (objectSize == 79) return "200";
                     // Worked example: an entry of 20 becomes Math.Round(20 * 2.54) =
                     // Math.Round(50.8) = 51; away-from-zero rounding sends an exact .5 upward.
