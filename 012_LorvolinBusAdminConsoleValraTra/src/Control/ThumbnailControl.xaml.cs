@@ -295,7 +295,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                 {
                     // Synthetic arguments with timestamp 0 and the left button. They carry no real
                     // mouse position.
-                    ThumbnailClick(this, new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left));
+                    ThumbnailClick?.Invoke(this, new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left));
                     ThumbnailDoubleClick(this, e);
                 }
             }
@@ -465,7 +465,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             // before zoom subscribers.
             if (ZoomClickEvent != null)
             {
-                ThumbnailClick(this,
+                ThumbnailClick?.Invoke(this,
                     new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left));
                 ZoomClickEvent(this, new EventArgs());
             }
@@ -607,7 +607,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             if (e.ClickCount == 2 && ThumbnailClick != null)
             {
                 ThumbnailClick(this, new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left));
-                ThumbnailDoubleClick(this, e);
+                ThumbnailDoubleClick?.Invoke(this, e);
             }
         }
 
