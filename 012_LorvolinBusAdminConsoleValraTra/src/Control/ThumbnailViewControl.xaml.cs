@@ -252,8 +252,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                 }
 
                 int thumbnailid = thumbnailtmp.ThumbnailId;
-                // While the name box is editable, a click does not change the selection. The focus
-                // ID above is kept either way.
+                // A blank slot has a read-only name box, and a click on it does not change the
+                // selection. The focus ID above is kept either way.
                 if (thumbnailtmp.TextBoxIsReadOnly) { return; }
                 ThumbnailCtrlViewModel viewmodel = (ThumbnailCtrlViewModel)this.DataContext;
 
@@ -359,8 +359,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         private static void ThumbnailScrollChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
         {
             // Runs only when ScrollChangeEventFlg actually changes value, so the view model must
-            // flip it to redraw. Unlike SelectThumbnailFrame, the unselected branch here resets
-            // only the thickness and the check box and leaves the brush as it is.
+            // flip it to redraw. As in SelectThumbnailFrame, the unselected branch here resets
+            // the brush, the thickness and the check box.
             try
             {
                 ThumbnailViewControl control = (ThumbnailViewControl)obj;
@@ -392,6 +392,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                         }
                         else
                         {
+                            thumbnailtmp.BorderBrush = new SolidColorBrush(Colors.Transparent);
                             thumbnailtmp.BorderThickness = new Thickness(2);
                             thumbnailtmp.checkBoxSelect.IsChecked = false;
                         }
