@@ -108,7 +108,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
 
         public override object GetDispValue()
         {
-            return (int)comboBoxMonth.SelectedValue;
+            return comboBoxMonth.SelectedValue != null ? (object)(int)comboBoxMonth.SelectedValue : ValueByCamera;
         }
 
         public override bool EqualsCheckMulti()
@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                 value = enumAttribute[(int)cbx.SelectedValue].Value;
             }
 
-            return value.ToString();
+            return value != null ? value.ToString() : CgiParamMgr.GetStrValue(cgiReq);
         }
 
         public override List<CgiParamModel> GetOtherCgiParam()
