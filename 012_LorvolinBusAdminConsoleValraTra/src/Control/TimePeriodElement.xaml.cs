@@ -248,7 +248,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
                 // 値辞書初期化処理
                 ValueByCameraDic.Clear();
                 // The Sche24H_2 value stands for all day on the read side. GetDispValue maps the
-                // toggle the other way when writing.
+                // toggle the same way when writing.
                 string strAllDayTime = CommonResource.GetEnumAttributeByField(Sche24HT.Sche24H_2).Value;
 
                 int index = ChkModeIndex;
@@ -370,8 +370,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         /// <returns>Comboの選択値</returns>
         public override object GetDispValue()
         {
-            // Checked maps to Sche24H_1 and unchecked to Sche24H_2.
-            return CommonResource.GetEnumAttributeByField(toggleBtn.IsChecked == true ? Sche24HT.Sche24H_1 : Sche24HT.Sche24H_2).Value;
+            // Checked maps to Sche24H_2 and unchecked to Sche24H_1.
+            return CommonResource.GetEnumAttributeByField(toggleBtn.IsChecked == true ? Sche24HT.Sche24H_2 : Sche24HT.Sche24H_1).Value;
         }
         /// <summary>
         /// cgiReqがスケジュールタブリスト以外のCgiReqTならTrueを返します
