@@ -131,6 +131,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control.Windows
             // Clearing the singleton on close lets the next Instance call build a new window,
             // because a closed WPF window cannot be shown again.
             _instance = null;
+
+            BaseViewModel vm = this.DataContext as BaseViewModel;
+            if (vm != null)
+            {
+                vm.OpenSubWindowEvent -= OpenSubWindowEvent;
+                vm.CloseSubWindowEvent -= CloseSubWindowEvent;
+            }
         }
 
         /// <summary>
@@ -143,7 +150,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control.Windows
         {
             Window parent = sender as Window;
             //親ウインドウをアクティベート
-            parent.Activate();
+            if (parent != null) parent.Activate();
 
             // Every scaled size below is a base size times the display ratio. For example, a width
             // ratio of 1.5 gives a ring of 195, a window 645 wide and a title font of 1.5 times
