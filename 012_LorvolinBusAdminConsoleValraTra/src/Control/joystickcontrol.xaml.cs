@@ -348,6 +348,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         // 用于判断鼠标移动后的弹开事件
         private void RectCanvas_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            (sender as IInputElement)?.ReleaseMouseCapture();
             if (MouseUpEventCommand != null)
             {
                 if (CameraParamDatas.IsPtzOrPtCamera())
