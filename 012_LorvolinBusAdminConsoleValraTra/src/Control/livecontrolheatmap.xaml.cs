@@ -86,6 +86,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
             { 
                  HttpData data = CameraParamDatas.GetHttpData();
 
+                if (axipropsapiCtrl == null)
+                {
+                    axipropsapiCtrl = new AxipropsapiCtrl();
+                    WindowsFormsHost.Child = axipropsapiCtrl;
+                }
+
                 // The handler is attached on every Loaded, while CtrlDispose detaches it only
                 // once.
                 axipropsapiCtrl.OnError += axipropsapiCtrl_OnError;
@@ -146,11 +152,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Control
         {
             try
             {
-                // The playback and event sources are stopped before the host drops its child and
-                // disposes. After this the host cannot be reused.
+                // The playback and event sources are stopped before the host drops its child.
+                // A new control is created on the next Loaded.
                 CtrlDispose();
                 this.Child = null;
-                base.Dispose();
             }
             catch (Exception ex)
             {
