@@ -132,8 +132,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
         /// <param name="cgiDefaultValue">CGIデフォルト値</param>
         public override void ConvertJsonValue(string cgiParam, ref string cgiValue, ref string cgiDefaultValue)
         {
-            cgiValue = ("true".ToUpper().Equals(cgiValue) ? 1 : 0).ToString();
-            cgiDefaultValue = ("true".ToUpper().Equals(cgiDefaultValue) ? 1 : 0).ToString();
+            cgiValue = ("true".Equals(cgiValue, System.StringComparison.OrdinalIgnoreCase) ? 1 : 0).ToString();
+            cgiDefaultValue = ("true".Equals(cgiDefaultValue, System.StringComparison.OrdinalIgnoreCase) ? 1 : 0).ToString();
         }
     }
 
