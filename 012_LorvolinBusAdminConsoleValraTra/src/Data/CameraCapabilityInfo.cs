@@ -615,7 +615,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             if (optional.Count > 0)
             {
                 // Matches by prefix, so variants starting with "opus" also count.
-                return optional.Any(str => str.StartsWith("opus"));
+                return optional.Any(str => str.StartsWith("opus", StringComparison.OrdinalIgnoreCase));
             }
             else
             {
