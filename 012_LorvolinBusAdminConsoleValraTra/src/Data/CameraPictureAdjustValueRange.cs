@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
                 this.pictureAdjustValueRange = HttpHelper.GetValueRangeOfCGI(CameraParamDatas.GetCameraChannelNo());
             }
 
-            if (CameraParamDatas.IsGlobePTZ() && CameraParamDatas.IsIRLedExists())
+            if (CameraParamDatas.IsGlobePTZ() && CameraParamDatas.IsIRLedExists() && this.pictureAdjustValueRange != null)
             {
                 // On globe PTZ units with an IR LED and a version not greater than 2.37, the
                 // ranges the camera returned for IR LED are replaced with fixed lists.
@@ -69,7 +69,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             object[] responseErrorInfo = new object[] { false, "", "200" };
             // An error is only reported when the response carries a responsecode entry that
             // HttpHelper.IsResponseCode rejects; without that key the result stays as no error.
-            if (this.pictureAdjustValueRange.ContainsKey("responsecode"))
+            if (this.pictureAdjustValueRange != null && this.pictureAdjustValueRange.ContainsKey("responsecode"))
             {
                 string responseCode = this.pictureAdjustValueRange["responsecode"];
                 if (!HttpHelper.IsResponseCode(responseCode))
