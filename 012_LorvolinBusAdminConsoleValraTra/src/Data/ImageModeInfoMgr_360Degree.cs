@@ -206,7 +206,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
             List<ImagePatternT> Panorama180DegreeImagePatternList = new List<ImagePatternT>()
             {
                 ImagePatternT.Ceiling_Double_Panorama,
-                ImagePatternT.Wall_FishEye_Panorama,
+                ImagePatternT.Wall_Panorama,
             };
             // 360°の画像のパターンのLIST（ただし、FisheyeImagePatternListは除外する）
             List<ImagePatternT> Panorama360DegreeImagePatternExceptFisheyeList = new List<ImagePatternT>()
@@ -217,7 +217,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
                 ImagePatternT.Wall_4_PTZ,
                 ImagePatternT.Wall_1_PTZ
             };
-            // Unlike Panorama180DegreeImagePatternList, this list holds the two pure panorama
+            // Like Panorama180DegreeImagePatternList, this list holds the two pure panorama
             // patterns and excludes Wall_FishEye_Panorama.
             List<ImagePatternT> Panorama180DegreeStillImagePatternList = new List<ImagePatternT>()
             {
