@@ -219,10 +219,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
 
                 // 计算高度
                 int width = 0;
-                // Every key returned for H264SizeT must also be in m_SizeRatioDic, or this indexer
-                // throws KeyNotFoundException and the whole table fails to build. Adding an
-                // H264SizeT member means adding its ratio here too.
-                ImageRatioT ratio = m_SizeRatioDic[key];
+                // Keys with no entry in m_SizeRatioDic are left out of the table, so later
+                // lookups for them fall back to the 1920x1080 defaults.
+                ImageRatioT ratio;
+                if (!m_SizeRatioDic.TryGetValue(key, out ratio))
+                {
+                    continue;
+                }
                 // Sizes whose attribute value is not an integer width are left out of the table,
                 // so later lookups for them fall back to the 1920x1080 defaults.
                 if (Int32.TryParse(kv.Value.Value, out width))
