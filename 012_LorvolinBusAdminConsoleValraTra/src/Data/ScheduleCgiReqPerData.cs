@@ -100,10 +100,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
                                 scheduleCgiReqIndex));
                             CgiReqPropertyInfoDic[item.Value].propertyInfo.SetValue(perData, val);
                         }
-
-                        var valSpecial = CgiParamMgr.ToCgiReq(
-                            string.Format(descriptionName, scheduleCgiReqIndex));
-                        CgiReqPropertyInfoDic[item.Value].propertyInfo.SetValue(perData, valSpecial);
+                        else
+                        {
+                            var valSpecial = CgiParamMgr.ToCgiReq(
+                                string.Format(descriptionName, scheduleCgiReqIndex));
+                            CgiReqPropertyInfoDic[item.Value].propertyInfo.SetValue(perData, valSpecial);
+                        }
                     }
                 }
 
