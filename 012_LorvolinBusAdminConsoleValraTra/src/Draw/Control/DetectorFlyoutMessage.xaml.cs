@@ -326,7 +326,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Control
             // Setting the dependency property, not only Visibility, matters: if it stayed
             // Collapsed from a previous close, a later set to Visible would be the change that
             // fires the callback and reopens the panel.
-            this.ShowDetectorFlyoutMessage = Visibility.Collapsed;
+            this.SetCurrentValue(ShowDetectorFlyoutMessageProperty, Visibility.Collapsed);
             this.Visibility = Visibility.Collapsed;
         }
     }
