@@ -574,7 +574,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw
             // PolygonData must be set before ReadMatrixData, because CreateMatrixToPoint copies
             // it.
             PolygonData = polygonData;
-            if (!HttpHelper.IsResponseCode(resCode))
+            if (!HttpHelper.IsResponseCode(resCode) || httpResponseData.BinaryBuffer == null || httpResponseData.BinaryBuffer.Length < 224 * 224)
             {
                 CommonFunc.ShowMessageOnlyOKWindow(this.ViewModel.EnlargeWindow, new List<object>() { string.Format(CommonFunc.GetLanguageStr(86110), httpResponseData.ResValue) });
                 return;
