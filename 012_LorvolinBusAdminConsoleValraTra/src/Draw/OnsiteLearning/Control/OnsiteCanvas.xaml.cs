@@ -168,6 +168,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Control {
             }
             string text = (string)e.NewValue;
             if (!string.IsNullOrEmpty(text)) {
+                string oldText = e.OldValue as string;
+                for (int i = control.Children.Count - 1; i >= 0 && !string.IsNullOrEmpty(oldText); i--) {
+                    TextBlock oldBlock = control.Children[i] as TextBlock;
+                    if (oldBlock != null && oldBlock.Text == oldText) {
+                        control.Children.RemoveAt(i);
+                    }
+                }
                 TextBlock textBlock = new TextBlock {
                     HorizontalAlignment = HorizontalAlignment.Center,
                     VerticalAlignment = VerticalAlignment.Center,
