@@ -48,10 +48,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Control
         {
             var onsiteImageGrid = (OnsiteImageGrid)d;
             // The callback can fire before Loaded, while m_DrawGraphicsExtHelper is still null, so
-            // a value bound at creation time throws here. A null value is ignored and keeps the
+            // a value bound at creation time is applied in InitData instead. A null value is ignored and keeps the
             // current colour.
             if (e.NewValue != null)
-                onsiteImageGrid.m_DrawGraphicsExtHelper.SetGraphicsColor((CategoryEnum)e.NewValue);
+                onsiteImageGrid.m_DrawGraphicsExtHelper?.SetGraphicsColor((CategoryEnum)e.NewValue);
         }
 
         /// <summary>
@@ -105,9 +105,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Control
         {
             var onsiteImageGrid = (OnsiteImageGrid)d;
             // The same ordering rule applies here. The helper exists only after InitData has run
-            // on Loaded, so an earlier non-null value dereferences null.
+            // on Loaded, so an earlier non-null value is applied there.
             if (e.NewValue != null)
-                onsiteImageGrid.m_DrawGraphicsExtHelper.SetDrawModel((DrawModelEnum)e.NewValue);
+                onsiteImageGrid.m_DrawGraphicsExtHelper?.SetDrawModel((DrawModelEnum)e.NewValue);
         }
         public event EventHandler<EventArgs> OnsiteImageGridLoadedEvent;
         public OnsiteImageGrid()
@@ -152,6 +152,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Control
             // second assignment may not restart the canvas.
             OnsiteCanvas.IsStart = false;
             OnsiteCanvas.IsStart = true;
+            // Values set before Loaded are applied once the helper has its canvas.
+            if (SetGraphicsColor != null)
+                m_DrawGraphicsExtHelper.SetGraphicsColor(SetGraphicsColor.Value);
+            if (SetDrawModel != null)
+                m_DrawGraphicsExtHelper.SetDrawModel(SetDrawModel.Value);
             // The sender is the helper, not this control. Hosts read it from the sender or call
             // GetDrawGraphicsHelper once this event has fired.
             OnsiteImageGridLoadedEvent?.Invoke(m_DrawGraphicsExtHelper, new EventArgs());
