@@ -820,8 +820,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Draw
                             interArea = (endX - beginX) * (endY - beginY); // 计算矩形交叉面积
                         }
 
-                        double a1 = (x2 - x1) * (y2 - y1); // 计算矩形1面积
-                        double a2 = (x4 - x3) * (y4 - y3); // 计算矩形2面积
+                        double a1 = Math.Abs((x2 - x1) * (y2 - y1)); // 计算矩形1面积
+                        double a2 = Math.Abs((x4 - x3) * (y4 - y3)); // 计算矩形2面积
                         double endArea = a1 + a2 - interArea; // 矩形1面积加上矩形2面积 减去 重叠部分
 
                         // The ratio is rounded to two decimals before scaling to a percentage, so
