@@ -1330,7 +1330,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Draw
                 if (RectData[SelectedGraphicsIndex].EndPoint.Y - calcPoint.Y > graphicsSize & w)
                 {
                     w = true;
-                    RectData[SelectedGraphicsIndex].Rectangle.Height = RectData[SelectedGraphicsIndex].EndPoint.Y - RectData[SelectedGraphicsIndex].StartPoint.Y;
+                    RectData[SelectedGraphicsIndex].Rectangle.Height = RectData[SelectedGraphicsIndex].EndPoint.Y - calcPoint.Y;
                 }
                 else
                 {
@@ -1810,6 +1810,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Draw
                     data.Rectangle.Height = Math.Abs(data.EndPoint.Y - data.StartPoint.Y);
                     data.IsResetSize = false;
                 }
+                System.Windows.Controls.Canvas.SetLeft(data.Rectangle, data.StartPoint.X);
+                System.Windows.Controls.Canvas.SetTop(data.Rectangle, data.StartPoint.Y);
                 // data and RectData[nowGraphics] are the same object, so this write only confirms
                 // the changes already made.
                 RectData[nowGraphics] = data;
