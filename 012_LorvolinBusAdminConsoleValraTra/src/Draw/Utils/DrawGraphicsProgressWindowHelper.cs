@@ -37,10 +37,22 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Utils
             try
             {
                 // Task.Run returns at once, so this catch only sees failures to schedule;
-                // exceptions thrown by the action stay in the unobserved task.
+                // exceptions thrown by the action are handled inside the task.
+                var owner = _owner;
                 Task.Run(() =>
                 {
-                    _action?.Invoke();
+                    try
+                    {
+                        _action?.Invoke();
+                    }
+                    catch (Exception ex)
+                    {
+                        owner.Dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            CloseProcessWindow();
+                            MessageBox.Show(owner, ex.Message);
+                        }));
+                    }
                 });
             }
             catch
