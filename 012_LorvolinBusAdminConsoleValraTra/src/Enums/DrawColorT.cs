@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// <summary>
         /// 黄
         /// </summary>
-        Color_Yellow = 16771899,
+        Color_Yellow = 3927039,
         /// <summary>
         /// 紫
         /// </summary>
@@ -42,7 +42,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// <summary>
         /// 色合い(水色)
         /// </summary>
-        Color_LightBlue = 2733814,
+        Color_LightBlue = 16168489,
         /// <summary>
         /// Values are packed as 0xBBGGRR, with red in the low byte: Red 255 = 0x0000FF and Blue
         /// 16711680 = 0xFF0000. This view colour is 0xFFFF00, which is blue plus green with no red,
