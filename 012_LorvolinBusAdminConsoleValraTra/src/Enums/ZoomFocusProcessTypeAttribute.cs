@@ -49,11 +49,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         public List<Type> ValuesTypeList { get; set; }
 
         /// <summary>
-        /// A non-null but empty array throws at objArr[0], so callers must pass at least one type.
+        /// A null or empty array leaves both properties null.
         /// </summary>
         private void TypeProcess(params Type[] objArr)
         {
-            if (objArr != null)
+            if (objArr != null && objArr.Length > 0)
             {
                 ZoomCommandModelType = objArr[0];
                 ValuesTypeList = objArr.ToList();
