@@ -98,6 +98,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl
                 propertyName = "ListViewInfoIndex2";
             }
             var view = CollectionViewSource.GetDefaultView((sender as ListView).ItemsSource);
+            if (view == null)
+                return;
             // Clearing first makes the clicked column the only sort key.
             view.SortDescriptions.Clear();
             view.SortDescriptions.Add(new SortDescription(propertyName, _sortDirection));
