@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandView.OnsiteLearning
                     }
                     
                     // Extensions are lowercased before the filter so that ".PNG" or ".JPG" also
-                    // count. Further on, files rather than finalFiles is used.
+                    // count. Further on, finalFiles is used.
                     files = DrawGraphicsUtils.RenameFileNamesExtensionToToLower(files);
                     foreach (string f in files)
                     {
@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandView.OnsiteLearning
                         simulationmodel.ShowMessage(false);
                     }
                     //更新所有文件
-                    simulationmodel.SaveProcess(files, savePathDirectory);
+                    simulationmodel.SaveProcess(finalFiles, savePathDirectory);
                 }
             }
 
