@@ -201,8 +201,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// <returns>string[]</returns>
         public string[] PostCameraData(Dictionary<string, string> changedDic, ExpandAppMethodType appMethodType = ExpandAppMethodType.AppMethodAlm)
         {
-            // The array keeps "200" at index 0 and null at index 1 if building or posting the
-            // request throws.
+            // The array holds an empty status at index 0 and null at index 1 if building or
+            // posting the request throws.
             var res = new string[2];
             res[0] = "200";
             try
@@ -214,6 +214,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
+                res[0] = string.Empty;
             }
 
             return res;
