@@ -321,13 +321,19 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 // The CSV and JPG load runs on a worker thread so the UI thread stays free to
                 // render the progress window opened just above; after the await, execution resumes
                 // on the UI thread, where closing it and showing the dialog are allowed.
-                await Task.Run(() => 
+                try
                 {
-                    confirmWindowViewModel.GetCSVAndJPGInfo(true);
-                });
-                // If GetCSVAndJPGInfo throws, this line and ShowDialog are skipped and control
-                // jumps to the catch, so the progress window is only closed on the success path.
-                ProgressWindowHelper.CloseProcessWindow();
+                    await Task.Run(() => 
+                    {
+                        confirmWindowViewModel.GetCSVAndJPGInfo(true);
+                    });
+                }
+                finally
+                {
+                    // If GetCSVAndJPGInfo throws, ShowDialog is skipped and control jumps to the
+                    // catch, but the progress window is closed here on both paths.
+                    ProgressWindowHelper.CloseProcessWindow();
+                }
                 // ShowDialog blocks until the confirmation window closes, so this handler stays
                 // suspended for as long as the dialog is open.
                 window.ShowDialog();
