@@ -1446,10 +1446,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             //DetArea
             for (int i = 0; i < 8; i++)
             {
-                // Reloads the shape strings from the app JSON data. They become the baseline that
+                // Reloads the shape strings from the camera data. They become the baseline that
                 // unchanged-shape detection compares against.
-                det_area_info[i] = Convert.ToString(GetJsonValue(jsonDetailObj, 
-                    ("det_area" + (i + 1).ToString())).value);
+                det_area_info[i] = CgiParamMgr.GetStrValue(cgiArray[i][3]);
             }
         }
 
