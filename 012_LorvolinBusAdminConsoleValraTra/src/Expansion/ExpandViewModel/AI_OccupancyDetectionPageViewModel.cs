@@ -2978,6 +2978,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             else
             {
                 str = json.Item2;
+                ResArray[0] = false;
+                ResArray[1] = "";
+                ResArray[2] = "200";
             }
             HttpHelper.IsInitJson(str, ref jsonDetailObj);
             // When not copying, the alarm count and alarm time in the fresh camera JSON are
@@ -3077,7 +3080,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 OdaddrText1 = "";
                 OdpathText1 = "/AIOccupancyDetectionApp";
                 Ssl1_SelectedIndex = -1;
-                Ssl1_SelectedIndex = 0;
+                Ssl1_SelectedIndex = 1;
                 OdportText1 = "443";
                 OdusrText1 = "";
                 OdpassText1 = new SecureString();
@@ -3088,7 +3091,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 OdaddrText2 = "";
                 OdpathText2 = "/AIOccupancyDetectionApp";
                 Ssl2_SelectedIndex = -1;
-                Ssl2_SelectedIndex = 0;
+                Ssl2_SelectedIndex = 1;
                 OdportText2 = "443";
                 OdusrText2 = "";
                 OdpassText2 = new SecureString();
@@ -3099,7 +3102,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 OdaddrText3 = "";
                 OdpathText3 = "/AIOccupancyDetectionApp";
                 Ssl3_SelectedIndex = -1;
-                Ssl3_SelectedIndex = 0;
+                Ssl3_SelectedIndex = 1;
                 OdportText3 = "443";
                 OdusrText3 = "";
                 OdpassText3 = new SecureString();
@@ -3110,7 +3113,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 OdaddrText4 = "";
                 OdpathText4 = "/AIOccupancyDetectionApp";
                 Ssl4_SelectedIndex = -1;
-                Ssl4_SelectedIndex = 0;
+                Ssl4_SelectedIndex = 1;
                 OdportText4 = "443";
                 OdusrText4 = "";
                 OdpassText4 = new SecureString();
