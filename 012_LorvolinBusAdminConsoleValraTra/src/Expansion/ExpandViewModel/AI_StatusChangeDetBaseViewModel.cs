@@ -658,7 +658,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 {
                     // Unlike RealTimeExecuteProgressDoWorkByPage, this adds "appMethod" to the
                     // caller's own dictionary. Add throws if the key is already there, and the
-                    // outer catch only logs it.
+                    // outer catch logs it, closes the progress window and reports the error.
                     var inputParams = (Dictionary<string, string>)inParams;
                     inputParams.Add("appMethod", "set");
 
@@ -688,6 +688,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             catch (Exception e)
             {
                 LogHelper.WriteLog(e, "");
+                ProgressWindowHelper.CloseProcessWindow();
+                UpdateInfoAction?.Invoke(e.Message, false);
             }
         }
 
