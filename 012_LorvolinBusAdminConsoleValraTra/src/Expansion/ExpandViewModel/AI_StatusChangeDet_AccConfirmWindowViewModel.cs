@@ -850,7 +850,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 }
 
                 // Areas without drawn graphics are skipped, so no parameters are posted for them.
-                if (GetEnlargeThumbnailViewMode().DrawGraphicsExtHelper.GraphicsIsExistsById(difId))
+                if (GetEnlargeThumbnailViewMode().DrawGraphicsExtHelper.GraphicsIsExistsById((DetectorDrawAreaEnum)DetAreaNo))
                 {
                     //分数
                     var DicCgiReqT = string.Format(CgiReqNameTpls[2], DetAreaNo).ToEnumDef<CgiReqT>();
@@ -956,6 +956,11 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                         else
                         {
                             PostData.Add(CgiParamMgr.GetKey(DicCgiReqT), CbxDetInvItem.Value.Key.ToString());
+                        }
+
+                        if ((int)CkbDetScoreVisibility == 0)
+                        {
+                            isChange = false;
                         }
                     }
                 }
@@ -1125,7 +1130,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             }
             // The selected key is read before the item source is replaced, because the new
             // dictionary can make the combo drop its selection.
-            int temp = DetNumberSelectItem.Key;
+            int temp = dictionaryTmp.Keys.ToList().IndexOf(DetNumberSelectItem.Key);
 
             DetNumberItemSource = dictionaryTmp;
             // Setting the index to -1 first forces a real change, so the combo reselects the same
