@@ -266,7 +266,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 // Key 1 is the "all areas" entry, as the comment in DeleteGraphicsProcess notes.
                 // With it selected, Delete is enabled whenever any graphic exists. Otherwise it
                 // follows the base IsSelected state.
-                if (value.Value.Key == 1)
+                if (value.HasValue && value.Value.Key == 1)
                 {
                     DeleteBtnIsEnabled = DrawGraphicsExtHelper.GraphicsIsExists();
                 }
