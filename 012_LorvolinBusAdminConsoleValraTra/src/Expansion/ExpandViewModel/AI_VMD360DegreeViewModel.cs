@@ -2285,7 +2285,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 foreach (CgiParmData cgi in cgis)
                 {
                     CgiReqT cgiReq = cgi.CgiReq;
-                    ExpandViewModelData.SetAiVMDTree360Degree(cgiReq, value);
                     CgiParamModel cgiParamModel = CgiParamMgr.GetCgiParamModel(cgiReq);
                     cgiParamModel.SetValue = value;
                     if (ExpandViewModelData.IsLineCgi(cgiReq))
@@ -2304,6 +2303,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                         value = CgiParamMgr.GetDefValue(cgiReq);
                         cgiParamModel.SetValue = value;
                     }
+                    ExpandViewModelData.SetAiVMDTree360Degree(cgiReq, Convert.ToString(cgiParamModel.SetValue));
                     cgiValueDic.Add(CgiParamMgr.SetKey(cgiReq), value);
                 }
             }
