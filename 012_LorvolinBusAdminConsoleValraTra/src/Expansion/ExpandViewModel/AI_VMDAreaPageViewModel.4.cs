@@ -416,7 +416,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     }
                 }
                 int coordinateDepthListIndex = 0;
-                if (GetEnlargeThumbnailViewMode().CoordinateDepthList != null && GetEnlargeThumbnailViewMode().CoordinateDepthList.Count >= 0)
+                if (GetEnlargeThumbnailViewMode().CoordinateDepthList != null && (!DepthSettingOffButtonChecked || GetEnlargeThumbnailViewMode().CoordinateDepthList.Count > 3))
                 {
                     int getTmpX = 0;
                     int getTmpY = 0;
