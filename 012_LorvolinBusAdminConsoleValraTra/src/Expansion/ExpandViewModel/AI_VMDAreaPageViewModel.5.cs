@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             // tab's mask list. The key number is doGraphics minus 8, while the list index is
             // doGraphics minus 9. The two closing braces end both the mask entry and the outer
             // object opened by SetAnyTimePostGraphics.
-            string graphicsInfo = ",{mask_fig" + ((int)doGraphics - 8) + ":" + CgiParamMgr.GetStrValue(maskFigDic[TabSelectedIndexAI][(int)doGraphics - 9], CurrentDataPosition) + "}}";
+            string graphicsInfo = "{mask_fig" + ((int)doGraphics - 8) + ":" + CgiParamMgr.GetStrValue(maskFigDic[TabSelectedIndexAI][(int)doGraphics - 9], CurrentDataPosition) + "}}";
 
             //追加発送開啟遮蔽區域1_check Cgi
             if (TabSelectedIndexAI == 0 && doGraphics == DrawAreaT.AreaId9)
