@@ -314,8 +314,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                         delGraphics[stateRealArr].Contains((DrawAreaT) newStart) ||
                         ((MyExtensions.IsStrDetFigFalse(vmdHumanEnable) &&
                           MyExtensions.IsStrDetFigFalse(vmdCarEnable) &&
-                          MyExtensions.IsStrDetFigFalse(vmdBikeEnable)) & enableLabel1 &&
-                         enableLabel2 && enableLabel3 && enableLabel4 && enableLabel5))
+                          MyExtensions.IsStrDetFigFalse(vmdBikeEnable)) && !enableLabel1 &&
+                         !enableLabel2 && !enableLabel3 && !enableLabel4 && !enableLabel5))
                     {
                         item.ListViewInfoIndex4 = string.Empty;
                         item.ListViewInfoIndex5 = string.Empty;
