@@ -107,9 +107,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 				curCgiModel.SetValue = valToSet;
 			}
 
-			// This passes when either tab has a mode selected, but the value comes from the tab
-			// being synced. If that tab has no selection, an empty string is written.
-			if (ModeSelectedItem1.HasValue || ModeSelectedItem2.HasValue)
+			// This passes only when the tab being synced has a mode selected, and the value comes
+			// from that tab.
+			if (tabIndex == 0 ? ModeSelectedItem1.HasValue : ModeSelectedItem2.HasValue)
 			{
 				curCgiModel = CgiParamMgr.GetCgiParamModel(areaCgiData.Det_Fig_Mode_Cgi[areaIndex]);
 				valToSet = Convert.ToString(asCgiOptionsDic[tabIndex][3]);
@@ -123,8 +123,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 
 			// Direction is written only while its selector is visible, so a hidden direction keeps
 			// its stored camera value.
-			if ((DetFig_DirectionItem1.HasValue && (DirectionVisibility1 == Visibility.Visible))
-			|| (DetFig_DirectionItem2.HasValue && (DirectionVisibility3 == Visibility.Visible)))
+			if (tabIndex == 0 ? (DetFig_DirectionItem1.HasValue && (DirectionVisibility1 == Visibility.Visible))
+			: (DetFig_DirectionItem2.HasValue && (DirectionVisibility3 == Visibility.Visible)))
 			{
 				curCgiModel = CgiParamMgr.GetCgiParamModel(areaCgiData.Det_Fig_Direction_Cgi[areaIndex]);
 				valToSet = Convert.ToString(asCgiOptionsDic[tabIndex][4]);
