@@ -770,8 +770,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             }
             else
             {
-                // This default is returned when no function is selected, when no request data
-                // exists for its extension app number, or when the post throws.
+                // This default is returned when no function is selected or when no request data
+                // exists for its extension app number.
                 string res = "200";
                 try
                 {
@@ -791,9 +791,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 }
                 catch (Exception ex)
                 {
-                    // Failures are logged and the default "200" is returned, so callers cannot
+                    // Failures are logged and an empty string is returned, so callers can
                     // tell a failed post from a successful one.
                     LogHelper.WriteLog(ex, "");
+                    res = string.Empty;
                 }
                 return res;
             }
