@@ -1060,6 +1060,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             }
             catch (Exception e)
             {
+                ProgressWindowHelper.CloseProcessWindow();
                 LogHelper.WriteLog(e);
             }
             // Restored on every path, including after a logged exception.
@@ -2111,6 +2112,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                                     // wait for the stop request to finish before the flag is
                                     // cleared.
                                     StopLearnCommandProcess(null);
+                                    IsPercent = false;
+                                    // Polling ends here, so the buttons blocked by each poll are
+                                    // turned back on as the 100 % branch does.
+                                    LearnImageProcessEnabled = false;
+                                    LearnNextIsEnabled = true;
+                                    LearnNextIsEnabledByPcSave = true;
                                     IsShowTimeoutMessage = false;
                                 }
                             }
