@@ -1884,11 +1884,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             }
             else
             {
+                if (TargetSelectComboxItem == null)
+                {
+                    return false;
+                }
                 if (LearnIsFalsePositiveProtect)
                 {
                     postdict.Add(CgiParamMgr.GetKey(m_CgiAll[LearnModelT.LearnModel_1][CgiKey.Name1]), learnN[0]);
-                    // TargetSelectComboxItem must have a value here. .Value throws if no target is
-                    // selected.
                     postdict.Add(CgiParamMgr.GetKey(m_CgiAll[LearnModelT.LearnModel_1][CgiKey.Target1]), TargetSelectComboxItem.Value.Key.ToString());
                     postdict.Add(CgiParamMgr.GetKey(m_CgiAll[LearnModelT.LearnModel_1][CgiKey.FalsePositiveSwitch1]), 1.ToString());
                     postdict.Add(CgiParamMgr.GetKey(m_CgiAll[LearnModelT.LearnModel_1][CgiKey.LostReportSwitch1]), 0.ToString());
