@@ -1066,6 +1066,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             // GetImage makes blocking HTTP calls. It is queued at SystemIdle on the UI thread so
             // the progress window can appear first. It still runs on the UI thread, so the window
             // does not respond to input while it runs.
+            try
+            {
             await Task.Run(() =>
             {
                 Application.Current.Dispatcher.Invoke(() =>
@@ -1080,9 +1082,17 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                     InitGraphics();
                 }, System.Windows.Threading.DispatcherPriority.SystemIdle);
             });
-            // The progress window is closed after the previews are built. An exception inside the
-            // dispatched work would skip this line.
-            ProgressWindowHelper.CloseProcessWindow();
+            }
+            catch (Exception)
+            {
+                // The previews stay empty when the image cannot be prepared.
+            }
+            finally
+            {
+                // The progress window is closed after the previews are built, or after the
+                // dispatched work ends with an exception.
+                ProgressWindowHelper.CloseProcessWindow();
+            }
         }
         #endregion
 
@@ -1425,19 +1435,17 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                                     //高度
                                     double height = Math.Abs(annotationInfo.StartPoint.Y - annotationInfo.EndPoint.Y);
 
-                                    int startX = annotationInfo.StartPoint.X.ToInt();
-                                    int startY = annotationInfo.StartPoint.Y.ToInt();
+                                    int startX = Math.Min(annotationInfo.StartPoint.X, annotationInfo.EndPoint.X).ToInt();
+                                    int startY = Math.Min(annotationInfo.StartPoint.Y, annotationInfo.EndPoint.Y).ToInt();
                                     int widthtemp = width.ToInt();
                                     int heighttemp = height.ToInt();
                                     // The crop rectangle is the annotation box after conversion to
                                     // canvas coordinates, whose canvas matches the SD card image's
-                                    // pixel size. Its origin is StartPoint, so the box is assumed
-                                    // to have StartPoint as its top-left corner. Width and height
-                                    // are the absolute differences, so a box drawn from
-                                    // bottom-right to top-left still gets a positive size but
-                                    // starts from the wrong corner. A box that reaches past the
-                                    // image edge makes Bitmap.Clone throw.
-                                    LearnImage = sdCardImage.Clone(new Rectangle(startX, startY, widthtemp, heighttemp), sdCardImage.PixelFormat);
+                                    // pixel size. Its origin is the smaller X and Y of the two
+                                    // points, and width and height are the absolute differences,
+                                    // so a box drawn in any direction gives the same region. The
+                                    // rectangle is limited to the image bounds.
+                                    LearnImage = sdCardImage.Clone(Rectangle.Intersect(new Rectangle(startX, startY, widthtemp, heighttemp), new Rectangle(0, 0, sdCardImage.Width, sdCardImage.Height)), sdCardImage.PixelFormat);
                                     // The full SD card frame is only needed for the crop. Clone
                                     // with a rectangle copies the pixels into a new bitmap, so the
                                     // source can be released here.
