@@ -971,7 +971,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                     attr.CgiReq == CgiReqT.AI_OnsiteLearn_Label1_level || attr.CgiReq == CgiReqT.AI_OnsiteLearn_Label2_level || attr.CgiReq == CgiReqT.AI_OnsiteLearn_Label3_level ||
                     attr.CgiReq == CgiReqT.AI_OnsiteLearn_Label4_level || attr.CgiReq == CgiReqT.AI_OnsiteLearn_Label5_level)
                 {
-                    value = string.IsNullOrEmpty(value) || value == "100" ? CgiParamMgr.GetDefValue(attr.CgiReq) : value;
+                    var isReversed = attr.CgiReq == CgiReqT.AI_OnsiteLearn_Human_level || attr.CgiReq == CgiReqT.AI_OnsiteLearn_Car_level || attr.CgiReq == CgiReqT.AI_OnsiteLearn_Bike_level;
+                    value = string.IsNullOrEmpty(value) || value == "100" ? CgiParamMgr.GetDefValue(attr.CgiReq) : (isReversed ? (100 - int.Parse(value)).ToString() : value);
                     isSet = true;
                 }
 
