@@ -1513,9 +1513,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
             }
             else
             {
-                human_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Human_level];
-                car_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Car_level];
-                bike_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Bike_level];
+                human_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Human_level];
+                car_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Car_level];
+                bike_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Bike_level];
             }
             // "appMethod" = "set" travels in the same dictionary as the level keys. Only the
             // visible new-label categories are added below.
@@ -1546,7 +1546,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 }
                 else
                 {
-                    label1_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label1_level];
+                    label1_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label1_level];
                 }
                 list.Add(
                         CgiParamMgr.GetKey(Enums.CgiReqT.AI_OnsiteLearn_Label1_level), (100d - label1_level).ToString()
@@ -1561,7 +1561,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 }
                 else
                 {
-                    label2_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label2_level];
+                    label2_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label2_level];
                 }
                 list.Add(
                         CgiParamMgr.GetKey(Enums.CgiReqT.AI_OnsiteLearn_Label2_level), (100d - label2_level).ToString()
@@ -1576,7 +1576,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 }
                 else
                 {
-                    label3_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label3_level];
+                    label3_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label3_level];
                 }
                 list.Add(
                         CgiParamMgr.GetKey(Enums.CgiReqT.AI_OnsiteLearn_Label3_level), (100d - label3_level).ToString()
@@ -1591,7 +1591,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 }
                 else
                 {
-                    label4_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label4_level];
+                    label4_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label4_level];
                 }
                 list.Add(
                         CgiParamMgr.GetKey(Enums.CgiReqT.AI_OnsiteLearn_Label4_level), (100d - label4_level).ToString()
@@ -1606,7 +1606,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
                 }
                 else
                 {
-                    label5_level = LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label5_level];
+                    label5_level = 100d - LevelSaveValue[Enums.CgiReqT.AI_OnsiteLearn_Label5_level];
                 }
                 list.Add(
                         CgiParamMgr.GetKey(Enums.CgiReqT.AI_OnsiteLearn_Label5_level), (100d - label5_level).ToString()
@@ -1815,8 +1815,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
         private void InitNewLabelValue1(bool isDefault)
         {
             // Setting 0 first forces a change notification and a redraw even when the new value
-            // equals the old one. New labels store 100 minus the camera level, while the human,
-            // car and motorcycle sliders take the level directly.
+            // equals the old one. New labels, like the human, car and motorcycle sliders, store
+            // 100 minus the camera level.
             NewLabelValue1 = 0;
             NewLabelValue1 = 100 - GetCgiDefaultValue(Enums.CgiReqT.AI_OnsiteLearn_Label1_level, isDefault);
         }
@@ -1843,17 +1843,17 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel.OnsiteLea
         private void InitMotorcyclesThresholdValue(bool isDefault)
         {
             MotorcyclesThresholdValue = 0;
-            MotorcyclesThresholdValue = GetCgiDefaultValue(Enums.CgiReqT.AI_OnsiteLearn_Bike_level, isDefault);
+            MotorcyclesThresholdValue = 100 - GetCgiDefaultValue(Enums.CgiReqT.AI_OnsiteLearn_Bike_level, isDefault);
         }
         private void InitHumanThresholdValue(bool isDefault)
         {
             HumanThresholdValue = 0;
-            HumanThresholdValue = GetCgiDefaultValue(Enums.CgiReqT.AI_OnsiteLearn_Human_level, isDefault);
+            HumanThresholdValue = 100 - GetCgiDefaultValue(Enums.CgiReqT.AI_OnsiteLearn_Human_level, isDefault);
         }
         private void InitCarThresholdValue(bool isDefault)
         {
             CarThresholdValue = 0;
-            CarThresholdValue = GetCgiDefaultValue(Enums.CgiReqT.AI_OnsiteLearn_Car_level, isDefault);
+            CarThresholdValue = 100 - GetCgiDefaultValue(Enums.CgiReqT.AI_OnsiteLearn_Car_level, isDefault);
         }
 
         /// <summary>
