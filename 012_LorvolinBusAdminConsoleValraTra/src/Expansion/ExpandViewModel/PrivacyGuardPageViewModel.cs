@@ -1748,9 +1748,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                             // Draw座標を初期化
                             for (int i = startIndex; i < startIndex + endIndex; i++)
                             {
-                                // This check uses >= rather than >, so when i equals Count the
-                                // indexer assignment throws inside the background task.
-                                if (this.GetEnlargeThumbnailViewMode().CoordinateListInit.Count >= i)
+                                // Indices past the end of the list are skipped.
+                                if (this.GetEnlargeThumbnailViewMode().CoordinateListInit.Count > i)
                                 {
                                     this.GetEnlargeThumbnailViewMode().CoordinateListInit[i] = new DrawPointData();
                                 }
@@ -1790,13 +1789,13 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
 
                     this.det_mask_area = DrawAreaT.DeleteFigureDrawTypeAll;
 
-                    if (EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1)
+                    if (EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 0)
                     {
                         // ToggleBtn、各枠状態を再度描画する
                         ResetStatusToggle(nowArea);
                         SetToggleBtnStatusEnabled((int)nowArea, false);
                     }
-                    else if (EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 0)
+                    else if (EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1)
                     {
                         // ToggleBtn、各枠状態を再度描画する
                         ResetStatusToggle(DrawAreaT.DeleteFigureDrawTypeAll);
