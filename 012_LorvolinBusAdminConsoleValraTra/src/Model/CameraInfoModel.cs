@@ -587,15 +587,14 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Model
                 extAppStr = extName;
                 functionId = GetFuncIdByName(extAppStr);
 
-                // Dictionary.Add throws on a duplicate slot. On a Next Multi camera a slot that
-                // was already filled from getinfo and is filled again from the application list
-                // would throw here.
-                m_ExtAppNameDic.Add(extAppId, extAppStr);
+                // On a Next Multi camera a slot that was already filled from getinfo and is filled
+                // again from the application list takes the later value.
+                m_ExtAppNameDic[extAppId] = extAppStr;
                 // A name that passes validation but has no function ID keeps its name entry and
                 // gets no function ID entry, so the two dictionaries can differ in size.
                 if (functionId != null)
                 {
-                    m_ExtAppFuncIdDic.Add(extAppId, functionId.Value);
+                    m_ExtAppFuncIdDic[extAppId] = functionId.Value;
                 }
             }
         }
