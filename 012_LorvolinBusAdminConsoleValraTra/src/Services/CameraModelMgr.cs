@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
         private static Dictionary<PropertyInfo, CameraModelDigitsAttribute> PropertyInfoDic = null;
         private static Dictionary<FieldInfo, CameraModelFixAttribute> FieldInfoDic = null;
         private static Dictionary<string, CameraModelEnd_SuffixT> SuffixDic = null;
-        private static CameraModelEnd_SuffixT DefaultSuffix = CameraModelEnd_SuffixT.Default;
+        private CameraModelEnd_SuffixT DefaultSuffix = CameraModelEnd_SuffixT.Default;
 
         [CameraModelDigits(SeriesStartDigits, SeriesEndDigits)]
         public CameraModel4_SeriesT Series { get; private set; }
@@ -168,7 +168,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
         /// </summary>
         private void SetSuffixProperty()
         {
-            // Start from the shared default and OR in every suffix letter found, so one model can
+            // Start from the default and OR in every suffix letter found, so one model can
             // carry several flags.
             Suffix = DefaultSuffix;
             if (m_Suffix.IsNotNullOrEmpty() && SuffixDic != null)
@@ -240,8 +240,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
 
                     if (i == CameraModelOrderT.Serial && length > model.EndDigits + 1)
                     {
-                        // DefaultSuffix is static, so the letter read here stays in effect for
-                        // every instance built afterwards. With Serial ending at index 5, the
+                        // The letter read here becomes this instance's default suffix only.
+                        // With Serial ending at index 5, the
                         // letter at index 6 is read only when the standard part has at least 7
                         // characters.
                         DefaultSuffix = standard.Substring(model.EndDigits + 1, 1).ToEnumDef(CameraModelEnd_SuffixT.Default);
