@@ -2869,7 +2869,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
 				if (this.m_ExtAppDic.IsNotNull())
 				{
 					// Takes the entry with the lowest extension app number.
-					firstFunctionId = this.m_ExtAppDic.OrderBy(v => v.Key).FirstOrDefault().Value.FuncId.Value;
+					firstFunctionId = this.m_ExtAppDic.OrderBy(v => v.Key).FirstOrDefault().Value?.FuncId;
 				}
 				return firstFunctionId;
 			}
