@@ -40,6 +40,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Services
 
         public int GetLength(CameraModelOrderT order, int standardLength)
         {
+            if (this.EndDigits == Int32.MaxValue)
+            {
+                return standardLength - this.StartDigits;
+            }
             // Counts both ends, for example digits 2 to 4 give a length of 3.
             return this.EndDigits - this.StartDigits + DIGIT;
         }
