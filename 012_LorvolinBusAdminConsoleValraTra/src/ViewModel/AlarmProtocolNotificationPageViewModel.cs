@@ -266,7 +266,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
             // Next PTZ cameras are only reset for on/off, self on/off and address.
             if (!CameraParamDatas.IsNextPTZCamera())
             {
-                par.Add(cgiReq[3], 0.ToString());
+                par.Add(ConvertUtil.IsAutoAttrackSupport() ? cgiReq[8] : cgiReq[3], 0.ToString());
                 par.Add(cgiReq[4], 1.ToString());
                 if (CameraParamDatas.IsMultiCamera())
                 {
