@@ -509,7 +509,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
              * 3.同时为空给出提示，并跳转至此编辑框处；
              * 4.若其中一个为空则不继续进行操作
              */
-            if (isNeedSetName1 && isNeedSetName2 && isName1SettedNull && !isName2SettedNull)
+            if (isNeedSetName1 && isNeedSetName2 && isName1SettedNull && isName2SettedNull)
             {
                 CommonFunc.ShowMessageOnlyOKWindow(EnlargeThumbnailViewModel.EnlargeWindow, new List<object> { 61070 }, MessageIconT.Info);
                 return false;
