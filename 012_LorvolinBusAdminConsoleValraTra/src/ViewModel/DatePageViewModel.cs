@@ -712,6 +712,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                                 endWeekKey.HasValue && startDotwKey.HasValue && endDotwKey.HasValue)
                             {
                                 int year = GetDateYear();
+                                if (year < 1)
+                                {
+                                    year = DateTime.Now.Year;
+                                }
                                 DateTime date = new DateTime(year, (int)startMonthKey, INT_DATE_TIME_1);
                                 // Days in the start month, e.g. 31 for a 31-day month.
                                 int dayToData = (date.AddMonths(1) - date).Days;
