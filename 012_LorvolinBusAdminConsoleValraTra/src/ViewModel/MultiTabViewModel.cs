@@ -218,7 +218,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         public override bool CameraModifyResultProcess(string httpRes, List<CgiParamModel> setToCameraCgiParamModelList)
         {
             var isHttpError = base.CameraModifyResultProcess(httpRes, setToCameraCgiParamModelList);
-            // After a successful write, any pending page switch is dropped.
+            // After a failed write, any pending page switch is dropped.
             if (!isHttpError)
             {
                 this.GotoPageIndex = null;
