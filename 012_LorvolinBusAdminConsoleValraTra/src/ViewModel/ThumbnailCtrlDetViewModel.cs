@@ -78,9 +78,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 // 取得したファイル情報（FileInfo）に対して順序を取得(ラムダ式)
                 foreach (FileInfo f in jpegList.OrderByDescending(fileInfo => fileInfo.LastWriteTime).ToList())
                 {
-                    // Only IOException is caught per file. Any other decode failure leaves the
-                    // loop, and the outer catch then returns the unlimited list instead of the
-                    // capped one.
+                    // Any failure on one file is logged and that file is skipped, so the loop
+                    // continues and the capped list is still returned.
                     try
                     {
                         //----------------------------------------
@@ -118,7 +117,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                         // file.
                         list.Add(thumbnail.ID, thumbnail);
                     }
-                    catch (IOException e)
+                    catch (Exception e)
                     {
                         LogHelper.WriteLog(e);
                     }
