@@ -591,7 +591,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 return;
             }
 
-            // Throws if SelectThumbnailID is not a key of ThumbmailDictionary, for example -1.
+            // Ignored if SelectThumbnailID is not a key of ThumbmailDictionary, for example -1.
+            if (!this.EnlargeThumbnailViewModel.ThumbmailDictionary.ContainsKey(this.SelectThumbnailID))
+            {
+                return;
+            }
+
             this.EnlargeThumbnailViewModel.SelectedThumbnailModel = this.EnlargeThumbnailViewModel.ThumbmailDictionary[this.SelectThumbnailID];
             ImageOneupView imageOneupView = new ImageOneupView(this.EnlargeThumbnailViewModel);
             // The popup is registered under its DataContext hash so the check above blocks a
@@ -864,6 +869,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                                         catch (IOException io)
                                         {
                                             LogHelper.WriteLog(io, string.Empty);
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            LogHelper.WriteLog(ex, string.Empty);
                                         }
                                     }
 
