@@ -861,7 +861,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
                 // The camera's access_level value is the selected key plus one.
                 dic.Add("access_level", (AccessLevelSelectItem.Key + 1).ToString());
 
-                InputParams = new object[] { dic };
+                InputParams = new object[] { dic, random };
             }
             else if (ProgressType == ProgressTypeT.DelUser)
             {
@@ -878,7 +878,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         {
             //添加
             Dictionary<string, string> dic = (Dictionary<string, string>)InputParams[0];
-            string random = HttpHelper.GetRandomnum();
+            string random = (string)InputParams[1];
             HttpRes = HttpHelper.HttpPost("reg_user", dic, random)[0];
 
             // Page data is refreshed only when the camera accepted the request.
