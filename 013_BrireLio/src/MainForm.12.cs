@@ -143,7 +143,7 @@ namespace BrireLio
                         // The whole row is painted across the data columns in one range call, from
                         // column 1 to iMaxLine.
                         range = sheet.Range[sheet.Cells[iTempRow, 1], sheet.Cells[iTempRow, iMaxLine]];
-                        range.Interior.Color = excelRaidDownInfoData.RaidDownInfos_Color[i];
+                        range.Interior.Color = ColorTranslator.ToWin32(excelRaidDownInfoData.RaidDownInfos_Color[i]);
                     }
                     for (Int32 j = 0; j < iMaxLine; j++)
                     {
