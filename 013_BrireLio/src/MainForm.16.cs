@@ -185,8 +185,9 @@ namespace BrireLio
                 {
                     return;
                 }
-                // The selection count is read once before the loop. Rows that a redraw removes
-                // partway through are not re-counted.
+                // The selection count is read once before the loop; the list is redrawn only
+                // after it, so the selection stays as counted.
+                bool redrawList = false;
                 for (int cnt = lvLogInfo.SelectedItems.Count, index = 0; index < cnt; index++)
                 {
                     int no = -1;
@@ -214,10 +215,14 @@ namespace BrireLio
                         if (this.toolStripMarkupOnly_LogView.Checked)
                         {
                             // With "marked only" active, an unmarked row must disappear, so the
-                            // whole log list is redrawn from the model.
-                            this.DispLogInfo(false);
+                            // whole log list is redrawn from the model after the loop.
+                            redrawList = true;
                         }
                     }
+                }
+                if (redrawList)
+                {
+                    this.DispLogInfo(false);
                 }
             }
             else if (src.Equals(this.lvSmartInfo))
@@ -227,6 +232,7 @@ namespace BrireLio
                 {
                     return;
                 }
+                bool redrawList = false;
                 for (int cnt = lvSmartInfo.SelectedItems.Count, index = 0; index < cnt; index++)
                 {
                     // Rows in the SMART lists are always built as SmartListViewItem, which carries
@@ -253,9 +259,13 @@ namespace BrireLio
                         {
                             // Both SMART views are redrawn by the same DispSmartInfo call, so
                             // unmarking in either list refreshes both.
-                            this.DispSmartInfo(false, false);
+                            redrawList = true;
                         }
                     }
+                }
+                if (redrawList)
+                {
+                    this.DispSmartInfo(false, false);
                 }
             }
             else if (src.Equals(this.lvSmartTextInfo))
@@ -265,6 +275,7 @@ namespace BrireLio
                 {
                     return;
                 }
+                bool redrawList = false;
                 for (int cnt = lvSmartTextInfo.SelectedItems.Count, index = 0; index < cnt; index++)
                 {
                     SmartListViewItem item = (SmartListViewItem)lvSmartTextInfo.SelectedItems[index];
@@ -287,9 +298,13 @@ namespace BrireLio
 
                         if (this.toolStripMarkupOnly_SmartTextView.Checked)
                         {
-                            this.DispSmartInfo(false, false);
+                            redrawList = true;
                         }
                     }
+                }
+                if (redrawList)
+                {
+                    this.DispSmartInfo(false, false);
                 }
             }
 
