@@ -237,7 +237,7 @@ namespace BrireLio
                 // This whitens every row from the last recovery-finish point back to the top, so
                 // only the faults after the last recovery stay highlighted. With a value of -1 the
                 // loop does nothing.
-                for (int i = colorChangeNo; 0 <= i; i--)
+                for (int i = Math.Min(colorChangeNo, lvRaidDownInfo.Items.Count - 1); 0 <= i; i--)
                 {
                     lvRaidDownInfo.Items[i].BackColor = System.Drawing.Color.White;
                 }
