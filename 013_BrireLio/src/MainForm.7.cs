@@ -66,7 +66,7 @@ namespace BrireLio
                             int r = rIndex + 1;
                             int c = cIndex + 1;
                             sheet.Range[sheet.Cells[r, c], sheet.Cells[r, c]].Interior.Color
-                                                                                    = excelRecorderInfo.ColorInfos[rIndex, cIndex];
+                                                                                    = ColorTranslator.ToOle(excelRecorderInfo.ColorInfos[rIndex, cIndex]);
                         }
                     }
                 }
