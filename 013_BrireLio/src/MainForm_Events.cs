@@ -86,6 +86,11 @@ namespace BrireLio
                     }
                 }
 
+                if (sendParam.Count == 0)
+                {
+                    return;
+                }
+
                 // コンバート作業中の表示
                 this.m_ExcelProgressForm = new ExcelProgressForm(this.ExcelOutputWorker, sendParam, 22);
                 {
