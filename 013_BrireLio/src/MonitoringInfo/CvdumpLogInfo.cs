@@ -257,8 +257,8 @@ namespace BrireLio.MonitoringInfo {
 			try
 			{
 				fileBuf = System.IO.File.ReadAllLines(file);
-				string baseDate = string.Empty;
-				string baseTime = string.Empty;
+				string dumpDate = string.Empty;
+				string dumpTime = string.Empty;
 				System.Collections.Generic.List<LogValue>[] threadResults = new System.Collections.Generic.List<LogValue>[this.m_analyzeThreadNum];
 
 				for (threadIdx = 0; threadIdx < this.m_analyzeThreadNum; threadIdx++)
@@ -274,13 +274,28 @@ namespace BrireLio.MonitoringInfo {
 					{
 						// 正規表現に合致する場合
 						rm = this.m_SearchReg_BaseDate.Match(fileBuf[0]);
-						baseDate = rm.Groups["BaseDate"].Value;
-						baseTime = rm.Groups["BaseTime"].Value;
+						dumpDate = rm.Groups["BaseDate"].Value;
+						dumpTime = rm.Groups["BaseTime"].Value;
 					}
 				}
 				else
 				{
 					return;
+				}
+
+				// Each line's base date and time come from the nearest header at or above it.
+				string[] lineBaseDate = new string[fileBuf.Length];
+				string[] lineBaseTime = new string[fileBuf.Length];
+				for (int k = 0; k < fileBuf.Length; k++)
+				{
+					if (0 <= fileBuf[k].IndexOf(m_LogKeywd_BaseDate) && this.m_SearchReg_BaseDate.IsMatch(fileBuf[k]))
+					{
+						rm = this.m_SearchReg_BaseDate.Match(fileBuf[k]);
+						dumpDate = rm.Groups["BaseDate"].Value;
+						dumpTime = rm.Groups["BaseTime"].Value;
+					}
+					lineBaseDate[k] = dumpDate;
+					lineBaseTime[k] = dumpTime;
 				}
 
 				// Workers split the lines by stride. With 3 workers, worker 0 takes lines 1, 4,
@@ -290,12 +305,14 @@ namespace BrireLio.MonitoringInfo {
 				{
 					for (int i = threadNo + 1; i < fileBuf.Length; i += this.m_analyzeThreadNum)
 					{
+						string baseDate = lineBaseDate[i];
+						string baseTime = lineBaseTime[i];
 						// Lines are examined only once a base date is known, or when the line is
 						// itself a header.
 						if (0 < baseDate.Length || 0 <= fileBuf[i].IndexOf(m_LogKeywd_BaseDate))
 						{
-							// A later header replaces the base date and time, so the lines after
-							// it are dated against the new dump.
+							// A header line adds no entry; the lines after it take its date and
+							// time from lineBaseDate/lineBaseTime, filled before the workers start.
 							if (0 <= fileBuf[i].IndexOf(m_LogKeywd_BaseDate))
 							{
 								if (this.m_SearchReg_BaseDate.IsMatch(fileBuf[i]))
@@ -308,25 +325,33 @@ namespace BrireLio.MonitoringInfo {
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_H264SeqNoError))
 							{
+								int prevCount = threadResults[threadNo].Count;
 								this.SearchLog(this.m_SearchReg_H264SeqNoError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
 								// SearchLog appends the new entry at the end of this worker's
 								// list, and the category is set on that last entry.
-								threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+								if (prevCount < threadResults[threadNo].Count)
+									threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_H264RcvError))
 							{
+								int prevCount = threadResults[threadNo].Count;
 								this.SearchLog(this.m_SearchReg_H264RcvError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-								threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+								if (prevCount < threadResults[threadNo].Count)
+									threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_MPEG4SeqNoError))
 							{
+								int prevCount = threadResults[threadNo].Count;
 								this.SearchLog(this.m_SearchReg_MPEG4SeqNoError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-								threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+								if (prevCount < threadResults[threadNo].Count)
+									threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_MPEG4RcvError))
 							{
+								int prevCount = threadResults[threadNo].Count;
 								this.SearchLog(this.m_SearchReg_MPEG4RcvError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-								threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+								if (prevCount < threadResults[threadNo].Count)
+									threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_TimeOver))
 							{
@@ -451,13 +476,15 @@ namespace BrireLio.MonitoringInfo {
 								// value is rewritten from the next Recover line.
 								if (0 > fileBuf[i].IndexOf(m_LogKeywd_RecoverDrv_Expect))
 								{
+									int prevCount = threadResults[threadNo].Count;
 									this.SearchLog(this.m_SearchReg_RecoverDrv, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-									threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalRaidRecover;
+									if (prevCount < threadResults[threadNo].Count)
+										threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalRaidRecover;
 
 									// Only the first following line containing "Recover:" is used.
 									// The search stops there whether or not it parses, so the
 									// entry may keep its raw text.
-									for (int j = i + 1; j < fileBuf.Length; j++)
+									for (int j = i + 1; prevCount < threadResults[threadNo].Count && j < fileBuf.Length; j++)
 									{
 										if (0 <= fileBuf[j].IndexOf(m_LogKeywd_Recover))
 										{
@@ -502,19 +529,25 @@ namespace BrireLio.MonitoringInfo {
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_TimerPeriodicMsecMaxOver))
 							{
+								int prevCount = threadResults[threadNo].Count;
 								this.SearchLog(this.m_SearchReg_TimerPeriodicMsecMaxOver, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-								threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalMsecMaxOver;
+								if (prevCount < threadResults[threadNo].Count)
+									threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalMsecMaxOver;
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_n3nStart))
 							{
+								int prevCount = threadResults[threadNo].Count;
 								this.SearchLog(this.m_SearchReg_n3nStart, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-								threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nGet;
+								if (prevCount < threadResults[threadNo].Count)
+									threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nGet;
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_N3nCanceled) &&
 									   0 <= fileBuf[i].IndexOf(m_LogKeywd_N3nCanceled_n3n))
 							{
+								int prevCount = threadResults[threadNo].Count;
 								this.SearchLog(this.m_SearchReg_N3nCanceled, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-								threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nError;
+								if (prevCount < threadResults[threadNo].Count)
+									threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nError;
 							}
 							else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_Mp_Err_Decode_Ex))
 							{
