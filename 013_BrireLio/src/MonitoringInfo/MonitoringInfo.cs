@@ -359,7 +359,12 @@ namespace BrireLio.MonitoringInfo
                             && fileBuf[fileBufIndex].IndexOf(m_LogKeywd_RecoverDrv_Expect) < 0)
                         {
                             // ログ出力
+                            int countBeforeSearch = threadResults[threadNo].Count;
                             SearchLog(m_SearchReg_RecoverDrv, fileBuf[fileBufIndex], baseDate, baseTime, ref threadResults[threadNo]);
+                            if (threadResults[threadNo].Count == countBeforeSearch)
+                            {
+                                continue;
+                            }
 
                             // ログ区分:RAIDリビルド推移
                             threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalRaidRecover;
