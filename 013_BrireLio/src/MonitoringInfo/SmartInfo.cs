@@ -286,11 +286,19 @@ namespace BrireLio.MonitoringInfo
                         // the next branch.
                         if (m_SearchReg_UnitHddInfo.IsMatch(lines[i]))
                         {
+                            if (UnitHddInfo)
+                            {
+                                values.Add(value);
+                            }
                             value = new List<SmartTextValue>();
                             UnitHddInfo = true;
                         }
                         else if (m_SearchReg_UnitHddInfo_RawReadError.IsMatch(lines[i]))
                         {
+                            if (UnitHddInfo)
+                            {
+                                values.Add(value);
+                            }
                             value = new List<SmartTextValue>();
                             UnitHddInfo = true;
                             // IsRawReadError is never reset, so once a five-column section has
@@ -302,8 +310,8 @@ namespace BrireLio.MonitoringInfo
                         {
                             if (lines[i].Length == 0)
                             {
-                                // A blank line closes a section; a section without a trailing
-                                // blank line at end of file is never added.
+                                // A blank line, a new header or the end of file closes a
+                                // section.
                                 values.Add(value);
                                 UnitHddInfo = false;
                             }
@@ -346,6 +354,11 @@ namespace BrireLio.MonitoringInfo
                     catch
                     {
                     }
+                }
+
+                if (UnitHddInfo)
+                {
+                    values.Add(value);
                 }
             }
             catch
