@@ -290,7 +290,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
 
                 if (faceX < 0)
                 {
-                    nOrigWidth += Math.Abs(faceX);
+                    nOrigWidth -= Math.Abs(faceX);
                     faceX = 0;
                     if (nOrigWidth > nImgWidth)
                     {
@@ -303,7 +303,7 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
                 }
                 if (faceY < 0)
                 {
-                    nOrigHeight += Math.Abs(faceY);
+                    nOrigHeight -= Math.Abs(faceY);
                     faceY = 0;
                     if (nOrigHeight > nImgHeight)
                     {
