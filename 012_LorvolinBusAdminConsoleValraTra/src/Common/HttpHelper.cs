@@ -642,7 +642,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 return true;
             }
             var chainErrors = chain?.ChainStatus.Any(s => (s.Status & ~X509ChainStatusFlags.NotTimeValid) != X509ChainStatusFlags.NoError) ?? false;
-            if (chainErrors || (errors & SslPolicyErrors.RemoteCertificateNotAvailable) != 0)
+            if (chainErrors || (errors & (SslPolicyErrors.RemoteCertificateNotAvailable | SslPolicyErrors.RemoteCertificateNameMismatch)) != 0)
             {
                 return false;
             }
