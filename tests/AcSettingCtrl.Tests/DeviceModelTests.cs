@@ -44,6 +44,9 @@ namespace AcSettingCtrl.Tests
             Assert.False(DeviceModel.FirmVerUpVersionCheck999(100, 201, ref list));
             Assert.True(DeviceModel.FirmVerUpVersionCheck40x(401, 403, ref list));
             Assert.Equal(new List<int> { 402 }, list);
+            // A device version with no entry is not a blocked combination.
+            Assert.False(DeviceModel.FirmVerUpVersionCheck999(101, 200, ref list));
+            Assert.False(DeviceModel.FirmVerUpVersionCheck40x(400, 403, ref list));
         }
 
         [Fact]
