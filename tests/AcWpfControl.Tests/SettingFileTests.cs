@@ -51,6 +51,18 @@ namespace AcWpfControl.Tests
         }
 
         [Fact]
+        public void Clone_keeps_the_certificate_checks_and_the_user_id()
+        {
+            var option = new OptionDataClass { CertificateValid = true, CertificateValidTime = true, UserGUID = "guid-1234", LogTime = "12", LogStratTime = "2026/12/01" };
+            OptionDataClass clone = option.Clone();
+            Assert.True(clone.CertificateValid);
+            Assert.True(clone.CertificateValidTime);
+            Assert.Equal("guid-1234", clone.UserGUID);
+            Assert.Equal("12", clone.LogTime);
+            Assert.Equal("2026/12/01", clone.LogStratTime);
+        }
+
+        [Fact]
         public void OptionFile_without_menus_gets_the_unused_menu_list_and_a_long_list_is_made_unique()
         {
             var empty = new OptionDataClass();
