@@ -158,6 +158,28 @@ namespace Ictux.Tests
         }
 
         [Fact]
+        public void DataIntegration_SelectionWithOneEntry_ExtractsThatPreference()
+        {
+            MakeData(Guid1);
+            var selection = (List<string>)Program.GetField("SelectionList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            selection.Clear();
+            selection.Add("beta");
+            var json = new IctuxJson { guid = Guid1, unit_list = { "C-192.168.0.10" } };
+            try
+            {
+                Program.GetMethod("dataIntegration", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { data, json });
+            }
+            finally
+            {
+                selection.Clear();
+            }
+
+            Assert.Equal("{\"preferenceVersion\":{\"major\":2,\"minor\":3},\"preference\":[" +
+                "{\"prefName\":\"Beta\",\"value\":\"2\"}]}",
+                Assert.Single(Assert.Single(json.unit_data).extData).extInfoData);
+        }
+
+        [Fact]
         public void RefusedUpload_KeepsInfoAndExtInfoFiles()
         {
             MakeData("not-a-guid"); // the stand-in answers 400
