@@ -497,31 +497,45 @@ namespace BrireLio.MonitoringInfo
                         else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_H264SeqNoError))
                         {
                             // 解析
+                            int prevCount = threadResults[threadNo].Count;
                             SearchLog(m_SearchReg_H264SeqNoError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
                             // SearchLog adds an entry either through the specific pattern or
                             // through the basic pattern, and adds nothing when the line matches
-                            // neither. If nothing is added, this index points at an earlier entry
-                            // from the same worker. If the list is still empty, the index is -1
-                            // and the exception ends the whole file through the outer catch.
-                            threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            // neither; only an entry it added gets the category.
+                            if (prevCount < threadResults[threadNo].Count)
+                            {
+                                threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            }
                         }
                         else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_H264RcvError))
                         {
                             // 解析
+                            int prevCount = threadResults[threadNo].Count;
                             SearchLog(m_SearchReg_H264RcvError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-                            threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            if (prevCount < threadResults[threadNo].Count)
+                            {
+                                threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            }
                         }
                         else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_MPEG4SeqNoError))
                         {
                             // 解析
+                            int prevCount = threadResults[threadNo].Count;
                             SearchLog(m_SearchReg_MPEG4SeqNoError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-                            threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            if (prevCount < threadResults[threadNo].Count)
+                            {
+                                threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            }
                         }
                         else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_MPEG4RcvError))
                         {
                             // 解析
+                            int prevCount = threadResults[threadNo].Count;
                             SearchLog(m_SearchReg_MPEG4RcvError, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-                            threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            if (prevCount < threadResults[threadNo].Count)
+                            {
+                                threadResults[threadNo][threadResults[threadNo].Count - 1].Detail = LogDetail.NetworkError;
+                            }
                         }
                         else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_CoreIsDie))
                         {
@@ -610,21 +624,28 @@ namespace BrireLio.MonitoringInfo
                         else if (0 <= fileBuf[i].IndexOf(m_LogKeywd_n3nStart))
                         {
                             // 解析
+                            int prevCount = threadResults[threadNo].Count;
                             SearchLog(m_SearchReg_n3nStart, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-                            // This reclassifies the entry that was just added, so it depends on
-                            // SearchLog having added one. If it did not, an earlier entry is
-                            // relabelled, or, when the list is empty, the file's analysis stops.
-                            threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nGet;
+                            // This reclassifies the entry that was just added, only when SearchLog
+                            // added one.
+                            if (prevCount < threadResults[threadNo].Count)
+                            {
+                                threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nGet;
+                            }
                         }
                         else if
                             (0 <= fileBuf[i].IndexOf(m_LogKeywd_N3nCanceled) &&
                             0 <= fileBuf[i].IndexOf(m_LogKeywd_N3nCanceled_n3n))
                         {
                             // 解析
+                            int prevCount = threadResults[threadNo].Count;
                             SearchLog(m_SearchReg_N3nCanceled, fileBuf[i], baseDate, baseTime, ref threadResults[threadNo]);
-                            // This has the same dependency as the n3n start branch: it overwrites
-                            // Kind on the last entry of this worker's list.
-                            threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nError;
+                            // As in the n3n start branch, only an entry SearchLog added is
+                            // reclassified.
+                            if (prevCount < threadResults[threadNo].Count)
+                            {
+                                threadResults[threadNo][threadResults[threadNo].Count - 1].Kind = LogKind.InternalN3nError;
+                            }
                         }
                         else if
                             (0 <= fileBuf[i].IndexOf(m_LogKeywd_Mp_Err_Decode_Ex))
