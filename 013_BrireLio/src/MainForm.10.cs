@@ -33,7 +33,7 @@ namespace BrireLio
                         // Array rows are 0-based and sheet rows are 1-based. White rows are
                         // skipped, so they keep the sheet's default fill.
                         range = (Excel.Range)sheet.Range[sheet.Cells[iiidxRow, 1], sheet.Cells[iiidxRow, strsLength1]];
-                        range.Interior.Color = excelInfos.SmartInfos_Color[idxRow];
+                        range.Interior.Color = ColorTranslator.ToWin32(excelInfos.SmartInfos_Color[idxRow]);
                     }
 
                     for (int idxCol = 0; idxCol < strsLength1; idxCol++)
