@@ -70,7 +70,7 @@ namespace BrireLio {
                         Range cellRange = sheet.Range[sheet.Cells[targetRow, 1], sheet.Cells[targetRow, colNum]];
                         // Non-white rows are shaded one by one across columns 1 to colNum; white
                         // rows keep the sheet's default fill.
-                        cellRange.Interior.Color = smartTextInfo.SmartTextInfos_Color[rowIndex];
+                        cellRange.Interior.Color = ColorTranslator.ToWin32(smartTextInfo.SmartTextInfos_Color[rowIndex]);
                     }
 
                     // 書き込む値を設定
