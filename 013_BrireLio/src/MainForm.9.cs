@@ -33,7 +33,7 @@ namespace BrireLio
 					{
 						int rowIndex = row_L + 1;
 						rgt = sheet.Range[sheet.Cells[rowIndex, 1], sheet.Cells[rowIndex, countCol]];
-						rgt.Interior.Color = info.AlarmCountInfos_Color[row_L];
+						rgt.Interior.Color = ColorTranslator.ToWin32(info.AlarmCountInfos_Color[row_L]);
 					}
 
 					for (int col_L = 0; col_L < countCol; col_L++)
