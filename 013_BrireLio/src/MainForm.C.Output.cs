@@ -108,7 +108,7 @@ namespace BrireLio
                                 // fill" instead of an explicit white fill.
                                 if (Color.White != analyzeInfoSummary.HddInfos_Color[m][r, c])
                                 {
-                                    range.Interior.Color = (System.Drawing.Color)analyzeInfoSummary.HddInfos_Color[m][r, c];
+                                    range.Interior.Color = ColorTranslator.ToWin32((System.Drawing.Color)analyzeInfoSummary.HddInfos_Color[m][r, c]);
                                 }
                                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                             }
