@@ -41,6 +41,28 @@ namespace BrireLio.Tests
             Assert.Equal(-1, new NV300().AnalyzeSmartInfo(renamed));
         }
 
+        [Fact]
+        public void SmartTextSectionsCloseAtANewHeaderOrTheEnd()
+        {
+            // No blank line: the second header follows the first section, and the file ends after the second.
+            string file = Path.Combine(Ui.TempDir("smarttext"), "smartinf.txt");
+            File.WriteAllText(file, "<1-1 Date,Hours,Temp,Reallocate>\n1.26/01/01 10:00:00,2EE0,26,3\n<1-2 Date,Hours,Temp,Reallocate>\n1.26/01/01 10:00:00,1F4,20,0");
+            Assert.Equal(new long[] { 12000, 500 }, new SmartTextInfo().Analyze(file).Select(s => s.Single().HourMeter));
+        }
+
+        [Fact]
+        public void KeywordLineWithoutTimeKeepsTheOtherEntries()
+        {
+            string folder = Folder(Tree());
+            string etc = Path.Combine(folder, "..", "..", "FtpLogs", "mntPatch", "etc_files");
+            // Line 1 (the first worker's first line) names the error but has no time, so it adds no entry.
+            string log = "PRINT DUMP INFORMATION < 2026/01/01 10:00:00 >\n<CAM1> H264 SEQ-NO ERR\n10:00:01.000000 x <CAM2> stream H264 SEQ-NO ERR seq[5]\n";
+            File.WriteAllText(Path.Combine(etc, "cv_dump.log"), log);
+            File.WriteAllText(Path.Combine(etc, "dyingmsg.log"), log);
+            Assert.Equal(LogDetail.NetworkError, new CvdumpLogInfo().Analyze(folder).Single().Detail);
+            Assert.Equal(LogDetail.NetworkError, new DyingmsgLogInfo().Analyze(folder).Single().Detail);
+        }
+
         [Theory]
         [InlineData("\n")]
         [InlineData("\r\n")]
