@@ -118,6 +118,33 @@ namespace BrireLio.Tests
         }
 
         [Fact]
+        public void UnmarkingSeveralRowsUnderMarkedOnly()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = OpenAnalysed(Ui.TempDir("markup"));
+                ListView log = Ui.Get<ListView>(form, "lvLogInfo");
+                ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(form, "ListViewMenuStrip_forLogView");
+                ToolStripMenuItem markup = Ui.Get<ToolStripMenuItem>(form, "toolStripMarkup_LogView");
+                ToolStripMenuItem markedOnly = Ui.Get<ToolStripMenuItem>(form, "toolStripMarkupOnly_LogView");
+                // As a right click on the log list: the menu is open and the list is its source (Mono's source_control).
+                menu.Show(log, 0, 0);
+                typeof(ContextMenuStrip).GetField("source_control", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(menu, log);
+                log.Items[0].Selected = log.Items[1].Selected = true;
+                Ui.Call(form, "toolStripMarkup_Click", markup, EventArgs.Empty);
+                markedOnly.Checked = true;
+                Ui.Call(form, "toolStripMarkupOnly_Click", markedOnly, EventArgs.Empty);
+                Assert.Equal(2, log.Items.Count);
+                // Unmarking both shown rows empties the list.
+                foreach (ListViewItem item in log.Items) item.Selected = true;
+                Ui.Call(form, "toolStripMarkup_Click", markup, EventArgs.Empty);
+                Assert.Empty(log.Items);
+                menu.Close();
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void SaveAllWritesAWorkbookPerBundle()
         {
             string root = Ui.TempDir("saveall");
