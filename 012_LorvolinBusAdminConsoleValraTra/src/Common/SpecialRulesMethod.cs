@@ -852,7 +852,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
 				if (ip.IndexOf("::") > 0)
 				{
 					inputLimitColons++;
-					index += "::".Length;
+					index += "::".Length - 1;
 				}
 			}
 
