@@ -530,11 +530,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Data
 
             if (ConvertParamList.Contains(item.Key))
             {
-                // Matches only the exact text "TRUE", because "true".ToUpper() is compared
-                // case-sensitively; "true", "True" or null all become "0". Example: "TRUE" gives
-                // "1", "false" gives "0".
-                valueStr = ("true".ToUpper().Equals(valueStr) ? 1 : 0).ToString();
-                defaultValue = ("true".ToUpper().Equals(defaultValue) ? 1 : 0).ToString();
+                // "true" in any case gives "1"; anything else, null included, gives "0".
+                valueStr = ("true".Equals(valueStr, System.StringComparison.OrdinalIgnoreCase) ? 1 : 0).ToString();
+                defaultValue = ("true".Equals(defaultValue, System.StringComparison.OrdinalIgnoreCase) ? 1 : 0).ToString();
             }
             else if (ConvertLineCountParamList.Contains(item.Key))
             {
