@@ -633,7 +633,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw
                         var httpResponseData = this.GetCameraMatrixData(pathStr, canvas);
                         var resCode = httpResponseData.ResCode;
                         var cameraMatrix = httpResponseData.BinaryBuffer;
-                        if (!HttpHelper.IsResponseCode(resCode) || cameraMatrix == null || cameraMatrix.Length == 0)
+                        if (!HttpHelper.IsResponseCode(resCode) || cameraMatrix == null || cameraMatrix.Length < 224 * 224)
                         {
                             // A failed image still advances the counter, so the progress can reach
                             // 100%. For example, with 3 images the first step shows ceil(33.3) =
