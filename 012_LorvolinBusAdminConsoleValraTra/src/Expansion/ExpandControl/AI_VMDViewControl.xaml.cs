@@ -118,6 +118,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandControl
             // The default view is shared by everything bound to the same collection, so this sort
             // is seen by all of them.
             ICollectionView dataView = CollectionViewSource.GetDefaultView((sender as ListView).ItemsSource);
+            if (dataView == null)
+                return;
             // Cleared first so that only one sort key is ever active.
             dataView.SortDescriptions.Clear();
             dataView.SortDescriptions.Add(new SortDescription(header, _sortDirection));
