@@ -2948,13 +2948,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             {
                 ExpandViewModelData.SetAiVMDTree360Degree(cgiDatas[1].CgiReq, value);
             }
-            // The mode and direction conditions check the controls of either tab, not only the tab
-            // at tabIndex.
-            if ((ModeSelectedItem1 != null || ModeSelectedItem2 != null) && ((value = Convert.ToString(dicDatas[tabIndex][2])) != cgiDatas[3].Value) && ((index == null) || (index == 3)))
+            // Mode and direction are written only when the tab at tabIndex has them set.
+            if ((tabIndex == 0 ? ModeSelectedItem1 != null : ModeSelectedItem2 != null) && ((value = Convert.ToString(dicDatas[tabIndex][2])) != cgiDatas[3].Value) && ((index == null) || (index == 3)))
             {
                 ExpandViewModelData.SetAiVMDTree360Degree(cgiDatas[3].CgiReq, value);
             }
-            if (((DetFig_DirectionItem1 != null && DirectionVisibility1 == Visibility.Visible) || (DetFig_DirectionItem2 != null && DirectionVisibility3 == Visibility.Visible))
+            if ((tabIndex == 0 ? (DetFig_DirectionItem1 != null && DirectionVisibility1 == Visibility.Visible) : (DetFig_DirectionItem2 != null && DirectionVisibility3 == Visibility.Visible))
                 && ((value = Convert.ToString(dicDatas[tabIndex][3])) != cgiDatas[4].Value) && ((index == null) || (index == 4)))
             {
                 ExpandViewModelData.SetAiVMDTree360Degree(cgiDatas[4].CgiReq, value);
