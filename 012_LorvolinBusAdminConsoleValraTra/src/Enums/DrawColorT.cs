@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// <summary>
         /// 紫
         /// </summary>
-        Color_Purple = 5320104,
+        Color_Purple = 11021649,
         /// <summary>
         /// ピンク
         /// </summary>
