@@ -1637,10 +1637,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 int k = 0;
                 int xValue = 0;
                 int yValue = 0;
-                // Count >= 0 is true for any list that is not null. The loop reads
-                // CoordinateDepthList[k] up to k = 3, so it needs four points whenever depth
-                // setting is on.
-                if (GetEnlargeThumbnailViewMode().CoordinateDepthList != null && GetEnlargeThumbnailViewMode().CoordinateDepthList.Count >= 0)
+                // The loop reads CoordinateDepthList[k] up to k = 3, so with depth setting on it
+                // runs only when all four points are present.
+                if (GetEnlargeThumbnailViewMode().CoordinateDepthList != null && (!DepthSettingOffButtonChecked || GetEnlargeThumbnailViewMode().CoordinateDepthList.Count > 3))
                 {
                     xValue = 0;
                     yValue = 0;
