@@ -176,8 +176,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// </summary>
         public string CameraModify(Dictionary<string, string> changedDic)
         {
-            // Starts at "200", so a thrown exception is reported as success; only a real response
-            // overwrites it.
+            // Starts at "200"; a real response overwrites it, and a thrown exception gives an
+            // empty string so it is not reported as success.
             string httpRes = "200"; // 初始值：成功
 
             try
@@ -190,6 +190,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
+                httpRes = string.Empty;
             }
 
             return httpRes;
