@@ -1467,6 +1467,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex, string.Empty);
+                httpRes = string.Empty;
             }
 
             return httpRes;
