@@ -825,6 +825,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
+                httpRes = string.Empty;
             }
             return httpRes;
         }
