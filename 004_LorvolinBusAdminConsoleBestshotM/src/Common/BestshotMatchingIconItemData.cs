@@ -85,8 +85,8 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
         {
             bool ret = false;
 
-            // Every direct Path is recolored, but the loop stops after the first nested Canvas
-            // that contains a Path, so later siblings keep their fill.
+            // Every direct Path is recolored, and every nested Canvas is searched, so later
+            // siblings are still visited.
             foreach (var childObject in parent.Children)
             {
                 if (childObject is Path p)
@@ -97,12 +97,9 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
 
                 if (childObject is Canvas c)
                 {
-                    // This overwrites any true already set by a direct Path, so the method returns
-                    // false if the last nested Canvas searched holds no Path.
-                    ret = SearchPathInCanvas(c, color);
-                    if (true == ret)
+                    if (true == SearchPathInCanvas(c, color))
                     {
-                        break;
+                        ret = true;
                     }
                 }
             }
