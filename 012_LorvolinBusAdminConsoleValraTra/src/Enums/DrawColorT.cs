@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Enums
         /// <summary>
         /// ピンク
         /// </summary>
-        Color_Pink = 15368444,
+        Color_Pink = 16548074,
         /// <summary>
         /// オレンジ
         /// </summary>
