@@ -574,7 +574,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw
             // PolygonData must be set before ReadMatrixData, because CreateMatrixToPoint copies
             // it.
             PolygonData = polygonData;
-            if (!HttpHelper.IsResponseCode(resCode))
+            if (!HttpHelper.IsResponseCode(resCode) || httpResponseData.BinaryBuffer == null || httpResponseData.BinaryBuffer.Length < 224 * 224)
             {
                 CommonFunc.ShowMessageOnlyOKWindow(this.ViewModel.EnlargeWindow, new List<object>() { string.Format(CommonFunc.GetLanguageStr(86110), httpResponseData.ResValue) });
                 return;
@@ -633,7 +633,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw
                         var httpResponseData = this.GetCameraMatrixData(pathStr, canvas);
                         var resCode = httpResponseData.ResCode;
                         var cameraMatrix = httpResponseData.BinaryBuffer;
-                        if (!HttpHelper.IsResponseCode(resCode) || cameraMatrix == null || cameraMatrix.Length == 0)
+                        if (!HttpHelper.IsResponseCode(resCode) || cameraMatrix == null || cameraMatrix.Length < 224 * 224)
                         {
                             // A failed image still advances the counter, so the progress can reach
                             // 100%. For example, with 3 images the first step shows ceil(33.3) =

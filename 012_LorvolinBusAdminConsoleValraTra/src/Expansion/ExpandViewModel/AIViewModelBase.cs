@@ -176,8 +176,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// </summary>
         public string CameraModify(Dictionary<string, string> changedDic)
         {
-            // Starts at "200", so a thrown exception is reported as success; only a real response
-            // overwrites it.
+            // Starts at "200"; a real response overwrites it, and a thrown exception gives an
+            // empty string so it is not reported as success.
             string httpRes = "200"; // 初始值：成功
 
             try
@@ -190,6 +190,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
+                httpRes = string.Empty;
             }
 
             return httpRes;
@@ -201,8 +202,8 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// <returns>string[]</returns>
         public string[] PostCameraData(Dictionary<string, string> changedDic, ExpandAppMethodType appMethodType = ExpandAppMethodType.AppMethodAlm)
         {
-            // The array keeps "200" at index 0 and null at index 1 if building or posting the
-            // request throws.
+            // The array holds an empty status at index 0 and null at index 1 if building or
+            // posting the request throws.
             var res = new string[2];
             res[0] = "200";
             try
@@ -214,6 +215,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
+                res[0] = string.Empty;
             }
 
             return res;

@@ -2285,7 +2285,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 foreach (CgiParmData cgi in cgis)
                 {
                     CgiReqT cgiReq = cgi.CgiReq;
-                    ExpandViewModelData.SetAiVMDTree360Degree(cgiReq, value);
                     CgiParamModel cgiParamModel = CgiParamMgr.GetCgiParamModel(cgiReq);
                     cgiParamModel.SetValue = value;
                     if (ExpandViewModelData.IsLineCgi(cgiReq))
@@ -2304,6 +2303,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                         value = CgiParamMgr.GetDefValue(cgiReq);
                         cgiParamModel.SetValue = value;
                     }
+                    ExpandViewModelData.SetAiVMDTree360Degree(cgiReq, Convert.ToString(cgiParamModel.SetValue));
                     cgiValueDic.Add(CgiParamMgr.SetKey(cgiReq), value);
                 }
             }
@@ -2948,13 +2948,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             {
                 ExpandViewModelData.SetAiVMDTree360Degree(cgiDatas[1].CgiReq, value);
             }
-            // The mode and direction conditions check the controls of either tab, not only the tab
-            // at tabIndex.
-            if ((ModeSelectedItem1 != null || ModeSelectedItem2 != null) && ((value = Convert.ToString(dicDatas[tabIndex][2])) != cgiDatas[3].Value) && ((index == null) || (index == 3)))
+            // Mode and direction are written only when the tab at tabIndex has them set.
+            if ((tabIndex == 0 ? ModeSelectedItem1 != null : ModeSelectedItem2 != null) && ((value = Convert.ToString(dicDatas[tabIndex][2])) != cgiDatas[3].Value) && ((index == null) || (index == 3)))
             {
                 ExpandViewModelData.SetAiVMDTree360Degree(cgiDatas[3].CgiReq, value);
             }
-            if (((DetFig_DirectionItem1 != null && DirectionVisibility1 == Visibility.Visible) || (DetFig_DirectionItem2 != null && DirectionVisibility3 == Visibility.Visible))
+            if ((tabIndex == 0 ? (DetFig_DirectionItem1 != null && DirectionVisibility1 == Visibility.Visible) : (DetFig_DirectionItem2 != null && DirectionVisibility3 == Visibility.Visible))
                 && ((value = Convert.ToString(dicDatas[tabIndex][3])) != cgiDatas[4].Value) && ((index == null) || (index == 4)))
             {
                 ExpandViewModelData.SetAiVMDTree360Degree(cgiDatas[4].CgiReq, value);
