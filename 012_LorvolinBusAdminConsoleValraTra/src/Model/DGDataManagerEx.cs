@@ -1,4 +1,4 @@
-// Builds the columns and the DataTable of a custom DataGrid from a row list (issue 10; used by
+// Builds the columns and the DataTable of a custom DataGrid from a row list (used by
 // UserAuthenticationPageViewModel's user list). Typed from its caller.
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;

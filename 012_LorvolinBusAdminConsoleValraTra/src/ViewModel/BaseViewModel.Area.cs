@@ -1,4 +1,4 @@
-// BaseViewModel, second part (issue 10): the area-drawing and shared page members that the
+// BaseViewModel, second part: the area-drawing and shared page members that the
 // BaseViewModel pages call, typed from their callers. Where a camera-side rule is not in the
 // code, the member keeps the plainest form and says so.
 using Lorvolin.Bus.AdminConsole.ValraTra.CgiParam;

@@ -1,4 +1,4 @@
-// EnlargeThumbnailViewModel, AI-VMD part (issue 10): the state and redraw members the AI pages
+// EnlargeThumbnailViewModel, AI-VMD part: the state and redraw members the AI pages
 // call on the main view model, typed from their callers.
 using Lorvolin.Bus.AdminConsole.ValraTra.Common;
 using Lorvolin.Bus.AdminConsole.ValraTra.Data;

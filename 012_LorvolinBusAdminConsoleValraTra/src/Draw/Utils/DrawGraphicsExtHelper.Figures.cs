@@ -1,4 +1,4 @@
-// DrawGraphicsExtHelper, figure part (issue 10): the rectangles and polygons of the detection /
+// DrawGraphicsExtHelper, figure part: the rectangles and polygons of the detection /
 // learning areas, kept per area (camera coordinates, as the pages set and read them). Drawing
 // them on the DetectorCanvas and the heat map image are not in the code: those members keep the
 // state and say so.

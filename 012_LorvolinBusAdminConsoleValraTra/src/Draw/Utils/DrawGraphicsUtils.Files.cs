@@ -1,4 +1,4 @@
-// DrawGraphicsUtils, local-file part (issue 10): the JSON settings files and the canvas image of
+// DrawGraphicsUtils, local-file part: the JSON settings files and the canvas image of
 // the on-site learning windows, typed from their callers.
 using Newtonsoft.Json;
 using System.IO;

@@ -1,4 +1,4 @@
-// DrawGraphicsUtils, learning part (issue 10): the camera-side learning / auto-save calls of the
+// DrawGraphicsUtils, learning part: the camera-side learning / auto-save calls of the
 // AI status-change and on-site learning windows, typed from their callers. The camera requests
 // behind them (adam.cgi bodies) are not in the code: each member sends nothing and answers with
 // an empty status (callers then take their error path) or "nothing there", and says so.

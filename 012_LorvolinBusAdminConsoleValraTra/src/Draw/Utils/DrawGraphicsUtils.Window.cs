@@ -1,4 +1,4 @@
-// DrawGraphicsUtils, window part (issue 10): DPI, theme and window-placement helpers the drawing
+// DrawGraphicsUtils, window part: DPI, theme and window-placement helpers the drawing
 // helpers and the AI windows call, typed from their callers.
 using System;
 using System.Windows;
