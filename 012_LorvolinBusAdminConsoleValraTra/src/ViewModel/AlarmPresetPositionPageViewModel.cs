@@ -124,12 +124,12 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         public override void EditParameter(DrawAreaT area, ref Dictionary<CgiReqT, string> par)
         {
             // Names that cannot be parsed fall back to default(CgiReqT).
-            PsAPIClear(0, new CgiReqT[] { ((string)string.Format(CgiReqNameTpls[0], (int)area)).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
-                                                  ((string)string.Format(CgiReqNameTpls[1], (int)area)).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
-                                                  ((string)string.Format(CgiReqNameTpls[2], (int)area)).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
-                                                  ((string)string.Format(CgiReqNameTpls[3], (int)area)).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
-                                                  ((string)string.Format(CgiReqNameTpls[4], (int)area)).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
-                                                  ((string)string.Format(CgiReqNameTpls[5], (int)area)).ToEnumDef<CgiReqT>(default(CgiReqT))}
+            PsAPIClear(0, new CgiReqT[] { string.Format(CgiReqNameTpls[0], (int)area).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
+                                                  string.Format(CgiReqNameTpls[1], (int)area).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
+                                                  string.Format(CgiReqNameTpls[2], (int)area).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
+                                                  string.Format(CgiReqNameTpls[3], (int)area).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
+                                                  string.Format(CgiReqNameTpls[4], (int)area).ToEnumDef<CgiReqT>(default(CgiReqT)) ,
+                                                  string.Format(CgiReqNameTpls[5], (int)area).ToEnumDef<CgiReqT>(default(CgiReqT))}
                                                                , ref par);
         }
 
