@@ -202,8 +202,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Common
                 else if (obj is double)
                 {
                     // A double is returned unchanged; isFromCamera does not apply to it.
-                    var tmp = (double)obj;
-                    return tmp;
+                    return (double)obj;
                 }
                 else
                 {

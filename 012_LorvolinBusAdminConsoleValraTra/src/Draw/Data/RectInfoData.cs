@@ -145,8 +145,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.Data
             // MemberwiseClone makes a shallow copy. Value fields such as X, Y, Width, Height and
             // the flags are copied, but Rectangle is a reference to the same WPF shape, so both
             // copies share it.
-            object newObj = this.MemberwiseClone();
-            return newObj;
+            return this.MemberwiseClone();
         }
     }
 }
