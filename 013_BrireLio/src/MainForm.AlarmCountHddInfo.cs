@@ -408,7 +408,7 @@ namespace BrireLio
 				// The loop index hddNo starts at 0, but the number put into the control name is
 				// hddNo + 1. For example, unit 2 and the first drive (hddNo 0) format the name
 				// with 2 and 1. The key pattern and the field names must agree on this offset.
-				String tag = String.Format(HDDINFO_KEY, "lbl", unitNo, hddNo + 1, kind);
+				String tag = String.Format(HDDINFO_KEY, HDDINFO_LBL_KEY, unitNo, hddNo + 1, kind);
                 // The label is looked up by its field name, so renaming a label field breaks this
                 // lookup without a compile error.
                 System.Windows.Forms.Label label = (System.Windows.Forms.Label)FindControlByFieldName(tag);

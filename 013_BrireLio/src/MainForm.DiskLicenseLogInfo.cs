@@ -36,7 +36,7 @@ namespace BrireLio
                 // HDDINFO_KEY is filled with the prefix, unit, disk and kind. Disks are indexed
                 // from 0 here but named from 1, hence hddNo + 1. Any failure returns an empty
                 // string.
-                string name = string.Format(HDDINFO_KEY, "lbl", unitNo, hddNo + 1, kind);
+                string name = string.Format(HDDINFO_KEY, HDDINFO_LBL_KEY, unitNo, hddNo + 1, kind);
                 Label ctrl = (Label)FindControlByFieldName(name);
                 if (ctrl != null)
                 {
@@ -61,7 +61,7 @@ namespace BrireLio
         {
             try
             {
-                string name = string.Format(HDDINFO_KEY, "pnl", unitNo, hddNo + 1, kind);
+                string name = string.Format(HDDINFO_KEY, HDDINFO_PNL_KEY, unitNo, hddNo + 1, kind);
                 Panel ctrl = (Panel)FindControlByFieldName(name);
                 if (ctrl != null)
                 {
@@ -85,7 +85,7 @@ namespace BrireLio
             Color ret = Color.White;
             try
             {
-                string name = string.Format(HDDINFO_KEY, "pnl", unitNo, hddNo + 1, kind);
+                string name = string.Format(HDDINFO_KEY, HDDINFO_PNL_KEY, unitNo, hddNo + 1, kind);
                 Panel ctrl = (Panel)FindControlByFieldName(name);
                 if (ctrl != null)
                 {

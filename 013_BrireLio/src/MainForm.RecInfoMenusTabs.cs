@@ -783,34 +783,34 @@ namespace BrireLio
                         switch (unitNo)
                         {
                             case 0:
-                                this.lblUnitError_Main_Analyze.Text = "*";
-                                this.lblUnitError_Main_Smart.Text = "*";
-                                this.lblUnitError_Main_SmartText.Text = "*";
+                                this.lblUnitError_Main_Analyze.Text = UNITERRORMARK;
+                                this.lblUnitError_Main_Smart.Text = UNITERRORMARK;
+                                this.lblUnitError_Main_SmartText.Text = UNITERRORMARK;
                                 break;
                             case 1:
-                                this.lblUnitError_Ext1_Analyze.Text = "*";
-                                this.lblUnitError_Ext1_Smart.Text = "*";
-                                this.lblUnitError_Ext1_SmartText.Text = "*";
+                                this.lblUnitError_Ext1_Analyze.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext1_Smart.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext1_SmartText.Text = UNITERRORMARK;
                                 break;
                             case 2:
-                                this.lblUnitError_Ext2_Analyze.Text = "*";
-                                this.lblUnitError_Ext2_Smart.Text = "*";
-                                this.lblUnitError_Ext2_SmartText.Text = "*";
+                                this.lblUnitError_Ext2_Analyze.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext2_Smart.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext2_SmartText.Text = UNITERRORMARK;
                                 break;
                             case 3:
-                                this.lblUnitError_Ext3_Analyze.Text = "*";
-                                this.lblUnitError_Ext3_Smart.Text = "*";
-                                this.lblUnitError_Ext3_SmartText.Text = "*";
+                                this.lblUnitError_Ext3_Analyze.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext3_Smart.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext3_SmartText.Text = UNITERRORMARK;
                                 break;
                             case 4:
-                                this.lblUnitError_Ext4_Analyze.Text = "*";
-                                this.lblUnitError_Ext4_Smart.Text = "*";
-                                this.lblUnitError_Ext4_SmartText.Text = "*";
+                                this.lblUnitError_Ext4_Analyze.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext4_Smart.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext4_SmartText.Text = UNITERRORMARK;
                                 break;
                             case 5:
-                                this.lblUnitError_Ext5_Analyze.Text = "*";
-                                this.lblUnitError_Ext5_Smart.Text = "*";
-                                this.lblUnitError_Ext5_SmartText.Text = "*";
+                                this.lblUnitError_Ext5_Analyze.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext5_Smart.Text = UNITERRORMARK;
+                                this.lblUnitError_Ext5_SmartText.Text = UNITERRORMARK;
                                 break;
                         }
                         // 次のユニットへ
