@@ -79,7 +79,7 @@ namespace BrireLio
         /// <param name="hddNo"></param>
         /// <param name="kind"></param>
         /// <returns></returns>
-        private Color GetHddInfoSatus(int unitNo, int hddNo, string kind)
+        private Color GetHddInfoStatus(int unitNo, int hddNo, string kind)
         {
             // White is the color returned when the panel is missing or the lookup throws.
             Color ret = Color.White;

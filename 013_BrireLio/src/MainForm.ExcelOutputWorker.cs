@@ -461,13 +461,13 @@ namespace BrireLio
 							// column is one-based.
 							int no = diskIdx - 1;
 							hddInfo_Text[1, diskIdx] = GetHddInfoValue(idx, no, HDDINFO_TEMP_KEY);
-							hddInfo_Color[1, diskIdx] = GetHddInfoSatus(idx, no, HDDINFO_TEMP_KEY);
+							hddInfo_Color[1, diskIdx] = GetHddInfoStatus(idx, no, HDDINFO_TEMP_KEY);
 							hddInfo_Text[2, diskIdx] = GetHddInfoValue(idx, no, HDDINFO_HOUR_KEY);
-							hddInfo_Color[2, diskIdx] = GetHddInfoSatus(idx, no, HDDINFO_HOUR_KEY);
+							hddInfo_Color[2, diskIdx] = GetHddInfoStatus(idx, no, HDDINFO_HOUR_KEY);
 							hddInfo_Text[3, diskIdx] = GetHddInfoValue(idx, no, HDDINFO_BADS_KEY);
-							hddInfo_Color[3, diskIdx] = GetHddInfoSatus(idx, no, HDDINFO_BADS_KEY);
+							hddInfo_Color[3, diskIdx] = GetHddInfoStatus(idx, no, HDDINFO_BADS_KEY);
 							hddInfo_Text[4, diskIdx] = GetHddInfoValue(idx, no, HDDINFO_RERR_KEY);
-							hddInfo_Color[4, diskIdx] = GetHddInfoSatus(idx, no, HDDINFO_RERR_KEY);
+							hddInfo_Color[4, diskIdx] = GetHddInfoStatus(idx, no, HDDINFO_RERR_KEY);
 						}
 					}
 

@@ -104,7 +104,7 @@ namespace BrireLio
         /// <param name="e"></param>
         private void MainForm_Load(object sender, EventArgs e)
         {
-            // Must be set before InitLanguageList, because InitMainFornm reads this font even when
+            // Must be set before InitLanguageList, because InitMainForm reads this font even when
             // no language gets selected.
             m_selectedFont = this.Font;
 
@@ -122,7 +122,7 @@ namespace BrireLio
             }
 
             // メイン画面初期化
-            InitMainFornm();
+            InitMainForm();
 
             // 別ウィンドウ生成
             m_LogInfoForm = new LogInfoForm();
@@ -138,7 +138,7 @@ namespace BrireLio
         /// <summary>
         /// メイン画面初期化
         /// </summary>
-        private void InitMainFornm()
+        private void InitMainForm()
         {
             var dspInfo = DisplayStringInfo.Instance;
 
@@ -901,7 +901,7 @@ namespace BrireLio
             try
             {
                 // Setting SelectedIndex raises cbLanguageList_SelectedIndexChanged, which runs
-                // InitMainFornm before Load does. The sub-windows do not exist yet, hence the null
+                // InitMainForm before Load does. The sub-windows do not exist yet, hence the null
                 // checks there. An out-of-range StartLanguage throws and leaves no language
                 // selected.
                 cbLanguageList.SelectedIndex = BootModeConfig.StartLanguage;
@@ -932,7 +932,7 @@ namespace BrireLio
                 Language.SelectedLanguage = m_selectedLanguage.Culture;
 
                 // メイン画面初期化
-                InitMainFornm();
+                InitMainForm();
 
                 // 表示情報クリア
                 ClearAllInformation();

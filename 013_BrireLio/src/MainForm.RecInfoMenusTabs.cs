@@ -767,10 +767,10 @@ namespace BrireLio
             {
                 for (int hddNo = 0; hddNo < HDDINFO_HDD_MAX; hddNo++)
                 {
-                    Color colTemp = this.GetHddInfoSatus(unitNo, hddNo, HDDINFO_TEMP_KEY);
-                    Color colHour = this.GetHddInfoSatus(unitNo, hddNo, HDDINFO_HOUR_KEY);
-                    Color colBads = this.GetHddInfoSatus(unitNo, hddNo, HDDINFO_BADS_KEY);
-                    Color colRerr = this.GetHddInfoSatus(unitNo, hddNo, HDDINFO_RERR_KEY);
+                    Color colTemp = this.GetHddInfoStatus(unitNo, hddNo, HDDINFO_TEMP_KEY);
+                    Color colHour = this.GetHddInfoStatus(unitNo, hddNo, HDDINFO_HOUR_KEY);
+                    Color colBads = this.GetHddInfoStatus(unitNo, hddNo, HDDINFO_BADS_KEY);
+                    Color colRerr = this.GetHddInfoStatus(unitNo, hddNo, HDDINFO_RERR_KEY);
 
                     // One abnormal drive is enough to flag the unit. The break after the switch
                     // skips the remaining drives and moves on to the next unit.
