@@ -1027,7 +1027,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                             }), DispatcherPriority.SystemIdle);
                             // Progress is rounded up to whole percent. For example, 3 of 5 done
                             // gives 60. The counter also decides when the wait loop below ends.
-                            List<object> objs = new List<object>() { string.Format(message, Math.Round(Math.Ceiling(((double)++count / (double)maxCount) * 100), 0)) };
+                            List<object> objs = new List<object>() { string.Format(message, Math.Round(Math.Ceiling(((double)Interlocked.Increment(ref count) / (double)maxCount) * 100), 0)) };
                             CommonFunc.UpdateMessageBoxInfo(objs);
                         }
                     }));
