@@ -1353,7 +1353,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     {
                         AllDetectorImageControlData[data.Key].IsChecked = false;
                     }
-                    else if (ImageSelectComboxItem.Value.Key == 3)
+                    else if (ImageSelectComboxItem.Value.Key == 4)
                     {
                         if (AllDetectorImageControlData[data.Key].LearningComplete == Visibility.Visible && AllDetectorImageControlData[data.Key].IsNoImage == Visibility.Collapsed)
                         {
@@ -1364,7 +1364,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                             AllDetectorImageControlData[data.Key].IsChecked = false;
                         }
                     }
-                    else if (ImageSelectComboxItem.Value.Key == 4)
+                    else if (ImageSelectComboxItem.Value.Key == 3)
                     {
                         if (AllDetectorImageControlData[data.Key].LearningComplete == Visibility.Collapsed)
                         {
