@@ -833,7 +833,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             // A model file missing from AllDetectorImageControlData becomes a no-image entry
             // marked learned. A model file that is also on the card is marked learned. Files not
             // in the model lose both marks.
-            if (LearningFilesList != null)
+            if (LearningFilesList != null && string.IsNullOrEmpty(message))
             {
                 LearningBtnEnabled = true;
                 PageEnabled = true;
