@@ -1506,6 +1506,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     if (visibleTureData != null && visibleTureData.Count() >= delCount)
                     {
                         DataCount = FilesList.Count() == 0 ? 1 : FilesList.Count();
+                        HistoryPageIndex = 0;
                         PageIndex = 1;
                         GotoIndex = 0;
                     }
