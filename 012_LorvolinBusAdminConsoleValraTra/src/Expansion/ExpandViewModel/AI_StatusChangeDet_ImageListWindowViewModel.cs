@@ -733,7 +733,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// <param name="isMandatory"></param>
         private async void PagingProcess(bool isRefresh = true, bool isMandatory = false, bool pageInit = false)
         {
-            GetEnlargeThumbnailViewMode().DrawGraphicsExtHelper.Pause();
             // Skips the load when the page did not really change (page 0 or the same page), unless
             // the call is forced, and always while another load is running.
             if ((!isMandatory && (PageIndex == 0 || HistoryPageIndex == PageIndex)) || IsLoding == true)
@@ -741,6 +740,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 IsRefresh = false;
                 return;
             }
+            GetEnlargeThumbnailViewMode().DrawGraphicsExtHelper.Pause();
 
             if (PageIndex == 0)
             {
