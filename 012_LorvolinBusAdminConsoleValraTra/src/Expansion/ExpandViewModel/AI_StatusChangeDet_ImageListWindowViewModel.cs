@@ -994,6 +994,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                                         // the same ValidArea list object. Flag edits made through
                                         // the helper and edits made in ValidArea then stay in
                                         // step.
+                                        data.DrawGraphicsExtHelper?.Close();
                                         data.DrawGraphicsExtHelper = new DrawGraphicsExtHelper(ViewModel, ValidArea[fileName]);
 
                                         data.DrawGraphicsExtHelper.DetAreaLoadedEvent += DrawGraphicsExtHelper_DetAreaLoadedEvent;
