@@ -733,7 +733,6 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
         /// <param name="isMandatory"></param>
         private async void PagingProcess(bool isRefresh = true, bool isMandatory = false, bool pageInit = false)
         {
-            GetEnlargeThumbnailViewMode().DrawGraphicsExtHelper.Pause();
             // Skips the load when the page did not really change (page 0 or the same page), unless
             // the call is forced, and always while another load is running.
             if ((!isMandatory && (PageIndex == 0 || HistoryPageIndex == PageIndex)) || IsLoding == true)
@@ -741,6 +740,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                 IsRefresh = false;
                 return;
             }
+            GetEnlargeThumbnailViewMode().DrawGraphicsExtHelper.Pause();
 
             if (PageIndex == 0)
             {
@@ -833,7 +833,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
             // A model file missing from AllDetectorImageControlData becomes a no-image entry
             // marked learned. A model file that is also on the card is marked learned. Files not
             // in the model lose both marks.
-            if (LearningFilesList != null)
+            if (LearningFilesList != null && string.IsNullOrEmpty(message))
             {
                 LearningBtnEnabled = true;
                 PageEnabled = true;
@@ -994,6 +994,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                                         // the same ValidArea list object. Flag edits made through
                                         // the helper and edits made in ValidArea then stay in
                                         // step.
+                                        data.DrawGraphicsExtHelper?.Close();
                                         data.DrawGraphicsExtHelper = new DrawGraphicsExtHelper(ViewModel, ValidArea[fileName]);
 
                                         data.DrawGraphicsExtHelper.DetAreaLoadedEvent += DrawGraphicsExtHelper_DetAreaLoadedEvent;
@@ -1027,7 +1028,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                             }), DispatcherPriority.SystemIdle);
                             // Progress is rounded up to whole percent. For example, 3 of 5 done
                             // gives 60. The counter also decides when the wait loop below ends.
-                            List<object> objs = new List<object>() { string.Format(message, Math.Round(Math.Ceiling(((double)++count / (double)maxCount) * 100), 0)) };
+                            List<object> objs = new List<object>() { string.Format(message, Math.Round(Math.Ceiling(((double)Interlocked.Increment(ref count) / (double)maxCount) * 100), 0)) };
                             CommonFunc.UpdateMessageBoxInfo(objs);
                         }
                     }));
@@ -1353,7 +1354,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     {
                         AllDetectorImageControlData[data.Key].IsChecked = false;
                     }
-                    else if (ImageSelectComboxItem.Value.Key == 3)
+                    else if (ImageSelectComboxItem.Value.Key == 4)
                     {
                         if (AllDetectorImageControlData[data.Key].LearningComplete == Visibility.Visible && AllDetectorImageControlData[data.Key].IsNoImage == Visibility.Collapsed)
                         {
@@ -1364,7 +1365,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                             AllDetectorImageControlData[data.Key].IsChecked = false;
                         }
                     }
-                    else if (ImageSelectComboxItem.Value.Key == 4)
+                    else if (ImageSelectComboxItem.Value.Key == 3)
                     {
                         if (AllDetectorImageControlData[data.Key].LearningComplete == Visibility.Collapsed)
                         {
@@ -1506,6 +1507,7 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Expansion.ExpandViewModel
                     if (visibleTureData != null && visibleTureData.Count() >= delCount)
                     {
                         DataCount = FilesList.Count() == 0 ? 1 : FilesList.Count();
+                        HistoryPageIndex = 0;
                         PageIndex = 1;
                         GotoIndex = 0;
                     }
