@@ -106,7 +106,13 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
     class TORVEZASerializationBinder : SerializationBinder
     {
         /// <summary>
+        /// デシリアライズを許可する型(起動用構造体クラスとその保持データ)
+        /// </summary>
+        private static readonly System.Type[] AllowedTypes = { typeof(IProConfigurationToolStartUpClass), typeof(BestShotMatchingStartUpClass), typeof(OptionDataClass), typeof(MenuUsedOneData) };
+
+        /// <summary>
         /// バインド用のアセンブリとタイプの名前を、デシリアライズするオブジェクトの Type に制御します。
+        /// 許可する型以外は SerializationException とします。
         /// </summary>
         /// <param name="assemblyName">型のアセンブリ名</param>
         /// <param name="typeName">型の名前</param>
@@ -119,7 +125,12 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
             }
             else
             {
-                return System.Type.GetType(typeName);
+                System.Type type = System.Type.GetType(typeName);
+                if (System.Array.IndexOf(AllowedTypes, type) < 0)
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.MemoryMappedFiles;
+using System.Runtime.Serialization;
 using System.Web;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
@@ -41,6 +43,14 @@ namespace AcWpfControl.Tests
             var menu = Assert.Single(back.OptionDataClass.MenuUsedList);
             Assert.Equal((int)ModelInfomation.FirmUpdate, menu.MenuID);
             Assert.True(menu.IsUsed);
+        }
+
+        [Fact]
+        public void StartUp_deserializer_refuses_a_type_that_is_not_start_up_data()
+        {
+            byte[] data = SerializeHelper.SerializeToBinary(new FileInfo("startup.txt"));
+
+            Assert.Throws<SerializationException>(() => SerializeHelper.DeserializeWithBinary(data));
         }
 
         [Fact]
