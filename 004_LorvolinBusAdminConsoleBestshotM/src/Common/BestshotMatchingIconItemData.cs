@@ -67,9 +67,8 @@ namespace Lorvolin.Bus.AdminConsole.BestshotMatching.Common
                 k.Fill = color;
             }
 
-            // For a Canvas the color is passed on even when it is null, so nested Path fills may
-            // be cleared.
-            if(this.Icon.Child is Canvas c)
+            // A null color leaves the nested Path fills of a Canvas unchanged too.
+            if(this.Icon.Child is Canvas c && color != null)
             {
                 SearchPathInCanvas(c, color);
             }
