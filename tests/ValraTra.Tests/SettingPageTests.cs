@@ -95,6 +95,29 @@ namespace ValraTra.Tests
         }
 
         /// <summary>
+        /// With digital and extra zoom on, DZOOM travels in the normal batch; the decision, once made,
+        /// still lets a later DZOOM into its batch.
+        /// </summary>
+        [Fact]
+        public void DigitalZoom_AfterItsDecision_StillGoesIntoTheBatch()
+        {
+            var page = new CameraFunctionPageViewModel(null, null);
+            page.ElZoomSelectedItemPTZ = page.DigitalZoomSelectedItemPTZ = new KeyValuePair<int, string>((int)DZoomT.on, "on");
+            CgiParamModel dzoom = CgiReqT.DZOOM.GetCgiParamModel();
+            dzoom.SetValue = "changed";
+            var first = new Dictionary<string, string>();
+            var second = new Dictionary<string, string>();
+            try
+            {
+                page.AddChangedDic(dzoom, first);
+                page.AddChangedDic(dzoom, second);
+            }
+            finally { dzoom.SetValue = null; }
+            Assert.Equal("changed", Assert.Single(first).Value);
+            Assert.Equal(first, second);
+        }
+
+        /// <summary>
         /// The stream page's Set asks IsPsApiBlackByImgMode50or60FpsH264MaxSize. Values left as they were
         /// have no SetValue and take the fallback: here image mode 4 (2m_30fps), not 50 or 60 fps.
         /// </summary>

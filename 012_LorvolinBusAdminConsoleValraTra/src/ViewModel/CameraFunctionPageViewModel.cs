@@ -218,9 +218,9 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.ViewModel
         public override void AddChangedDic(CgiParamModel cgiParamModel, Dictionary<string, string> changedDic)
         {
             // Only a DZOOM or elzoom_Digital parameter arriving while m_IsPostDzoomMessage is not
-            // true goes past this check. Every other parameter, and any parameter added during the
-            // separate digital-zoom send (flag true), goes straight into the shared request.
-            if ((m_DzoomPriorityList.Contains(cgiParamModel.CgiReq) && m_IsPostDzoomMessage != true) == false)
+            // decided yet (null) goes past this check. Every other parameter, and any parameter added
+            // once the decision is made (true or false), goes straight into the shared request.
+            if ((m_DzoomPriorityList.Contains(cgiParamModel.CgiReq) && m_IsPostDzoomMessage == null) == false)
             {
                 base.AddChangedDic(cgiParamModel, changedDic);
                 return;
