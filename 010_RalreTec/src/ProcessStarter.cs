@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -88,9 +89,17 @@ namespace RalreTec
                 // Language
                 sb.Append(" /language=\"" + (Common.languageId == LanguageEnum.J ? CommonData.ConfigForGenetec_J : CommonData.ConfigForGenetec_P) + "\"");
                 // Each value is wrapped in double quotes, e.g. /port="443".
-                Process.Start(filePath, sb.ToString());
-                timer.Start();
-                return;
+                try
+                {
+                    Process.Start(filePath, sb.ToString());
+                    timer.Start();
+                    return;
+                }
+                catch (Win32Exception)
+                {
+                    // The tool could not start: no wait window, and the message below.
+                    isWaiting = false;
+                }
             }
 
             // アプリ起動に失敗しました。

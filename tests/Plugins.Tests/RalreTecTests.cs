@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -70,6 +71,24 @@ namespace Plugins.Tests
 
             Assert.Null(RegUtils.GetiCTforMilestoneExeFile());
             Assert.Equal("Application start error", Host.AnswerDialog(new ProcessStarter().Execute));
+        }
+
+        [Fact]
+        public void Launch_PluginExeThatCannotStart_ShowsStartError_NextLaunchRuns()
+        {
+            string exe = Path.Combine(InstallTool(out string log), "Plugin.exe");
+            var site = new FQID { ServerId = new ServerId { ServerScheme = "http", Serverport = 8081 } };
+            EnvironmentManager.Instance.MasterSite = site;
+            EnvironmentManager.Instance.CurrentSite = site;
+            LoginSettingsCache.AddLoginSettings(site, new LoginSettings { Name = "127.0.0.1", IsBasicUser = true, UserName = "operator" });
+            var starter = new ProcessStarter();
+
+            // Not executable: the start fails with access denied.
+            Process.Start("chmod", "-x '" + exe + "'").WaitForExit();
+            Assert.Equal("Application start error", Host.AnswerDialog(starter.Execute));
+            Process.Start("chmod", "+x '" + exe + "'").WaitForExit();
+            Assert.Null(Host.AnswerDialog(starter.Execute));
+            Assert.Equal("started", Host.ReadLog(log).FirstOrDefault());
         }
 
         [Fact]
