@@ -79,10 +79,11 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Discovery
         /// <param name="remoteIpAddr">宛先IPアドレス</param>
         public void ProbeSend(UnicastIPAddressInformation srcNIC, TimeSpan duration, int maxResults, string remoteIpAddr = "")
         {
-            // Bad arguments are ignored without raising any event or setting the match-end signal.
-            // A caller blocked in WaitProbeMatch is not released by such a call.
+            // Bad arguments send nothing and raise no event; only the match-end signal is set, so a
+            // caller waiting in WaitProbeMatch is released.
             if ((null == srcNIC) || (null == srcNIC.Address) || (maxResults <= 0))
             {
+                _autoEventProbeMatch.Set();
                 return;
             }
 
@@ -151,8 +152,9 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Discovery
         /// </summary>
         public void WaitProbeMatch()
         {
-            // This wait has no timeout. It is released only after a receive pass that had a
-            // UdpClient, whether the pass ended on the limit, the time or a newer request.
+            // This wait has no timeout. It is released after each probe request is handled: a
+            // receive pass that ended on the limit, the time or a newer request, a socket that
+            // could not be created, or bad arguments.
             _autoEventProbeMatch.WaitOne();
         }
 
@@ -236,10 +238,10 @@ namespace Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Discovery
                         RecvProbeMatchFunc(data, udpClient);
                         udpClient.Close();
                         udpClient = null;
-
-                        //プローブマッチ受信終了をセット
-                        _autoEventProbeMatch.Set();
                     }
+
+                    //プローブマッチ受信終了をセット
+                    _autoEventProbeMatch.Set();
                 }
                 catch (Exception)
                 {
