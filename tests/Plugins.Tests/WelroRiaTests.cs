@@ -42,6 +42,25 @@ namespace Plugins.Tests
         }
 
         [Fact]
+        public void Execute_ToolThatCannotStart_DoesNotBlockTheNextStart()
+        {
+            string tool = Path.Combine(Host.NewDir(), "ValraTra.exe");
+            string log = Host.MakeTool(tool);
+            Host.SetToolPath(KeyPath, tool);
+            var engine = new Engine();
+            engine.LoginManager.IsConnected = true;
+            TORVEZATask task = NewTask(engine);
+
+            // Not executable: the start fails with access denied.
+            System.Diagnostics.Process.Start("chmod", "-x '" + tool + "'").WaitForExit();
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => task.Execute());
+            System.Diagnostics.Process.Start("chmod", "+x '" + tool + "'").WaitForExit();
+            Assert.Null(Host.AnswerDialog(task.Execute));
+
+            Assert.Equal(new[] { "started" }, Host.ReadLog(log));
+        }
+
+        [Fact]
         public void CanExecute_IsFalse_WhenNotLoggedIn()
         {
             Assert.False(NewTask(new Engine()).CanExecute());

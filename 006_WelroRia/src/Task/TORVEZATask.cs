@@ -63,8 +63,9 @@ namespace WelroRia.Task
                 {
                     // Only the tick clears this, so the tool starts at most once per 2000 ms:
                     // clicks at 0 s and 1 s start it once, and a click at 2.5 s starts it again.
-                    isWaiting = true;
+                    // Set after the start, so a tool that fails to start does not block the next click.
                     Process.Start(installationPath);
+                    isWaiting = true;
                     timer.Start();
                 }
             }
