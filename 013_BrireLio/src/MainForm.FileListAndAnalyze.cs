@@ -56,6 +56,10 @@ namespace BrireLio
         /// ファイルビューボタン状態
         /// </summary>
         private bool m_FileListReloadButtonEnabled = true;
+        /// <summary>
+        /// 処理中に選択された記録器の解析待ち
+        /// </summary>
+        private bool m_SelectionPending = false;
         #endregion
 
         #region 選択記録器情報
@@ -380,6 +384,14 @@ namespace BrireLio
         /// <param name="e"></param>
         private void lvSmartFile_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // A selection made while an analysis runs is handled again when that work ends.
+            if (LogAnalyzeWorker.IsBusy)
+            {
+                m_SelectionPending = true;
+                return;
+            }
+            m_SelectionPending = false;
+
             int itemCount = 0;
             itemCount = lvSmartFile.Items.Count;
 
@@ -877,6 +889,11 @@ namespace BrireLio
 
             // 解析対象フォルダをクリア
             ClearHiddenFolder();
+
+            if (m_SelectionPending)
+            {
+                lvSmartFile_SelectedIndexChanged(lvSmartFile, EventArgs.Empty);
+            }
         }
 
         #endregion ログ解析

@@ -102,6 +102,31 @@ namespace BrireLio.Tests
         }
 
         [Fact]
+        public void RowSelectedDuringAnalysisIsAnalysed()
+        {
+            string root = Ui.TempDir("reselect");
+            SampleBundle.WriteZipBundle(Path.Combine(root, "in", "a"));
+            SampleBundle.WriteNts(Path.Combine(root, "in", "b"));
+            Ui.Run(() =>
+            {
+                MainForm form = Open(Path.Combine(root, "out"));
+                ListView files = Ui.Get<ListView>(form, "lvSmartFile");
+                DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
+                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Ui.WaitFor(() => files.Items.Count == 2 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "the scan");
+                BackgroundWorker worker = Ui.Get<BackgroundWorker>(form, "LogAnalyzeWorker");
+                int analyses = 0;
+                worker.RunWorkerCompleted += (s, e) => analyses++;
+                // The second row is picked before the first one's analysis has ended.
+                files.Items[0].Selected = true;
+                files.Items[1].Selected = true;
+                Ui.WaitFor(() => analyses == 2 && !worker.IsBusy, () => "two analyses, ran " + analyses);
+                Assert.Contains(Ui.Get<ListView>(form, "lvSmartInfo").Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "0x002EE0(12000)"));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void DiskLinkChartsItsSmartTrend()
         {
             Ui.Run(() =>
