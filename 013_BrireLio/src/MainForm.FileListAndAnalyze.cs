@@ -384,8 +384,9 @@ namespace BrireLio
         /// <param name="e"></param>
         private void lvSmartFile_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // A selection made while an analysis runs is handled again when that work ends.
-            if (LogAnalyzeWorker.IsBusy)
+            // A selection made while a search or an analysis runs is handled again when that work
+            // ends.
+            if (FileSearchWorker.IsBusy || LogAnalyzeWorker.IsBusy)
             {
                 m_SelectionPending = true;
                 return;
@@ -783,6 +784,11 @@ namespace BrireLio
         {
             // ボタン状態を変更
             EnableFileReloadButton();
+
+            if (m_SelectionPending)
+            {
+                lvSmartFile_SelectedIndexChanged(lvSmartFile, EventArgs.Empty);
+            }
         }
 
         #endregion ファイルビューワーバックグラウンドイベント

@@ -127,6 +127,40 @@ namespace BrireLio.Tests
         }
 
         [Fact]
+        public void RowClickedDuringSearchIsAnalysedAfterIt()
+        {
+            string root = Ui.TempDir("clickscan");
+            SampleBundle.WriteZipBundle(Path.Combine(root, "in", "a"));
+            SampleBundle.WriteNts(Path.Combine(root, "in", "b"));
+            SampleBundle.WriteNts(Path.Combine(root, "in", "c"));
+            Ui.Run(() =>
+            {
+                MainForm form = Open(Path.Combine(root, "out"));
+                ListView files = Ui.Get<ListView>(form, "lvSmartFile");
+                BackgroundWorker search = Ui.Get<BackgroundWorker>(form, "FileSearchWorker");
+                DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
+                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                // The zip's row is listed first and is clicked while the nts archives are being unpacked.
+                bool clickedDuringSearch = false;
+                Timer click = new Timer { Interval = 1 };
+                click.Tick += (s, e) =>
+                {
+                    if (files.Items.Count == 0) return;
+                    click.Stop();
+                    clickedDuringSearch = search.IsBusy;
+                    files.Items[0].Selected = true;
+                };
+                click.Start();
+                ListView smart = Ui.Get<ListView>(form, "lvSmartInfo");
+                Ui.WaitFor(() => !click.Enabled && !search.IsBusy && !Ui.Get<BackgroundWorker>(form, "LogAnalyzeWorker").IsBusy, () => "the scan and the analysis");
+                Assert.True(clickedDuringSearch);
+                Assert.Equal(new[] { "LogFiles", "LogFiles.nts", "LogFiles.nts" }, files.Items.Cast<ListViewItem>().Select(i => Path.GetFileName(i.SubItems[3].Text)).OrderBy(s => s).ToArray());
+                Assert.Contains(smart.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "0x002EE0(12000)"));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void DiskLinkChartsItsSmartTrend()
         {
             Ui.Run(() =>
