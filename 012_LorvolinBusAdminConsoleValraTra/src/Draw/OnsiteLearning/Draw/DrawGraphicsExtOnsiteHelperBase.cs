@@ -349,10 +349,10 @@ namespace Lorvolin.Bus.AdminConsole.ValraTra.Draw.OnsiteLearning.Draw
                         if (isReDraw)
                         {
                             // Area ids are 1-based and array slots are 0-based, so slot 0 is
-                            // AreaId 1. The base points go to SetPointsByRect while IsResetsize is
-                            // still set, so they are scaled back onto the canvas and DrawRect keeps them.
-                            SetPointsByRect(item.Key, (DetectorDrawAreaEnum)(graphicsIndex + 1), rects[graphicsIndex].BaseStartPoint,
-                                  rects[graphicsIndex].BaseEndPoint, isRefresh, rects[graphicsIndex].IsValidByCamera);
+                            // AreaId 1. The base points are passed with refresh true, so they are
+                            // scaled back onto the canvas.
+                            SetRectPoints(item.Key, (DetectorDrawAreaEnum)(graphicsIndex + 1), rects[graphicsIndex].BaseStartPoint,
+                                  rects[graphicsIndex].BaseEndPoint, isRefresh, rects[graphicsIndex].IsValidByCamera, true);
                         }
                     }
                 }
