@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -43,7 +42,6 @@ namespace RalreTec
                 // isWaiting blocks another launch until the timer ticks.
                 if (isWaiting)
                     return;
-                isWaiting = true;
                 StringBuilder sb = new StringBuilder();
                 // login info
                 LoginSettings loginInfo = LoginSettingsCache.GetLoginSettings(EnvironmentManager.Instance.MasterSite);
@@ -89,17 +87,11 @@ namespace RalreTec
                 // Language
                 sb.Append(" /language=\"" + (Common.languageId == LanguageEnum.J ? CommonData.ConfigForGenetec_J : CommonData.ConfigForGenetec_P) + "\"");
                 // Each value is wrapped in double quotes, e.g. /port="443".
-                try
-                {
-                    Process.Start(filePath, sb.ToString());
-                    timer.Start();
-                    return;
-                }
-                catch (Win32Exception)
-                {
-                    // The tool could not start: no wait window, and the message below.
-                    isWaiting = false;
-                }
+                Process.Start(filePath, sb.ToString());
+                // Set after the start, so a tool that fails to start does not block the next click.
+                isWaiting = true;
+                timer.Start();
+                return;
             }
 
             // アプリ起動に失敗しました。

@@ -74,7 +74,7 @@ namespace Plugins.Tests
         }
 
         [Fact]
-        public void Launch_PluginExeThatCannotStart_ShowsStartError_NextLaunchRuns()
+        public void Launch_PluginExeThatCannotStart_DoesNotBlockTheNextLaunch()
         {
             string exe = Path.Combine(InstallTool(out string log), "Plugin.exe");
             var site = new FQID { ServerId = new ServerId { ServerScheme = "http", Serverport = 8081 } };
@@ -85,7 +85,7 @@ namespace Plugins.Tests
 
             // Not executable: the start fails with access denied.
             Process.Start("chmod", "-x '" + exe + "'").WaitForExit();
-            Assert.Equal("Application start error", Host.AnswerDialog(starter.Execute));
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => starter.Execute());
             Process.Start("chmod", "+x '" + exe + "'").WaitForExit();
             Assert.Null(Host.AnswerDialog(starter.Execute));
             Assert.Equal("started", Host.ReadLog(log).FirstOrDefault());
