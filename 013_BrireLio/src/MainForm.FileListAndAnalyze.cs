@@ -466,6 +466,11 @@ namespace BrireLio
             // flag.
             if (m_FileListReloadButtonEnabled)
             {
+                // A fresh scan waits until the running analysis has left the hidden folder.
+                if (LogAnalyzeWorker.IsBusy)
+                {
+                    return;
+                }
                 // ファイルリスト制御クリア
                 ClearAllInformation();
                 SearchSmartInfoFile();
@@ -486,8 +491,8 @@ namespace BrireLio
         /// <param name="e"></param>
         private void lvSmartFile_DragEnter(object sender, DragEventArgs e)
         {
-            // Drops are only accepted while no search is running.
-            if (m_FileListReloadButtonEnabled && e.Data.GetDataPresent(DataFormats.FileDrop))
+            // Drops are only accepted while no search or analysis is running.
+            if (m_FileListReloadButtonEnabled && !LogAnalyzeWorker.IsBusy && e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 e.Effect = DragDropEffects.Copy;
             }
@@ -501,8 +506,8 @@ namespace BrireLio
         /// <param name="e"></param>
         private void lvSmartFile_DragDrop(object sender, DragEventArgs e)
         {
-            // Checked again because a search may have started after DragEnter.
-            if (!m_FileListReloadButtonEnabled)
+            // Checked again because a search or an analysis may have started after DragEnter.
+            if (!m_FileListReloadButtonEnabled || LogAnalyzeWorker.IsBusy)
             {
                 return;
             }

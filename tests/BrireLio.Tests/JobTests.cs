@@ -120,6 +120,9 @@ namespace BrireLio.Tests
                 // The second row is picked before the first one's analysis has ended.
                 files.Items[0].Selected = true;
                 files.Items[1].Selected = true;
+                // A drop while the analysis reads the hidden folder is refused.
+                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.False(Ui.Get<BackgroundWorker>(form, "FileSearchWorker").IsBusy);
                 Ui.WaitFor(() => analyses == 2 && !worker.IsBusy, () => "two analyses, ran " + analyses);
                 Assert.Contains(Ui.Get<ListView>(form, "lvSmartInfo").Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "0x002EE0(12000)"));
                 form.Close();
