@@ -27,14 +27,20 @@ namespace BrireLio.Tests
             return form;
         }
 
+        /// <summary>Drops the folder on the file list, as a user does.</summary>
+        private static void DropFolder(MainForm form, string folder)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder });
+            Ui.Call(form, "lvSmartFile_DragDrop", Ui.Get<ListView>(form, "lvSmartFile"), new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
         /// <summary>Drops a folder holding one loose recorder tree on the file list and waits for the analysis.</summary>
         private static MainForm OpenAnalysed(string root)
         {
             SampleBundle.WriteTree(Path.Combine(root, "in", SampleBundle.RecorderFolder));
             MainForm form = Open(Path.Combine(root, "out"));
             ListView files = Ui.Get<ListView>(form, "lvSmartFile");
-            DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
-            Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            DropFolder(form, Path.Combine(root, "in"));
             Ui.WaitFor(() => files.Items.Count == 1 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "the scan");
             // A single row is selected by the scan's end; a click does the same where it is not.
             files.Items[0].Selected = true;
@@ -111,8 +117,7 @@ namespace BrireLio.Tests
             {
                 MainForm form = Open(Path.Combine(root, "out"));
                 ListView files = Ui.Get<ListView>(form, "lvSmartFile");
-                DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
-                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                DropFolder(form, Path.Combine(root, "in"));
                 Ui.WaitFor(() => files.Items.Count == 2 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "the scan");
                 BackgroundWorker worker = Ui.Get<BackgroundWorker>(form, "LogAnalyzeWorker");
                 int analyses = 0;
@@ -121,7 +126,7 @@ namespace BrireLio.Tests
                 files.Items[0].Selected = true;
                 files.Items[1].Selected = true;
                 // A drop while the analysis reads the hidden folder is refused.
-                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                DropFolder(form, Path.Combine(root, "in"));
                 Assert.False(Ui.Get<BackgroundWorker>(form, "FileSearchWorker").IsBusy);
                 Ui.WaitFor(() => analyses == 2 && !worker.IsBusy, () => "two analyses, ran " + analyses);
                 Assert.Contains(Ui.Get<ListView>(form, "lvSmartInfo").Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "0x002EE0(12000)"));
@@ -141,8 +146,7 @@ namespace BrireLio.Tests
                 MainForm form = Open(Path.Combine(root, "out"));
                 ListView files = Ui.Get<ListView>(form, "lvSmartFile");
                 BackgroundWorker search = Ui.Get<BackgroundWorker>(form, "FileSearchWorker");
-                DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
-                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                DropFolder(form, Path.Combine(root, "in"));
                 // The zip's row is listed first and is clicked while the nts archives are being unpacked.
                 bool clickedDuringSearch = false;
                 Timer click = new Timer { Interval = 1 };
@@ -216,8 +220,7 @@ namespace BrireLio.Tests
             {
                 MainForm form = Open(Path.Combine(root, "out"));
                 ListView files = Ui.Get<ListView>(form, "lvSmartFile");
-                DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "in") });
-                Ui.Call(form, "lvSmartFile_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                DropFolder(form, Path.Combine(root, "in"));
                 Ui.WaitFor(() => files.Items.Count == 2 && Ui.Get<bool>(form, "m_FileListReloadButtonEnabled"), () => "the scan");
                 // The rows as Save all hands them to the worker (the folder dialog aside); both bundles hold one recorder, so the files are numbered.
                 List<ExcelParam> rows = files.Items.Cast<ListViewItem>().Select((i, n) => new ExcelParam { SelectRecName = i.SubItems[0].Text, SelectFile = i.SubItems[2].Text, DrawSelectFile = i.SubItems[4].Text, ArchiveFile = i.SubItems[3].Text, SaveFile = Path.Combine(root, n + ".xlsx") }).ToList();

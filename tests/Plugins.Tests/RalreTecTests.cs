@@ -31,6 +31,17 @@ namespace Plugins.Tests
             return dir;
         }
 
+        /// <summary>
+        /// The host's login: a basic user on http port 8081.
+        /// </summary>
+        private static void LogIn()
+        {
+            var site = new FQID { ServerId = new ServerId { ServerScheme = "http", Serverport = 8081 } };
+            EnvironmentManager.Instance.MasterSite = site;
+            EnvironmentManager.Instance.CurrentSite = site;
+            LoginSettingsCache.AddLoginSettings(site, new LoginSettings { Name = "127.0.0.1", IsBasicUser = true, UserName = "operator" });
+        }
+
         private static void SetUiCulture(string name)
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(name);
@@ -41,10 +52,7 @@ namespace Plugins.Tests
         public void OverviewButton_StartsPluginExeWithLogin_OncePerTwoSeconds()
         {
             InstallTool(out string log);
-            var site = new FQID { ServerId = new ServerId { ServerScheme = "http", Serverport = 8081 } };
-            EnvironmentManager.Instance.MasterSite = site;
-            EnvironmentManager.Instance.CurrentSite = site;
-            LoginSettingsCache.AddLoginSettings(site, new LoginSettings { Name = "127.0.0.1", IsBasicUser = true, UserName = "operator" });
+            LogIn();
             SetUiCulture("en-US");
 
             using (var form = new Form())
@@ -77,10 +85,7 @@ namespace Plugins.Tests
         public void Launch_PluginExeThatCannotStart_DoesNotBlockTheNextLaunch()
         {
             string exe = Path.Combine(InstallTool(out string log), "Plugin.exe");
-            var site = new FQID { ServerId = new ServerId { ServerScheme = "http", Serverport = 8081 } };
-            EnvironmentManager.Instance.MasterSite = site;
-            EnvironmentManager.Instance.CurrentSite = site;
-            LoginSettingsCache.AddLoginSettings(site, new LoginSettings { Name = "127.0.0.1", IsBasicUser = true, UserName = "operator" });
+            LogIn();
             var starter = new ProcessStarter();
 
             // Not executable: the start fails with access denied.

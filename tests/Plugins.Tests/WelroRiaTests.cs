@@ -25,15 +25,23 @@ namespace Plugins.Tests
             return task;
         }
 
-        [Fact]
-        public void Execute_StartsRegisteredToolOnce_WithinTwoSeconds()
+        /// <summary>
+        /// A logged-in task whose registered tool writes its starts to the returned log.
+        /// </summary>
+        private static TORVEZATask NewTaskWithTool(out string tool, out string log)
         {
-            string tool = Path.Combine(Host.NewDir(), "ValraTra.exe");
-            string log = Host.MakeTool(tool);
+            tool = Path.Combine(Host.NewDir(), "ValraTra.exe");
+            log = Host.MakeTool(tool);
             Host.SetToolPath(KeyPath, tool);
             var engine = new Engine();
             engine.LoginManager.IsConnected = true;
-            TORVEZATask task = NewTask(engine);
+            return NewTask(engine);
+        }
+
+        [Fact]
+        public void Execute_StartsRegisteredToolOnce_WithinTwoSeconds()
+        {
+            TORVEZATask task = NewTaskWithTool(out _, out string log);
 
             Assert.True(task.CanExecute());
             Assert.Null(Host.AnswerDialog(() => { task.Execute(); task.Execute(); }));
@@ -44,12 +52,7 @@ namespace Plugins.Tests
         [Fact]
         public void Execute_ToolThatCannotStart_DoesNotBlockTheNextStart()
         {
-            string tool = Path.Combine(Host.NewDir(), "ValraTra.exe");
-            string log = Host.MakeTool(tool);
-            Host.SetToolPath(KeyPath, tool);
-            var engine = new Engine();
-            engine.LoginManager.IsConnected = true;
-            TORVEZATask task = NewTask(engine);
+            TORVEZATask task = NewTaskWithTool(out string tool, out string log);
 
             // Not executable: the start fails with access denied.
             System.Diagnostics.Process.Start("chmod", "-x '" + tool + "'").WaitForExit();
